@@ -1,0 +1,40 @@
+using fenriRen.Enums;
+
+namespace fenriRen.Models
+{
+    /// <summary>
+    /// Field metadata; DataType and DisplayFormat appear alongside their name strings and are not
+    /// derived from them here.
+    /// </summary>
+    public class BusinessObjectField
+    {
+        public string Name;
+
+        public string DataTypeName;
+
+        public DataType DataType;
+
+        public string Oid;
+
+        public string CaptionGerman;
+
+        public string DisplayFormatName;
+
+        public DisplayFormat DisplayFormat;
+
+        public string CaptionEnglish;
+
+        public string UnitEnglish;
+
+        public string UnitGerman;
+
+        public string LinkedBusinessObjectOid;
+
+        public string BusinessObjectOid;
+
+        /// <summary>
+        /// Null when the field has no selection list.
+        /// </summary>
+        public BusinessObjectFieldListItem[] SelectionListItems;
+    }
+}

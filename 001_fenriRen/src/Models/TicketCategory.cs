@@ -1,0 +1,9 @@
+namespace fenriRen.Models
+{
+    /// <summary>
+    /// Has no members of its own; everything comes from BaseItem.
+    /// </summary>
+    public class TicketCategory : BaseItem
+    {
+    }
+}
