@@ -26,109 +26,9 @@ namespace fenriRen.Views
     {
         #region Properties
 
-        private bool canLoadMore = true;
-
-        /// <summary>
-        /// Page size for each load, read once from preferences with 50 as the default. A changed
-        /// preference only takes effect on pages created afterwards.
-        /// </summary>
-        private readonly int limit = Preferences.Get("limit", 50);
-
-        private RecordFilter defaultRecordFilter;
-
-        private readonly DefaultEditor.Enums.Module modul;
-
-        private LayoutSetting layoutSetting;
-
-        private readonly Setting setting;
-
         private readonly SqlHelper sqlHelper = new SqlHelper();
 
-        private readonly string navigationCategoryOid;
-
-        /// <summary>
-        /// First instant of the current year, taken when the page is created. A page left open over
-        /// New Year keeps the old year.
-        /// </summary>
-        private readonly DateTime yearSorting = new DateTime(DateTime.Now.Year, 1, 1, 0, 0, 0);
-
-        private ObservableCollection<object> records { get; set; }
-
-        private bool onlyUnReadedMessages;
-
-        private readonly string objectOid;
-
-        private Session session = new Session();
-
-        private readonly WebServiceClient client = new WebServiceClient();
-
-        private readonly int fontSize = Preferences.Get("fontSize", 0);
-
-        private MyExtendedListControl myExtendedListControl;
-
-        private ObservableCollection<Grouping<string, object>> GroupingItems { get; } = new ObservableCollection<Grouping<string, object>>();
-
-        private IRecordHelper recordHelper;
-
-        private bool allowSwiping;
-
-        public MyIndicatorView MyIndicatorView = new MyIndicatorView(3, 1) { IsVisible = false };
-
         #region Controls
-
-        /// <summary>
-        /// The list is the pullable content. Pulling 150 units starts a refresh, handled in
-        /// PullToRefresh_Refreshing.
-        /// </summary>
-        private readonly SfPullToRefresh pullToRefresh = new SfPullToRefresh
-        {
-            RefreshContentHeight = 50,
-            RefreshContentWidth = 50,
-            TransitionMode = TransitionType.SlideOnTop,
-            IsRefreshing = false,
-            PullingThreshold = 150
-        };
-
-        private readonly BaseSearchBar searchBar = new BaseSearchBar
-        {
-            Placeholder = "Suche"
-        };
-
-        private readonly Syncfusion.XForms.Buttons.SfButton searchInfoButton = new Syncfusion.XForms.Buttons.SfButton();
-
-        private readonly Label captionLabel = new BaseLabel
-        {
-            FontSize = 28,
-            FontAttributes = FontAttributes.Bold,
-            Margin = new Thickness(22, 0, 0, 0),
-            LineBreakMode = LineBreakMode.TailTruncation,
-            MinimumWidthRequest = 400
-        };
-
-        private readonly Label countLabel = new BaseLabel
-        {
-            FontSize = 14,
-            TextColor = Color.Gray,
-            VerticalTextAlignment = TextAlignment.Center,
-            HorizontalOptions = LayoutOptions.End,
-            HorizontalTextAlignment = TextAlignment.End,
-            Margin = new Thickness(0, 0, 10, 0),
-        };
-
-        /// <summary>
-        /// Three columns, each taking a third of the width.
-        /// </summary>
-        private readonly Grid bottomButtonGrid = new Grid()
-        {
-            ColumnDefinitions = new ColumnDefinitionCollection
-            {
-                new ColumnDefinition {Width = GridLength.Star },
-                new ColumnDefinition {Width = GridLength.Star },
-                new ColumnDefinition {Width = GridLength.Star }
-            },
-
-            HeightRequest = 50
-        };
 
         private readonly Grid contentGrid = new Grid()
         {
@@ -157,27 +57,6 @@ namespace fenriRen.Views
             RowSpacing = 0,
         };
 
-        private readonly Picker sortingPicker = new Picker
-        {
-            IsVisible = false,
-            HeightRequest = 1
-        };
-
-        private readonly Picker archiveFilterPicker = new Picker
-        {
-            IsVisible = false,
-            HeightRequest = 1
-        };
-
-        private readonly Label sortingLabel = new BaseLabel
-        {
-            FontSize = 14,
-            TextColor = Helper.ColorHelper.GetTappedColor,
-            Margin = new Thickness(22, 0, 0, 0)
-        };
-
-        private BaseGrid sortingGrid = new BaseGrid();
-
         private readonly SfListView listView = new SfListView
         {
             BackgroundColor = Color.Transparent,
@@ -185,39 +64,6 @@ namespace fenriRen.Views
             AutoFitMode = AutoFitMode.DynamicHeight,
             LoadMoreOption = LoadMoreOption.AutoOnScroll
         };
-
-        private readonly Label summaryLabel = new BaseLabel
-        {
-            IsVisible = false,
-            HeightRequest = 20,
-            Margin = Device.RuntimePlatform == "iOS"
-                ? new Thickness(5, 0, 10, 20)
-                : new Thickness(5, 0, 10, 5),
-            BackgroundColor = ColorHelper.GetColor,
-            FontSize = 12,
-            FontAttributes = FontAttributes.Bold,
-            HorizontalTextAlignment = TextAlignment.Center
-        };
-
-        private readonly ToolbarItem tileMenuToolbarItem = new ToolbarItem
-        {
-            IconImageSource = ImageHelper.TileMenuIcon
-        };
-
-        private readonly Grid captionFilterCountGrid = new Grid
-        {
-            ColumnDefinitions = new ColumnDefinitionCollection
-            {
-                new ColumnDefinition {Width = GridLength.Star },
-                new ColumnDefinition {Width = GridLength.Auto }
-            },
-            RowDefinitions = new RowDefinitionCollection
-            {
-                new RowDefinition { Height = Device.RuntimePlatform == "iOS" ? 30 : GridLength.Auto},
-            },
-        };
-
-        private ListViewFilterControl listViewFilterControl = new ListViewFilterControl(false);
 
         #endregion
 

@@ -56,7 +56,6 @@ namespace fenriRen.Views
         readonly Module modul;
         LayoutSetting layoutSetting;
         readonly Setting setting;
-        readonly SqlHelper sqlHelper;
         readonly string navigationCategoryOid;
         readonly bool defaultAppointments;
         /// <summary>
@@ -135,8 +134,6 @@ namespace fenriRen.Views
             HeightRequest = 50
         };
 
-        readonly Grid contentGrid;
-
         readonly Picker sortingPicker = new Picker { IsVisible = false, HeightRequest = 1 };
 
         readonly Picker archiveFilterPicker = new Picker { IsVisible = false, HeightRequest = 1 };
@@ -145,8 +142,6 @@ namespace fenriRen.Views
 
         BaseGrid sortingGrid = new BaseGrid();
 
-
-        readonly SfListView listView;
 
         readonly Label summaryLabel = new BaseLabel()
         {

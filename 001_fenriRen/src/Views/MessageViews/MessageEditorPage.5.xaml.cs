@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace fenriRen.Views.MessageViews
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MessageEditorPage : EditContentPage, IEditLookUpViewCell, IRemoveAttachment
     {
         #region Felder
