@@ -1,4 +1,3 @@
-using EmailService;
 using Syncfusion.XForms.Border;
 using Xamarin.Forms;
 

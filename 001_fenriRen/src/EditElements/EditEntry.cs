@@ -1,6 +1,5 @@
 using fenriRen.BaseElements;
 using fenriRen.Helper;
-using EmailService;
 using Syncfusion.XForms.Border;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -2,7 +2,6 @@ using fenriRen.BaseElements;
 using fenriRen.Entities.Security;
 using fenriRen.Enumerations;
 using fenriRen.Helper;
-using EmailService;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

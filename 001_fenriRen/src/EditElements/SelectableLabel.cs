@@ -1,7 +1,6 @@
 using fenriRen.BaseElements;
 using fenriRen.Entities.Noco;
 using fenriRen.Helper;
-using EmailService;
 using MailBee.Mime;
 using Syncfusion.XForms.Buttons;
 using Xamarin.Forms;

@@ -11,7 +11,6 @@ using fenriRen.Events;
 using fenriRen.Filter;
 using fenriRen.Filter.FilterContainer;
 using fenriRen.Helper;
-using fenriRen.MailServiceReference;
 using fenriRen.EditElements;
 using fenriRen.ModuleSettings;
 using fenriRen.Models;

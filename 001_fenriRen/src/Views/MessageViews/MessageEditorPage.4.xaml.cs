@@ -12,7 +12,6 @@ using fenriRen.Views.DocumentViews;
 using fenriRen.Views.OwnViews;
 using fenriRen.WebService;
 using MailBee;
-using MailBee.Global;
 using MailBee.Mime;
 using Syncfusion.XForms.RichTextEditor;
 using Xamarin.Essentials;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using fenriRen.Models;
-using TalraraFramework.Control;
 using fenriRen.BusinessObjects;
-using TalraraFramework.Application;
 using fenriRen.Helper;
 namespace fenriRen.Views.SimpleEditorView.EditorModel
 {

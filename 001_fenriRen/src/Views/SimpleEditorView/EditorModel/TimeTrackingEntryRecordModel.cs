@@ -1,6 +1,5 @@
 using fenriRen.BusinessObjects;
 using fenriRen.Models;
-using TalraraFramework.Control;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
