@@ -44,6 +44,7 @@ namespace MailBee.Mime
         }
 
         public string Filename { get; }
+        public string Name => Filename;
         public string ContentType { get; }
         public string ContentID { get; }
         public bool IsInline { get; }

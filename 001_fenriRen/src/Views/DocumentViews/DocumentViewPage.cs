@@ -321,7 +321,7 @@ namespace fenriRen.Views.DocumentViews
                                     subject = message.Subject;
                                     htmltext = null;
                                     plaintext = message.BodyText;
-                                    getElse = message.ReceivedOn ?? DateTime.MinValue;
+                                    getElse = message.ReceivedOn?.LocalDateTime ?? DateTime.MinValue;
                                 }
                             }
                         }
