@@ -22,11 +22,11 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Extended;
 using Xamarin.Forms.Internals;
-using Enums = fenriRen.Views.DefaultEditor.Enums;
 using User = fenriRen.WebService.WebServiceModels.User;
 
 namespace fenriRen.Views
 {
+    using Enums = fenriRen.Views.DefaultEditor.Enums;
     /// <summary>
     /// Lookup page that lists records of one module so the user can pick one. It has three modes,
     /// chosen by which callback is non-null: filter field, detail data, or lookup cell. Browsing

@@ -6,7 +6,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
     /// <summary>
     /// Contributes no rules of its own. Any rules come only from BaseHidingRule.
     /// </summary>
-    class TicketHidingRule : BaseHidingRule
+    abstract class TicketHidingRule : BaseHidingRule
     {
     }
 }

@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using fenriRen.BaseElements;
+using fenriRen.Helper;
+using fenriRen.Models;
+using fenriRen.Schnittstellen;
+using fenriRen.Views.DefaultEditor.Enums;
+using fenriRen.Views.DefaultEditor.Fields;
+using fenriRen.Views.DefaultEditor.Interfaces;
+using fenriRen.Views.DefaultEditor.ModuleInfos;
+using fenriRen.Views.DefaultEditor.ModuleModels;
+using fenriRen.Views.DefaultEditor.Models;
+using fenriRen.WebService;
+using fenriRen.WebService.WebServiceModels;
+using Xamarin.Forms;
+
+namespace fenriRen.Views.DefaultEditor
+{
+    /// <summary>
+    /// The generic record editor of one module: it builds the EditorView from the module's info,
+    /// fills it from the server when a record is opened, and creates or updates the record on
+    /// save. A new service runs a stopwatch from its begin until its end is set.
+    /// </summary>
+    public class DefaultEditorPage : BaseContentPage, IDefaultEditorPage
+    {
+        private const string ServiceBeginFieldId = "83e8c9fb-74aa-45af-8659-5cb63937fe37";
+        private const string ServiceEndFieldId = "55e2cefb-bec4-4e3a-93c7-64431b0f7d9e";
+        private const string ServiceStoppedTimeFieldId = "bd580eb9-e5ae-493f-aaa0-5bb1f0118d96";
+
+        /// <summary>
+        /// Keeps the stopwatch running; once false the timer callback ends.
+        /// </summary>
+        public bool tick;
+
+        private readonly Module module;
+        private readonly EditorViewType viewType;
+        private string recordId;
+        private readonly string objectId;
+        private readonly EditorView editorView;
+        private readonly TimerField timerField;
+        private readonly Page previousPage;
+        private readonly IRecordHelper iRecordHelper;
+        private readonly Dictionary<string, string> presetValues = new Dictionary<string, string>();
+        private readonly SqlHelper sqlHelper = new SqlHelper();
+
+        public DefaultEditorPage(Module module, EditorViewType viewType, string recordId = null, bool muteToolBarItemsForSearch = false,
+            object forwardingItem = null, StoppwatchItem stoppwatchItem = null, RecordFilter filter = null, Page previousPage = null,
+            string[] openRecentRecordsFromSearchRecords = null, string searchflag = null, string openRecentRecordsFromSearchFlag = null,
+            RecordUid recordUid = null, MyExtendedListControl myExtendedListControl = null, IRecordHelper iRecordHelper = null)
+        {
+            this.module = module;
+            this.viewType = viewType;
+            this.recordId = recordId;
+            this.previousPage = previousPage;
+            this.iRecordHelper = iRecordHelper;
+            Title = BusinessObjectHelper.GetSingularModuleNameByModule(module);
+
+            ModuleInfo moduleInfo = GetModuleInfo(module);
+            objectId = moduleInfo.ObjectId;
+            bool showFavorites = sqlHelper.GetModuleEditorView(objectId)?.ShowFavorites ?? false;
+            editorView = new EditorView(this, moduleInfo.ModuleGroupInfos, viewType, module, objectId, showFavorites, false, false);
+
+            var stackLayout = new StackLayout { Spacing = 0 };
+            // A new service is timed from its begin until the user sets its end or stops it.
+            if (module == Module.Service && viewType == EditorViewType.Create && stoppwatchItem == null)
+            {
+                timerField = new TimerField();
+                timerField.StartBreakImage.IsVisible = false;
+                var stopTap = new TapGestureRecognizer();
+                stopTap.Tapped += (sender, e) => editorView.UpdateEditViewField(ServiceEndFieldId, DateTime.Now, DateTime.Now, ActionTrigger.UserInput);
+                timerField.StopImage.GestureRecognizers.Add(stopTap);
+                stackLayout.Children.Add(timerField);
+                tick = true;
+                Device.StartTimer(TimeSpan.FromSeconds(1), () =>
+                {
+                    if (tick) CalcStoppedTime();
+                    return tick;
+                });
+            }
+            stackLayout.Children.Add(editorView);
+            Content = new ScrollView { Content = stackLayout };
+
+            if (viewType != EditorViewType.View && !muteToolBarItemsForSearch)
+            {
+                var saveToolBarButton = new ToolbarItem { Text = "Speichern", IconImageSource = ImageHelper.SaveButtonIcon };
+                saveToolBarButton.Clicked += SaveButton_Clicked;
+                ToolbarItems.Add(saveToolBarButton);
+            }
+
+            if (recordUid != null)
+            {
+                presetValues[recordUid.ObjectId] = recordUid.RecordId;
+                editorView.UpdateEditViewField(recordUid.ObjectId, recordUid.RecordId, recordUid.RecordId, ActionTrigger.ValuePreallocation);
+            }
+
+            AsyncConstructor(forwardingItem, stoppwatchItem);
+        }
+
+        private async void AsyncConstructor(object forwardingItem, StoppwatchItem stoppwatchItem)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(recordId) && viewType != EditorViewType.Create)
+                {
+                    await LoadRecord();
+                }
+
+                // A service opened from a ticket gets the ticket, a new appointment the tapped
+                // begin; both go through the field as if chosen, so adoptions and operations run.
+                if (module == Module.Service && forwardingItem is string ticketId && !string.IsNullOrEmpty(ticketId))
+                {
+                    string ticketName = await ServiceHelper.LookupFieldValue("e6f0428d-dcf4-4c96-b346-463909158711", "f4e5be88-c195-48b2-beb0-89baaec77a2d", ticketId);
+                    editorView.UpdateEditViewField("7f640aa1-b3db-42a1-88e2-965ae239b38f", ticketId, ticketName, ActionTrigger.UserInput);
+                }
+                else if (module == Module.Appointment && forwardingItem is DateTime begin)
+                {
+                    editorView.UpdateEditViewField("eac8d708-dd43-46ce-b2e3-5ba98a4c27de", begin, begin, ActionTrigger.UserInput);
+                    editorView.UpdateEditViewField("3ccd8dff-5e73-4b0c-ad36-1aade993de94", begin.AddHours(1), begin.AddHours(1), ActionTrigger.UserInput);
+                }
+
+                if (stoppwatchItem != null)
+                {
+                    editorView.UpdateEditViewField(ServiceBeginFieldId, stoppwatchItem.StartTime, stoppwatchItem.StartTime, ActionTrigger.UserInput);
+                    editorView.UpdateEditViewField(ServiceEndFieldId, stoppwatchItem.EndTime, stoppwatchItem.EndTime, ActionTrigger.UserInput);
+                    editorView.UpdateEditViewField("d51e25e2-a332-4893-8b4e-fc792e625695", stoppwatchItem.Description, stoppwatchItem.Description, ActionTrigger.UserInput);
+                    if (!string.IsNullOrEmpty(stoppwatchItem.TicketId))
+                    {
+                        string ticketName = await ServiceHelper.LookupFieldValue("e6f0428d-dcf4-4c96-b346-463909158711", "f4e5be88-c195-48b2-beb0-89baaec77a2d", stoppwatchItem.TicketId);
+                        editorView.UpdateEditViewField("7f640aa1-b3db-42a1-88e2-965ae239b38f", stoppwatchItem.TicketId, ticketName, ActionTrigger.UserInput);
+                    }
+                }
+
+                editorView.CheckHidingRules();
+            }
+            catch (Exception exception)
+            {
+                ExceptionHelper.ThrowException(exception, "Systemfehler");
+            }
+        }
+
+        private static ModuleInfo GetModuleInfo(Module module)
+        {
+            switch (module)
+            {
+                case Module.Ticket: return TicketInfo.ModuleInfo;
+                case Module.Service: return ServiceInfo.ModuleInfo;
+                case Module.ContactNote: return ContactNoteInfo.ModuleInfo;
+                case Module.Task: return TaskInfo.ModuleInfo;
+                case Module.TicketTimer: return TicketTimerInfo.ModuleInfo;
+                case Module.Address: return AddressInfo.ModuleInfo;
+                case Module.Password: return new PasswordInfo().ModuleInfo;
+                case Module.SalesOpportunity: return new SalesOpportunityInfo().ModuleInfo;
+                case Module.Appointment: return new AppointmenInfo().ModuleInfo;
+                case Module.Document: return new DocumentInfo().ModuleInfo;
+                case Module.Absence: return new AbsenceInfo().ModuleInfo;
+                case Module.AddressContact: return new AddressContactInfo().ModuleInfo;
+                case Module.CustomerItInventory: return new ITInventoryInfo().ModuleInfo;
+                case Module.CustomerItInventorySpecifications: return new ITInventorySpecificationInfo().ModuleInfo;
+                case Module.Project: return new ProjectInfo().ModuleInfo;
+                case Module.ProjectPhase: return new ProjectPhaseInfo().ModuleInfo;
+                case Module.CommunicationData: return new AddressCommunicationInfo().ModuleInfo;
+                case Module.Product: return new ArticleInfo().ModuleInfo;
+                case Module.Transaction: return new TransactionInfo().ModuleInfo;
+                case Module.TransactionPosition: return new TransactionPositionInfo().ModuleInfo;
+                case Module.Contract: return new ContractInfo().ModuleInfo;
+                case Module.BillBookEntry: return new BillBookEntryInfo().ModuleInfo;
+                case Module.BillBookEntriesPayment: return new BillBookEntriesPaymentInfo().ModuleInfo;
+                case Module.AddressLocation: return new AddressLocationInfo().ModuleInfo;
+                case Module.TimeTrackingEntry: return new TimeTrackingEntryInfo().ModuleInfo;
+                default: throw new ArgumentOutOfRangeException(nameof(module));
+            }
+        }
+
+        /// <summary>
+        /// Fields of these types are stored in the record; the others only act in the editor.
+        /// </summary>
+        private static bool IsStored(EditViewField field)
+        {
+            switch (field.FieldDataType)
+            {
+                case FieldDataType.Label:
+                case FieldDataType.DetailData:
+                case FieldDataType.DetailDataFunction:
+                case FieldDataType.ImageList:
+                case FieldDataType.EMailAddress:
+                case FieldDataType.Html:
+                    return false;
+                default:
+                    return !string.IsNullOrEmpty(field.FieldId) && field.EditField != null;
+            }
+        }
+
+        private async Task LoadRecord()
+        {
+            List<EditViewField> fields = editorView.GetEditViewFields().Values.Where(IsStored).ToList();
+            List<System.Xml.Linq.XElement> values = await new WebServiceClient().LoadRecord(objectId, fields.Select(f => f.FieldId).ToArray(), recordId);
+            for (int i = 0; i < fields.Count && i < values.Count; i++)
+            {
+                object value = FromWsValue(fields[i].FieldDataType, values[i].Value);
+                // Loaded values are shown and kept without running adoptions or operations.
+                fields[i].EditField.UpdateField(value);
+                fields[i].Value = value;
+            }
+        }
+
+        private static object FromWsValue(FieldDataType dataType, string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return dataType == FieldDataType.Boolean ? (object)false : null;
+            }
+            switch (dataType)
+            {
+                case FieldDataType.Boolean:
+                    return bool.TryParse(text, out bool b) && b;
+                case FieldDataType.Date:
+                case FieldDataType.DateTime:
+                    return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? (object)date : null;
+                case FieldDataType.Time:
+                    TimeSpan time = ConnectionHelper.GetTimeSpanFromWsString(text);
+                    return time == TimeSpan.MinValue ? null : (object)time;
+                case FieldDataType.Float:
+                    return ConnectionHelper.GetFloatByString(text);
+                case FieldDataType.Integer:
+                    return int.TryParse(text, out int i) ? (object)i : null;
+                default:
+                    return text;
+            }
+        }
+
+        private static string ToWsValue(FieldDataType dataType, object value)
+        {
+            switch (value)
+            {
+                case null:
+                    return "";
+                case DateTime date:
+                    return dataType == FieldDataType.Date ? ConnectionHelper.ChangeDateToCorrectWsValue(date) : ConnectionHelper.ChangeDateTimeToCorrectWsValue(date);
+                case float f:
+                    return f.ToString(CultureInfo.InvariantCulture);
+                case double d:
+                    return d.ToString(CultureInfo.InvariantCulture);
+                default:
+                    return value.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Checks the required fields, then creates or updates the record. Returns the record id,
+        /// or null when nothing was stored.
+        /// </summary>
+        public async Task<string> SaveRecord()
+        {
+            editorView.UnfocusField();
+            List<EditViewField> fields = editorView.GetEditViewFields().Values.Where(IsStored).ToList();
+            EditViewField missing = fields.FirstOrDefault(f => f.IsRequired && f.ViewObject.IsVisible && FunctionHelper.IsBlank(f.Value));
+            if (missing != null)
+            {
+                await DisplayAlert("Hinweis", $"Bitte das Pflichtfeld '{missing.FieldCaption}' ausfüllen.", "Ok");
+                return null;
+            }
+
+            var fieldValues = fields.Where(f => viewType != EditorViewType.Create || f.Value != null)
+                .Select(f => new WsFieldValue(f.FieldId, ToWsValue(f.FieldDataType, f.Value))).ToList();
+            fieldValues.AddRange(presetValues.Where(p => fieldValues.All(v => v.Field != p.Key)).Select(p => new WsFieldValue(p.Key, p.Value)));
+
+            var client = new WebServiceClient();
+            if (viewType == EditorViewType.Create)
+            {
+                recordId = await client.CreateRecord(objectId, fieldValues.ToArray());
+                iRecordHelper?.SetNewRecordId(recordId);
+            }
+            else
+            {
+                await client.UpdateRecord(objectId, recordId, fieldValues.ToArray());
+            }
+            tick = false;
+            return recordId;
+        }
+
+        private async void SaveButton_Clicked(object sender, EventArgs e)
+        {
+            try
+            {
+                if (await SaveRecord() == null) return;
+                if (previousPage is IRefreshView refreshView)
+                {
+                    await refreshView.Refresh();
+                }
+                await Navigation.PopAsync();
+            }
+            catch (Exception exception)
+            {
+                ExceptionHelper.ThrowException(exception, "Systemfehler");
+            }
+        }
+
+        /// <summary>
+        /// Shows the service's time: while the stopwatch runs the time since begin, afterwards the
+        /// stopped time, or end minus begin when none is entered.
+        /// </summary>
+        public void CalcStoppedTime()
+        {
+            if (timerField == null) return;
+            var begin = editorView.GetEditViewField(ServiceBeginFieldId)?.Value as DateTime?;
+            var end = editorView.GetEditViewField(ServiceEndFieldId)?.Value as DateTime?;
+            TimeSpan stoppedTime = tick && begin.HasValue ? DateTime.Now - begin.Value
+                : editorView.GetEditViewField(ServiceStoppedTimeFieldId)?.Value is TimeSpan stopped ? stopped
+                : begin.HasValue && end.HasValue && end >= begin ? end.Value - begin.Value : TimeSpan.Zero;
+            if (stoppedTime < TimeSpan.Zero) stoppedTime = TimeSpan.Zero;
+            timerField.TimeLabel.Text = $"{(int)stoppedTime.TotalHours:00}:{stoppedTime.Minutes:00}:{stoppedTime.Seconds:00}";
+        }
+
+        /// <summary>
+        /// Stores the fields marked as favourites for this module.
+        /// </summary>
+        public void SetFavorites()
+        {
+            FavoriteField favoriteField = sqlHelper.GetFavoriteField(objectId) ?? new FavoriteField { ObjectId = objectId };
+            favoriteField.FieldIds = string.Join(";", editorView.GetEditViewFields().Values
+                .Where(f => f.ViewObject is FavoriteViewField favorite && favorite.GetFieldValue() is bool on && on).Select(f => f.FieldId));
+            sqlHelper.SaveFavoriteFields(favoriteField);
+        }
+
+        /// <summary>
+        /// Switching the optimised view on marks the module's default fields as favourites.
+        /// </summary>
+        public void SetOptimicedViewSwitch(bool isToogled)
+        {
+            if (!isToogled) return;
+            editorView.ToogleOptimicedViewFields();
+            SetFavorites();
+        }
+    }
+}
