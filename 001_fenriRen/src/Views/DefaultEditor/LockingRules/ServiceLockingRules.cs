@@ -5,6 +5,7 @@ using System.Linq;
 
 namespace fenriRen.Views.DefaultEditor.LockingRules
 {
+    using Helper = fenriRen.Helper;
     /// <summary>
     /// Static rules that lock or unlock service record fields, keyed by field id, based on the
     /// current values of other fields.

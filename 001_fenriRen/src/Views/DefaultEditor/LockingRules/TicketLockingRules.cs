@@ -4,6 +4,7 @@ using System;
 
 namespace fenriRen.Views.DefaultEditor.LockingRules
 {
+    using Helper = fenriRen.Helper;
     /// <summary>
     /// Ticket field locking, keyed by field id. This class has no loop over all fields, so callers
     /// pass each id.

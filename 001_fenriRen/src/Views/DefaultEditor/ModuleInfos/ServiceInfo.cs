@@ -8,6 +8,7 @@ using Xamarin.Forms;
 
 namespace fenriRen.Views.DefaultEditor.ModuleInfos
 {
+    using Helper = fenriRen.Helper;
     /// <summary>
     /// This class describes the service module editor: the groups of fields shown in the order
     /// declared here, which fields are required, hidden or locked, and how lookups are filtered.
