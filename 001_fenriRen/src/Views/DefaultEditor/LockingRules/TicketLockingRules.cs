@@ -1,4 +1,3 @@
-using fenriRen.Models.Services.TransactionService;
 using fenriRen.Views.DefaultEditor.Interfaces;
 using System;
 

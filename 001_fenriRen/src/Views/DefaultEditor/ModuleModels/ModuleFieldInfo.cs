@@ -1,5 +1,4 @@
 using fenriRen.Enums;
-using fenriRen.Service.Dialog;
 using fenriRen.WebService.WebServiceModels;
 using fenriRen.Views.DefaultEditor.Enums;
 using fenriRen.Views.DefaultEditor.Models;

@@ -1,0 +1,9 @@
+namespace fenriRen.Models
+{
+    /// <summary>
+    /// Adds nothing to BaseItem; exists as a distinct type.
+    /// </summary>
+    public class ServiceBillingCondition : BaseItem
+    {
+    }
+}
