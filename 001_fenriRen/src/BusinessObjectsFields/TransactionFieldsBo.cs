@@ -18,11 +18,11 @@ namespace fenriRen.BusinessObjectsFields
             new BusinessObjectField(){ FieldName=BO_DEVICE_FIELDS.TRANSACTIONID, BON=TalraRa_BON.TRANSACTION_HEADER},
 
             // Transaction fields
-            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TRANSACTIONTYPE, DataType = "", CVIODataType="List", ControlName="Picker"},
-            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TRANSACTIONLABEL, DataType = "Character", CVIODataType="Character", ControlName="Entry"},
-            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TRANSACTIONDATE, DataType = "Date", CVIODataType="Date", ControlName="Date"},
-            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TIMESTAMP, DataType = "DateTime", CVIODataType="DateTime", ControlName="Date"},
-            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TRANSACTIONSTATUS, DataType = "Character", CVIODataType="Character", ControlName="Entry"}
+            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TRANSACTIONTYPE, DataTypeName = "", CVIODataType="List", ControlName="Picker"},
+            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TRANSACTIONLABEL, DataTypeName = "Character", CVIODataType="Character", ControlName="Entry"},
+            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TRANSACTIONDATE, DataTypeName = "Date", CVIODataType="Date", ControlName="Date"},
+            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TIMESTAMP, DataTypeName = "DateTime", CVIODataType="DateTime", ControlName="Date"},
+            new BusinessObjectField(){ ConfigurationName=TalraRa_BON.TRANSACTION_HEADER, FieldName=BO_DEVICE_FIELDS.TRANSACTIONSTATUS, DataTypeName = "Character", CVIODataType="Character", ControlName="Entry"}
 
         };
     }

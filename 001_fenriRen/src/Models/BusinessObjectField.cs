@@ -36,5 +36,19 @@ namespace fenriRen.Models
         /// Null when the field has no selection list.
         /// </summary>
         public BusinessObjectFieldListItem[] SelectionListItems;
+
+        /// <summary>
+        /// Device-side description used by TransactionFieldsBo's header list: the field and
+        /// business object by name, and the data type and control shown on screen.
+        /// </summary>
+        public string FieldName;
+
+        public string BON;
+
+        public string ConfigurationName;
+
+        public string CVIODataType;
+
+        public string ControlName;
     }
 }
