@@ -9,8 +9,6 @@ using Android.Content.PM;
 using Android.Content;
 using Android.App;
 using Android.Database;
-using fenriRen.Collections;
-using fenriRen.Helpers;
 using fenriRen.Models;
 using Android.Net;
 using Android.Icu.Util;

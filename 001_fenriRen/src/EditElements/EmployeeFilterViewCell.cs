@@ -1,6 +1,4 @@
 using fenriRen.BaseElements;
-using fenriRen.Entities.Security;
-using fenriRen.Enumerations;
 using fenriRen.Helper;
 using EmailService;
 using Xamarin.Essentials;

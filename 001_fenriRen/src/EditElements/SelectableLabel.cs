@@ -1,5 +1,4 @@
 using fenriRen.BaseElements;
-using fenriRen.Entities.Noco;
 using fenriRen.Helper;
 using EmailService;
 using MailBee.Mime;

@@ -1,7 +1,6 @@
 using fenriRen.BusinessObjectsFields;
 using fenriRen.BusinessObjects;
 using fenriRen.Models;
-using fenriRen.Services;
 using fenriRen.Views.FilterViews.Models;
 using fenriRen.WebService.WebServiceModels;
 using System;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using static fenriRen.WebService.WebServiceModels;
+using fenriRen.WebService.WebServiceModels;
 using fenriRen.Views.DefaultEditor.Enums;
 using Xamarin.Essentials;
 using Syncfusion.SfDataGrid.XForms;

@@ -1,6 +1,4 @@
 using System;
-using fenriRen.Helpers;
-using fenriRen.Interfaces;
 
 namespace fenriRen.Models
 {

@@ -1,5 +1,3 @@
-using fenriRen.Helpers;
-using fenriRen.Interfaces;
 using System;
 
 namespace fenriRen.Models

@@ -2,7 +2,6 @@ using fenriRen.WebService;
 using fenriRen.WebService.WebServiceModels;
 using SQLite;
 using Xamarin.Forms;
-using fenriRen.Resources.Languages;
 
 namespace fenriRen.Models
 {

@@ -1,4 +1,3 @@
-using fenriRen.Controls;
 using fenriRen.Views.CSViews;
 using fenriRen.WebService.WebServiceModels;
 using Xamarin.Forms;

@@ -14,8 +14,6 @@ using Syncfusion.SfPullToRefresh.XForms;
 using fenriRen.Views.ExternalOrdersViews;
 using fenriRen.Helper;
 using Xamarin.Forms.Extended;
-using fenriRen.Connections.WebShop.Domain;
-using fenriRen.Views.DefaultTileView;
 
 namespace fenriRen.Views
 {

@@ -7,7 +7,6 @@ using fenriRen.EditElements;
 using fenriRen.Enums;
 using fenriRen.Helper;
 using fenriRen.Models;
-using fenriRen.MvvmHelpers;
 using fenriRen.Schnittstellen;
 using fenriRen.Views.DefaultEditor.Enums;
 using fenriRen.Views.DefaultGridView.Helper;

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using fenriRen.EditElements;
 using fenriRen.Helper;
 using fenriRen.Models;
-using fenriRen.MvvmHelpers;
 using fenriRen.Schnittstellen;
 using fenriRen.ViewModels;
 using fenriRen.Views.DefaultEditor;

@@ -8,7 +8,6 @@ using fenriRen.Schnittstellen;
 using fenriRen.Views.DefaultEditor;
 using fenriRen.Views.DefaultEditor.Enums;
 using fenriRen.Views.DefaultEditor.Helper;
-using fenriRen.Views.DefaultGridView.Enums;
 using fenriRen.Views.DefaultGridView.GridStyles;
 using fenriRen.Views.DefaultGridView.Helper;
 using fenriRen.Views.DefaultGridView.Models;

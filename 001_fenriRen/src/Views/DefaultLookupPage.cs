@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using fenriRen.BaseElements;
-using fenriRen.DataBase.OfflineDataBaseModels;
 using fenriRen.EditElements;
 using fenriRen.Helper;
 using fenriRen.Models;

@@ -4,7 +4,6 @@ using fenriRen.Classes;
 using fenriRen.Helper;
 using fenriRen.Models;
 using fenriRen.Schnittstellen;
-using fenriRen.Views.ContactViews;
 using fenriRen.Views.DefaultEditor;
 using fenriRen.Views.DefaultEditor.Enums;
 using fenriRen.Views.DocumentViews;

@@ -1,5 +1,4 @@
 using fenriRen.BaseElements;
-using fenriRen.Board;
 using fenriRen.EditElements;
 using fenriRen.Views.CSViews.ListViewCells;
 using fenriRen.Helper;

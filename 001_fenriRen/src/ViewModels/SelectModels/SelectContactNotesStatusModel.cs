@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
-using fenriRen.Interfaces;
 using fenriRen.Models;
 using fenriRen.ViewModels.SelectModels;
 using fenriRen.WebService;

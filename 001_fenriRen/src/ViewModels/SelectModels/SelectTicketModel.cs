@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
 using fenriRen.Extensions;
-using fenriRen.Interfaces;
 using fenriRen.Models;
 using fenriRen.ViewModels.SelectModels;
 

@@ -8,7 +8,6 @@ using fenriRen.Schnittstellen;
 using fenriRen.ViewModels.SelectModels;
 using fenriRen.WebService;
 using fenriRen.WebService.WebServiceModels;
-using fenriRen.WebService.WebServiceRequests;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using fenriRen.AppData;
 using fenriRen.WebService.WebServiceModels;
 using Syncfusion.XForms.Buttons;
 using Xamarin.Forms;

@@ -9,7 +9,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using fenriRen.Schnittstellen;
 using fenriRen.BaseElements;
-using fenriRen.WebService.Helper;
 
 namespace fenriRen.Views.FilterViews
 {

@@ -1,7 +1,6 @@
 using fenriRen.BaseElements;
 using fenriRen.EditElements;
 using fenriRen.Helper;
-using fenriRen.Menu;
 using fenriRen.Models;
 using fenriRen.Schnittstellen;
 using fenriRen.Views.DefaultEditor.Helper;

@@ -1,5 +1,3 @@
-using fenriRen.AppConstants;
-using fenriRen.Services;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

@@ -16,7 +16,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-using fenriRen.Resx;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Plugin.Media;

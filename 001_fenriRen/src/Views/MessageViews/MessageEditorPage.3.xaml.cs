@@ -1,15 +1,8 @@
-using fenriRen.Controller.CustomEntries;
-using fenriRen.CustomeSelector;
 using fenriRen.EditElements;
 using fenriRen.Enums;
-using fenriRen.Factory.ModelFactory;
 using fenriRen.Helper;
 using fenriRen.Models;
 using fenriRen.Schnittstellen;
-using fenriRen.Services;
-using fenriRen.Views.DialogViews;
-using fenriRen.Views.DialogViews.ActionSheetViews;
-using fenriRen.Views.DialogViews.CurrentPage;
 using fenriRen.Views.OwnViews;
 using fenriRen.WebService;
 using fenriRen.WebService.WebServiceModels;

@@ -7,7 +7,6 @@ using fenriRen.Enums;
 using fenriRen.Helper;
 using fenriRen.Models;
 using fenriRen.Schnittstellen;
-using fenriRen.Services;
 using fenriRen.Views.DocumentViews;
 using fenriRen.Views.OwnViews;
 using fenriRen.WebService;

@@ -13,12 +13,8 @@ using fenriRen.ViewModels.SelectModels;
 using fenriRen.Views.CSViews.ListViewCells;
 using fenriRen.Views.DefaultEditor.Enums;
 using fenriRen.Views.DocumentViews;
-using fenriRen.Views.MessageViews.CustomViews;
 using fenriRen.Views.OwnViews;
-using fenriRen.Views.OwnViews.ListViewItemTemplates;
-using fenriRen.Views.Popups;
 using fenriRen.Views.SimpleEditorView.EditorModel;
-using fenriRen.Views.SimpleEditorView.EditorViews.EditorBaseViews;
 using fenriRen.WebService;
 using fenriRen.WebService.WebServiceModels;
 using Plugin.Media;
@@ -27,7 +23,6 @@ using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using MailBee.Mime;
-using MessageView = fenriRen.Views.MessageViews.CustomViews.MessageView;
 
 namespace fenriRen.Views.MessageViews
 {

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using fenriRen.BaseElements;
 using fenriRen.EditElements;
-using fenriRen.Styles;
 using Xamarin.Essentials;
 
 namespace fenriRen.Views.CSViews.ListViewCells

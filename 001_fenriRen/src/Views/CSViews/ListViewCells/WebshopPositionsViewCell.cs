@@ -1,5 +1,4 @@
 using fenriRen.BaseElements;
-using fenriRen.Converters;
 using Xamarin.Forms;
 
 namespace fenriRen.Views.CSViews.ListViewCells

@@ -1,5 +1,4 @@
 using fenriRen.Views.DefaultEditor.ModuleModels;
-using fenriRen.Views.DefaultEditor.Fields;
 using fenriRen.Views.DefaultEditor.Models;
 using fenriRen.Views.DefaultEditor.Interfaces;
 

@@ -1,4 +1,3 @@
-using fenriRen.Views.DefaultEditor.Fields;
 using System;
 using System.Threading.Tasks;
 

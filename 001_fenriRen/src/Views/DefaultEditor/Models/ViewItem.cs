@@ -1,4 +1,3 @@
-using fenriRen.Views.DefaultEditor.Fields;
 using Xamarin.Forms;
 
 namespace fenriRen.Views.DefaultEditor.Models

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using fenriRen.ViewModels.Widgets;
 using fenriRen.Views.DefaultEditor.Enums;
 using fenriRen.Views.DefaultEditor.ModuleModels;
 using Xamarin.Forms;

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using fenriRen.Views.DefaultEditor.Enums;
 using fenriRen.Views.DefaultEditor.ModuleModels;
-using fenriRen.Views.DefaultEditor.Records;
 using Xamarin.Forms;
 using fenriRen.Views.DefaultEditor;
-using fenriRen.Views.DefaultEditor.Utilities;
 using fenriRen.Helper;
 namespace fenriRen.Views.DefaultEditor.ModuleInfos
 {

@@ -4,7 +4,6 @@ using System.Xml.Linq;
 using fenriRen.Helper;
 using fenriRen.Views.DefaultEditor.Models;
 using fenriRen.Views.DefaultEditor.Interfaces;
-using fenriRen.Views.DefaultEditor.Validation;
 using Newtonsoft.Json;
 using static fenriRen.Helper.FunctionHelper;
 using static fenriRen.Helper.ServiceHelper;

@@ -1,7 +1,6 @@
 using fenriRen.Helper;
 using System;
 using Xamarin.Forms;
-using fenriRen.Results;
 using fenriRen.Views.DefaultEditor.Models;
 using fenriRen.Views.DefaultEditor.Interfaces;
 

@@ -3,7 +3,6 @@ using fenriRen.Models;
 using Syncfusion.XForms.Buttons;
 using Xamarin.Forms;
 using static fenriRen.Helper.ColorHelper;
-using static fenriRen.Services.JsonService;
 
 namespace fenriRen.Views.TileMenu.TileItems
 {

@@ -12,7 +12,7 @@ namespace fenriRen.Views.TileMenu.TileItems
     {
         public EmptyTileItem(Models.TileItemType tileItemType)
         {
-            if (tileItemType == Models.TileItemType.Square)
+            if (tileItemType == Models.TileItemType.Big)
                 HeightRequest = 160;
 
             BackgroundColor = Color.FromHex("3D3D3D");
