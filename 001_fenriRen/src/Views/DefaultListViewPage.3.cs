@@ -28,7 +28,6 @@ using static SQLite.SQLite3;
 using System.Linq.Expressions;
 using System.Windows.Input;
 using Syncfusion.DataSource.Extensions;
-using SortingStrategy = fenriRen.WebService.WebServiceModels.SortingStrategy;
 using SortingDirection = fenriRen.WebService.WebServiceModels.SortingDirection;
 using fenriRen.WebService.WebServiceModels;
 using fenriRen.EditElements;
