@@ -1,5 +1,4 @@
 using fenriRen.BaseElements;
-using fenriRen.Entities.Noco;
 using fenriRen.Helper;
 using MailBee.Mime;
 using Syncfusion.XForms.Buttons;
