@@ -5,7 +5,7 @@ using Xamarin.Forms;
 
 namespace Syncfusion.XForms.Buttons
 {
-    public enum Alignment { Left, Top, Right, Bottom }
+    public enum Alignment { Left }
 
     public class SfButton : Button
     {
@@ -23,6 +23,7 @@ namespace Syncfusion.XForms.Buttons
         public Alignment ImageAlignment { get => (Alignment)GetValue(ImageAlignmentProperty); set => SetValue(ImageAlignmentProperty, value); }
         public TextAlignment HorizontalTextAlignment { get => (TextAlignment)GetValue(HorizontalTextAlignmentProperty); set => SetValue(HorizontalTextAlignmentProperty, value); }
         public TextAlignment VerticalTextAlignment { get => (TextAlignment)GetValue(VerticalTextAlignmentProperty); set => SetValue(VerticalTextAlignmentProperty, value); }
+        public bool IsClippedToBounds { get; set; }
         public SfLinearGradientBrush BackgroundGradient { get => (SfLinearGradientBrush)GetValue(BackgroundGradientProperty); set => SetValue(BackgroundGradientProperty, value); }
 
         protected override void OnBindingContextChanged()

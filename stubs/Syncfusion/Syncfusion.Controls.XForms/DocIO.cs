@@ -11,7 +11,7 @@ using System.Xml.Linq;
 
 namespace Syncfusion.DocIO
 {
-    public enum FormatType { Automatic, Docx }
+    public enum FormatType { Automatic }
 }
 
 namespace Syncfusion.DocIO.DLS

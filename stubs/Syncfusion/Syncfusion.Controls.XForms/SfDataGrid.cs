@@ -16,9 +16,9 @@ using Xamarin.Forms;
 
 namespace Syncfusion.SfDataGrid.XForms
 {
-    public enum ColumnSizer { None, Star, Auto }
-    public enum ScrollingMode { Pixel, Line }
-    public enum ResizingMode { OnMoved, OnTouchUp }
+    public enum ColumnSizer { None, Star }
+    public enum ScrollingMode { Pixel }
+    public enum ResizingMode { OnMoved }
     public enum GroupingMode { Single, Multiple }
     public enum SwipeDirection { Left, Right }
 
@@ -30,7 +30,6 @@ namespace Syncfusion.SfDataGrid.XForms
 
     public class RowColumnIndex
     {
-        public int RowIndex { get; set; }
         public int ColumnIndex { get; set; }
     }
 
@@ -276,7 +275,7 @@ namespace Syncfusion.SfDataGrid.XForms
             }
             row.GestureRecognizers.Add(new TapGestureRecognizer
             {
-                Command = new Command(() => GridTapped?.Invoke(this, new GridTappedEventArgs { RowData = item, RowColumnIndex = new RowColumnIndex { RowIndex = rows.Children.IndexOf(row) } }))
+                Command = new Command(() => GridTapped?.Invoke(this, new GridTappedEventArgs { RowData = item, RowColumnIndex = new RowColumnIndex() }))
             });
             if (AllowSwiping)
             {

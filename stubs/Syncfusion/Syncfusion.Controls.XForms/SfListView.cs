@@ -2,7 +2,7 @@
 // each item of ItemsSource into rows of a StackLayout, grouped through its DataSource's GroupDescriptors under
 // GroupHeaderTemplate headers (a header tap collapses/expands the group). A row tap raises ItemTapped; a row swipe (its
 // SwipeGestureRecognizer) raises SwipeStarted/SwipeEnded and shows the Left/RightSwipeTemplate beside the row; scrolling to
-// the end runs LoadMoreCommand (LoadMoreOption.AutoOnScroll).
+// the end runs LoadMoreCommand (LoadMoreOption AutoLoad/AutoOnScroll).
 using System;
 using System.Collections;
 using System.Collections.Specialized;
@@ -14,7 +14,7 @@ using Xamarin.Forms;
 namespace Syncfusion.ListView.XForms
 {
     public enum AutoFitMode { None, Height, DynamicHeight }
-    public enum LoadMoreOption { None, Manual, Auto, AutoOnScroll }
+    public enum LoadMoreOption { None, AutoLoad, AutoOnScroll }
     public enum SwipeDirection { Left, Right }
 
     [Flags]
@@ -36,6 +36,9 @@ namespace Syncfusion.ListView.XForms
         public object ItemData { get; set; }
         public SwipeDirection SwipeDirection { get; set; }
     }
+
+    /// <summary>Named by an alias in DefaultListViewPage only.</summary>
+    public class TableView { }
 
     public class DragDropController
     {
@@ -62,7 +65,7 @@ namespace Syncfusion.ListView.XForms
             scroll = new ScrollView { Content = rows };
             scroll.Scrolled += (s, e) =>
             {
-                if (LoadMoreOption == LoadMoreOption.AutoOnScroll && e.ScrollY >= scroll.ContentSize.Height - scroll.Height && LoadMoreCommand?.CanExecute(null) == true)
+                if (LoadMoreOption != LoadMoreOption.None && e.ScrollY >= scroll.ContentSize.Height - scroll.Height && LoadMoreCommand?.CanExecute(null) == true)
                     LoadMoreCommand.Execute(null);
             };
             Content = scroll;

@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 namespace Syncfusion.SfPdfViewer.XForms
 {
-    public enum PageViewMode { PageByPage, Continuous }
+    public enum PageViewMode { Continuous }
 
     public class Toolbar
     {
@@ -20,7 +20,6 @@ namespace Syncfusion.SfPdfViewer.XForms
 
         public Toolbar Toolbar { get; } = new Toolbar();
         public PageViewMode PageViewMode { get; set; }
-        public int PageCount { get; private set; }
 
         public Stream InputFileStream
         {
@@ -33,14 +32,12 @@ namespace Syncfusion.SfPdfViewer.XForms
                 {
                     using (var document = PdfDocument.Open(value))
                     {
-                        PageCount = document.NumberOfPages;
-                        pages.Children.Add(new Label { Text = PageCount + " Seiten" });
+                        pages.Children.Add(new Label { Text = document.NumberOfPages + " Seiten" });
                         foreach (var page in document.GetPages()) pages.Children.Add(new Label { Text = page.Text });
                     }
                 }
                 catch (Exception e)
                 {
-                    PageCount = 0;
                     pages.Children.Add(new Label { Text = "PDF nicht lesbar: " + e.Message });
                 }
                 Content = new ScrollView { Content = pages };

@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 namespace Syncfusion.XForms.PopupLayout
 {
-    public enum AnimationMode { Zoom, Fade, None }
+    public enum AnimationMode { None }
 
     public class PopupView : ContentView
     {

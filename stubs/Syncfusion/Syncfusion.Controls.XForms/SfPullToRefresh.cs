@@ -5,7 +5,7 @@ using Xamarin.Forms;
 
 namespace Syncfusion.SfPullToRefresh.XForms
 {
-    public enum TransitionType { Push, SlideOnTop }
+    public enum TransitionType { Push }
 
     public class SfPullToRefresh : ContentView
     {

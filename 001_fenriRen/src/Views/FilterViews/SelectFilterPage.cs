@@ -33,7 +33,7 @@ namespace fenriRen.Views.FilterViews
         private readonly string navigationCategoryOid;
         private bool firstTime = true;
         private ViewFilter swipedItem;
-        private SwipeDirection swipeDirection;
+        private Syncfusion.ListView.XForms.SwipeDirection swipeDirection;
         private readonly IRefreshView refreshView;
         private LayoutSetting layoutSetting;
 
@@ -252,7 +252,7 @@ namespace fenriRen.Views.FilterViews
             Content = grid2;
         }
 
-        private void ListView_SwipeStarted(object sender, SwipeStartedEventArgs e)
+        private void ListView_SwipeStarted(object sender, Syncfusion.ListView.XForms.SwipeStartedEventArgs e)
         {
             // While swiping, the offset is widened to the full list width so the swipe template
             // can grow past the 60% trigger in Grid_PropertyChanged. SwipeEnded narrows it again
@@ -262,12 +262,12 @@ namespace fenriRen.Views.FilterViews
             swipeDirection = e.SwipeDirection;
         }
 
-        private void ListView_SwipeEnded(object sender, SwipeEndedEventArgs e)
+        private void ListView_SwipeEnded(object sender, Syncfusion.ListView.XForms.SwipeEndedEventArgs e)
         {
             listView.SwipeOffset = 100;
         }
 
-        private void ListView_ItemTapped(object sender, ItemTappedEventArgs e)
+        private void ListView_ItemTapped(object sender, Syncfusion.ListView.XForms.ItemTappedEventArgs e)
         {
             if (refreshView != null)
             {
@@ -315,7 +315,7 @@ namespace fenriRen.Views.FilterViews
                             {
                                 // The left swipe shows the right-swipe template ("Löschen"), so
                                 // Left means delete and any other direction means edit.
-                                if (swipeDirection == SwipeDirection.Left)
+                                if (swipeDirection == Syncfusion.ListView.XForms.SwipeDirection.Left)
                                 {
                                     DeleteFilter();
                                 }

@@ -271,7 +271,7 @@ namespace fenriRen.Views.ServicesViews
         /// </summary>
         /// <param name="sender">object</param>
         /// <param name="e">SwipeStartedEventArgs</param>
-        private void ListView_SwipeStarted(object sender, SwipeStartedEventArgs e)
+        private void ListView_SwipeStarted(object sender, Syncfusion.ListView.XForms.SwipeStartedEventArgs e)
         {
             // The cast throws if the swiped item isn't a ServicesGood.
             swipeItem = (ServicesGood)e.ItemData;

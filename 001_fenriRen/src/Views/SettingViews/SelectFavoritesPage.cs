@@ -583,7 +583,7 @@ namespace fenriRen.Views.SettingViews
             }
         }
 
-        private void TreeView_ItemTapped(object sender, ItemTappedEventArgs e)
+        private void TreeView_ItemTapped(object sender, Syncfusion.XForms.TreeView.ItemTappedEventArgs e)
         {
             if (e.Node.Content is NavigationItem2 item)
             {
