@@ -139,6 +139,7 @@ namespace Syncfusion.ListView.XForms
         {
             if (template is DataTemplateSelector selector) template = selector.SelectTemplate(item, this);
             var content = template?.CreateContent();
+            if (content is BindableObject bindable) bindable.BindingContext = item;
             return content is ViewCell cell ? cell.View : content as View;
         }
 

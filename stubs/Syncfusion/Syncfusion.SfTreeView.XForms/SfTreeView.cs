@@ -106,6 +106,7 @@ namespace Syncfusion.XForms.TreeView
         View Row(TreeViewNode node)
         {
             var content = ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(node.Content, this).CreateContent() : ItemTemplate?.CreateContent();
+            if (content is BindableObject bindable) bindable.BindingContext = node.Content;
             var view = content is ViewCell cell ? cell.View : content as View ?? new Label { Text = node.Content?.ToString() };
             view.BindingContext = node.Content;
             var args = new QueryNodeSizeEventArgs { Node = node, Height = ItemHeight, View = view };
