@@ -1,0 +1,317 @@
+// The phone's screen and finger (stand-in for a phone running the app): starts the manifest's launcher
+// activity, shows the current page as numbered text lines and carries out commands on them.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
+
+namespace StandIn
+{
+    public static class Screen
+    {
+        /// <summary>HOOK for the Rg.Plugins.Popup stand-in: returns the top popup page, shown over the
+        /// current page (null: no popup).</summary>
+        public static Func<Page> TopPopup = () => null;
+
+        static readonly List<object> targets = new List<object>();
+        static readonly List<object> dialogs = new List<object>();
+        static readonly List<Page> shown = new List<Page>();
+        static readonly ConditionalWeakTable<Element, IVisualElementRenderer> renderers = new ConditionalWeakTable<Element, IVisualElementRenderer>();
+        static Page lastMain;
+        static int requestsShown;
+        static StringBuilder sb;
+
+        record Tab(MultiPage<Page> Owner, Page Page);
+        record CarouselTab(CarouselPage Owner, ContentPage Page);
+        record Row(ListView List, int Index, Cell Cell);
+
+        /// <summary>Boots the phone (German locale, the server's certificate installed) and starts the app.</summary>
+        public static void Start()
+        {
+            var german = new CultureInfo("de-DE");
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = german;
+            var certFile = System.Environment.GetEnvironmentVariable("FENRIREN_SERVER_CERT");
+            if (!string.IsNullOrEmpty(certFile) && File.Exists(certFile))
+            {
+                var trusted = X509CertificateLoader.LoadCertificateFromFile(certFile);
+                ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) =>
+                    errors == SslPolicyErrors.None || cert != null && cert.GetRawCertData().AsSpan().SequenceEqual(trusted.RawData);
+            }
+            MainThread.Enter();
+            MessagingCenter.Subscribe<Page, AlertArguments>(dialogs, Page.AlertSignalName, (p, a) => dialogs.Add(a));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(dialogs, Page.ActionSheetSignalName, (p, a) => dialogs.Add(a));
+            MessagingCenter.Subscribe<Page, PromptArguments>(dialogs, Page.PromptSignalName, (p, a) => dialogs.Add(a));
+            var activity = (Android.App.Activity)Activator.CreateInstance(Assembly.Load("fenriRen.Droid").GetType(Phone.LauncherActivity(), true));
+            MainThread.Post(() => activity.PerformCreate(null));
+            Settle(TimeSpan.FromSeconds(1));
+        }
+
+        /// <summary>Runs main-thread work until quiet, letting newly shown pages appear.</summary>
+        static void Settle(TimeSpan idle)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                MainThread.RunUntilIdle(idle);
+                if (!UpdateShown()) break;
+            }
+        }
+
+        static List<Page> Chain()
+        {
+            var chain = new List<Page>();
+            var app = Application.Current;
+            if (app?.MainPage == null) return chain;
+            var page = app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage;
+            while (page != null)
+            {
+                chain.Add(page);
+                page = page is FlyoutPage f ? (f.IsPresented ? f.Flyout : f.Detail)
+                    : page is IPageContainer<Page> c ? c.CurrentPage : null;
+            }
+            if (TopPopup() is Page popup) chain.Add(popup);
+            return chain;
+        }
+
+        /// <summary>Sends Appearing/Disappearing as the shown pages change; true when a page newly appeared.</summary>
+        static bool UpdateShown()
+        {
+            var app = Application.Current;
+            if (app == null) return false;
+            if (lastMain != app.MainPage)
+            {
+                // A new main page replaces the whole screen, modal pages included (as the Android platform does).
+                if (lastMain != null)
+                    while (app.MainPage.Navigation.ModalStack.Count > 0)
+                        app.MainPage.Navigation.PopModalAsync(false);
+                lastMain = app.MainPage;
+            }
+            var chain = Chain();
+            foreach (var gone in shown.Except(chain).Reverse().ToList())
+                gone.SendDisappearing();
+            var appeared = chain.Except(shown).ToList();
+            shown.Clear();
+            shown.AddRange(chain);
+            foreach (var page in appeared)
+            {
+                page.IsPlatformEnabled = true;
+                page.SendAppearing();
+            }
+            return appeared.Count > 0;
+        }
+
+        public static string Show()
+        {
+            sb = new StringBuilder();
+            targets.Clear();
+            var chain = Chain();
+            var leaf = chain.LastOrDefault();
+            sb.AppendLine("==== " + (leaf?.Title ?? "(kein Bild)") + " ====");
+            foreach (var page in chain)
+            {
+                foreach (var item in page.ToolbarItems)
+                    Line(0, item, "Leiste: " + (string.IsNullOrEmpty(item.Text) ? ((item.IconImageSource as FileImageSource)?.File ?? "Symbol") : item.Text));
+                if (page is CarouselPage carousel)
+                    foreach (var child in carousel.Children)
+                        Line(0, new CarouselTab(carousel, child), "Seite: " + child.Title + (child == carousel.CurrentPage ? " (offen)" : ""));
+                else if (page is MultiPage<Page> tabs)
+                    foreach (var child in tabs.Children)
+                        Line(0, new Tab(tabs, child), "Reiter: " + child.Title + (child == tabs.CurrentPage ? " (offen)" : ""));
+            }
+            if (leaf != null) Walk(leaf, 0);
+            foreach (var dialog in dialogs)
+                sb.AppendLine(dialog switch
+                {
+                    AlertArguments a => $"!! Meldung: {a.Title}: {a.Message} [{string.Join("] [", new[] { a.Accept, a.Cancel }.Where(x => x != null))}]",
+                    ActionSheetArguments s => $"!! Auswahl: {s.Title} [{string.Join("] [", new[] { s.Destruction }.Concat(s.Buttons).Append(s.Cancel).Where(x => x != null))}]",
+                    PromptArguments p => $"!! Eingabe: {p.Title}: {p.Message} [{p.Accept}] [{p.Cancel}]",
+                    _ => "",
+                });
+            lock (Phone.Requests)
+            {
+                foreach (var request in Phone.Requests.Skip(requestsShown)) sb.AppendLine("Gerät: " + request);
+                requestsShown = Phone.Requests.Count;
+            }
+            return sb.ToString();
+        }
+
+        static void Line(int depth, object target, string text)
+        {
+            targets.Add(target);
+            sb.Append(new string(' ', depth * 2)).Append('[').Append(targets.Count).Append("] ").AppendLine(text);
+        }
+
+        static bool Tappable(Element e) => e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
+
+        static void Walk(Element e, int depth)
+        {
+            if (e is VisualElement ve && !ve.IsVisible) return;
+            var text = Describe(e);
+            if (text != null) Line(depth, e, text);
+            if (Registrar.Registered.GetHandlerType(e.GetType()) is Type rendererType && typeof(IVisualElementRenderer).IsAssignableFrom(rendererType))
+                Draw(e, rendererType, depth);
+            if (e is ListView list)
+            {
+                var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+                for (int i = 0; i < cells.Count; i++)
+                {
+                    var cell = cells[i];
+                    Line(depth + 1, new Row(list, i, cell), "Zeile" + (cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
+                    if (cell is ViewCell vc) Walk(vc.View, depth + 2);
+                }
+                return;
+            }
+            foreach (var child in ((IElementController)e).LogicalChildren)
+                if (!(child is Page)) Walk(child, text != null ? depth + 1 : depth);
+        }
+
+        static string Describe(Element e) => e switch
+        {
+            Button b => "Knopf: " + (string.IsNullOrEmpty(b.Text) ? (b.ImageSource as FileImageSource)?.File : b.Text),
+            ImageButton ib => "Bildknopf: " + (ib.Source as FileImageSource)?.File,
+            Label l => (l.Text ?? l.FormattedText?.ToString()) is string s && s != "" ? s : Tappable(l) ? "(Fläche)" : null,
+            Entry en => $"Eingabe {en.Placeholder}: " + (en.IsPassword ? new string('*', en.Text?.Length ?? 0) : en.Text),
+            Editor ed => $"Textfeld {ed.Placeholder}: {ed.Text}",
+            SearchBar sb => $"Suche {sb.Placeholder}: {sb.Text}",
+            Picker p => $"Auswahl {p.Title}: {(p.SelectedIndex >= 0 && p.SelectedIndex < p.Items.Count ? p.Items[p.SelectedIndex] : "")} ({string.Join(" | ", p.Items)})",
+            DatePicker d => "Datum: " + d.Date.ToString("d"),
+            TimePicker t => "Uhrzeit: " + t.Time.ToString(@"hh\:mm"),
+            Switch sw => "Schalter: " + (sw.IsToggled ? "ein" : "aus"),
+            CheckBox c => "Häkchen: " + (c.IsChecked ? "[x]" : "[ ]"),
+            ActivityIndicator a when a.IsRunning => "(lädt …)",
+            Image i when Tappable(i) => "Bild: " + (i.Source as FileImageSource)?.File,
+            _ when Tappable(e) => "(Fläche)",
+            _ => null,
+        };
+
+        /// <summary>Lets the app's exported Android renderer draw the element; shows what it drew.</summary>
+        static void Draw(Element e, Type rendererType, int depth)
+        {
+            var renderer = renderers.GetValue(e, el =>
+            {
+                var r = (IVisualElementRenderer)Activator.CreateInstance(rendererType, Forms.Context);
+                r.SetElement((VisualElement)el);
+                return r;
+            });
+            var view = (Android.Views.View)renderer;
+            var ve = (VisualElement)e;
+            view.Layout(0, 0, ve.Width > 0 ? (int)(ve.Width * 3) : 1080, ve.Height > 0 ? (int)(ve.Height * 3) : 1920);
+            var canvas = new Android.Graphics.Canvas();
+            view.Draw(canvas);
+            foreach (var drawn in canvas.Drawn) sb.Append(new string(' ', depth * 2)).AppendLine("(gezeichnet: " + drawn + ")");
+        }
+
+        /// <summary>Carries out one command and returns the screen after it.</summary>
+        public static string Do(string command)
+        {
+            var parts = command.Trim().Split(' ', 3);
+            string error = null;
+            try
+            {
+                object target = parts.Length > 1 && int.TryParse(parts[1], out var n) && n >= 1 && n <= targets.Count ? targets[n - 1] : null;
+                string rest = parts.Length > 2 ? parts[2] : "";
+                switch (parts[0])
+                {
+                    case "tap": MainThread.Post(() => Tap(target)); break;
+                    case "type": MainThread.Post(() => Type(target, rest)); break;
+                    case "pick": MainThread.Post(() => Pick(target, rest)); break;
+                    case "toggle": MainThread.Post(() => Toggle(target)); break;
+                    case "back": MainThread.Post(Back); break;
+                    case "answer": MainThread.Post(() => Answer(command.Trim().Substring(6).Trim())); break;
+                    case "wait": Settle(TimeSpan.FromSeconds(3)); break;
+                    default: error = "Unbekannter Befehl: " + command; break;
+                }
+            }
+            catch (Exception ex) { error = ex.Message; }
+            MainThread.Error = ex => error = ex is InvalidOperationException ? ex.Message : ex.ToString();
+            Settle(TimeSpan.FromSeconds(1));
+            return (error != null ? "Fehler: " + error + "\n" : "") + Show();
+        }
+
+        static void Tap(object target)
+        {
+            switch (target)
+            {
+                case MenuItem item: ((IMenuItemController)item).Activate(); return;
+                case Tab tab: tab.Owner.CurrentPage = tab.Page; return;
+                case CarouselTab tab: tab.Owner.CurrentPage = tab.Page; return;
+                case Row row: row.List.NotifyRowTapped(row.Index, row.Cell); return;
+                case IButtonController button: button.SendClicked(); return;
+                case Switch or CheckBox: Toggle(target); return;
+            }
+            for (var e = target as Element; e != null; e = e.Parent)
+                if (e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer tap)
+                {
+                    tap.SendTapped(v);
+                    return;
+                }
+            throw new InvalidOperationException("Hier ist nichts zum Tippen.");
+        }
+
+        static void Type(object target, string text)
+        {
+            switch (target)
+            {
+                case Entry entry: entry.Text = text; entry.SendCompleted(); break;
+                case SearchBar search: search.Text = text; search.OnSearchButtonPressed(); break;
+                case Editor editor: editor.Text = text; break;
+                default: throw new InvalidOperationException("Hier lässt sich nichts eingeben.");
+            }
+        }
+
+        static void Pick(object target, string text)
+        {
+            switch (target)
+            {
+                case Picker picker:
+                    var index = picker.Items.IndexOf(text);
+                    if (index < 0) throw new InvalidOperationException($"„{text}“ steht nicht zur Auswahl.");
+                    picker.SelectedIndex = index;
+                    break;
+                case DatePicker date: date.Date = DateTime.Parse(text); break;
+                case TimePicker time: time.Time = TimeSpan.Parse(text); break;
+                default: throw new InvalidOperationException("Hier gibt es nichts auszuwählen.");
+            }
+        }
+
+        static void Toggle(object target)
+        {
+            switch (target)
+            {
+                case Switch s: s.IsToggled = !s.IsToggled; break;
+                case CheckBox c: c.IsChecked = !c.IsChecked; break;
+                default: throw new InvalidOperationException("Hier gibt es nichts umzuschalten.");
+            }
+        }
+
+        /// <summary>The phone's back key: the top page handles it first, else a modal page is closed.</summary>
+        static void Back()
+        {
+            var top = TopPopup() ?? Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() ?? Application.Current.MainPage;
+            if (!top.SendBackButtonPressed() && Application.Current.MainPage.Navigation.ModalStack.Count > 0 && top != TopPopup())
+                Application.Current.MainPage.Navigation.PopModalAsync();
+        }
+
+        static void Answer(string text)
+        {
+            var dialog = dialogs.FirstOrDefault() ?? throw new InvalidOperationException("Keine Meldung offen.");
+            switch (dialog)
+            {
+                case AlertArguments a when text == a.Accept || text == a.Cancel: a.SetResult(text == a.Accept); break;
+                case ActionSheetArguments s when s.Buttons.Append(s.Cancel).Append(s.Destruction).Contains(text): s.SetResult(text); break;
+                case PromptArguments p: p.SetResult(text == p.Cancel ? null : text); break;
+                default: throw new InvalidOperationException($"„{text}“ ist keine Antwort auf die Meldung.");
+            }
+            dialogs.Remove(dialog);
+        }
+    }
+}
