@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace fenriRen
+{
+    public class App : Application
+    {
+        public App()
+        {
+            Resources.MergedDictionaries.Add(new Styles());
+
+            // At app start a stored automatic login may run (see MainPage).
+            MainPage = new MainPage(1);
+        }
+    }
+}
