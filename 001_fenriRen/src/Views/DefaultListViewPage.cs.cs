@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.ComponentModel;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;

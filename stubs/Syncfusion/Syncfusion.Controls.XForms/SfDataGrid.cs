@@ -26,7 +26,13 @@ namespace Syncfusion.SfDataGrid.XForms
     public struct Size { }
 
     /// <summary>Base of the app's grid colour styles.</summary>
-    public class DataGridStyle { }
+    public class DataGridStyle
+    {
+        public virtual Color GetHeaderBackgroundColor() => Color.LightGray;
+        public virtual Color GetHeaderForegroundColor() => Color.Black;
+        public virtual Color GetRecordBackgroundColor() => Color.White;
+        public virtual Color GetRecordForegroundColor() => Color.Black;
+    }
 
     public class RowColumnIndex
     {
