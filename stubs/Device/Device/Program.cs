@@ -13,6 +13,7 @@ namespace StandIn
         static void Main(string[] args)
         {
             Console.OutputEncoding = Encoding.UTF8;
+            Screen.TopPopup = () => System.Linq.Enumerable.LastOrDefault(Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack);
             Screen.Start();
             Console.Write(Screen.Show());
             var script = Array.IndexOf(args, "--script");
