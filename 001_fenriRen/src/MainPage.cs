@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using fenriRen.BaseElements;
 using fenriRen.EditElements;
 using fenriRen.Helper;
+using fenriRen.Models;
+using fenriRen.ViewModels;
 using fenriRen.Views.TileMenu;
 using fenriRen.WebService;
 using fenriRen.WebService.WebServiceModels;
@@ -29,8 +32,8 @@ namespace fenriRen
         private readonly Switch autoLoginSwitch = new Switch();
         private readonly ActivityIndicator indicator = new ActivityIndicator { Color = Color.White };
 
-        /// <summary>Rows of GetClientLocationsForLogin: one per location, with its client.</summary>
-        private Table clientLocations;
+        /// <summary>The locations of GetClientLocationsForLogin, each with its client.</summary>
+        private List<Location> clientLocations;
 
         public MainPage(int autoLogin)
         {
@@ -115,16 +118,6 @@ namespace fenriRen
             }
         }
 
-        private int Column(string name)
-        {
-            return Array.IndexOf(clientLocations.Fields, name);
-        }
-
-        private string[][] Rows()
-        {
-            return (clientLocations?.Records ?? new TableRecord[0]).Select(x => x.Values).ToArray();
-        }
-
         /// <summary>
         /// Stores the server address, checks the server's API version and loads the clients and
         /// locations a user can log in to.
@@ -149,12 +142,12 @@ namespace fenriRen
                     await DisplayAlert("Hinweis", message, "Ok");
                 }
 
-                clientLocations = await client.GetClientLocationsForLogin();
+                clientLocations = new ClientLocationsModel().ConvertTableToLocations(await client.GetClientLocationsForLogin());
 
-                var clientNames = Rows().Select(x => x[Column("ClientName")]).Distinct().ToList();
+                var clientNames = clientLocations.Select(x => x.ClientName).Distinct().ToList();
                 clientPicker.ItemsSource = clientNames;
-                var storedClient = Rows().FirstOrDefault(x => x[Column("ClientId")] == Preferences.Get(PreferenceHelper.ClientId, string.Empty));
-                clientPicker.SelectedIndex = storedClient != null ? clientNames.IndexOf(storedClient[Column("ClientName")]) : (clientNames.Count == 1 ? 0 : -1);
+                var storedClient = clientLocations.FirstOrDefault(x => x.ClientId == Preferences.Get(PreferenceHelper.ClientId, string.Empty));
+                clientPicker.SelectedIndex = storedClient != null ? clientNames.IndexOf(storedClient.ClientName) : (clientNames.Count == 1 ? 0 : -1);
                 return true;
             }
             catch (Exception ex)
@@ -171,8 +164,8 @@ namespace fenriRen
 
         private void FillLocations()
         {
-            var locations = Rows().Where(x => x[Column("ClientName")] == (string)clientPicker.SelectedItem)
-                .Select(x => x[Column("LocationName")]).ToList();
+            var locations = (clientLocations ?? new List<Location>()).Where(x => x.ClientName == (string)clientPicker.SelectedItem)
+                .Select(x => x.Name).ToList();
             locationPicker.ItemsSource = locations;
             var stored = locations.IndexOf(Preferences.Get(PreferenceHelper.LocationName, string.Empty));
             locationPicker.SelectedIndex = stored >= 0 ? stored : (locations.Count == 1 ? 0 : -1);
@@ -180,8 +173,8 @@ namespace fenriRen
 
         private async Task Login()
         {
-            var row = Rows().FirstOrDefault(x => x[Column("ClientName")] == (string)clientPicker.SelectedItem
-                                                 && x[Column("LocationName")] == (string)locationPicker.SelectedItem);
+            var row = clientLocations?.FirstOrDefault(x => x.ClientName == (string)clientPicker.SelectedItem
+                                                           && x.Name == (string)locationPicker.SelectedItem);
 
             if (row == null || string.IsNullOrEmpty(userEntry.Text) || string.IsNullOrEmpty(passwordEntry.Text))
             {
@@ -194,15 +187,15 @@ namespace fenriRen
             {
                 var client = new WebServiceClient();
                 VersionHelper.CheckApiVersion(await client.GetApiVersion());
-                string sessionId = await client.LoginUser2(userEntry.Text, passwordEntry.Text, row[Column("ClientId")], row[Column("LocationId")]);
+                string sessionId = await client.LoginUser2(userEntry.Text, passwordEntry.Text, row.ClientId, row.Id);
 
                 PreferenceHelper.SetValue(PreferenceHelper.SessionId, sessionId);
                 PreferenceHelper.SetValue(PreferenceHelper.Username, userEntry.Text);
                 PreferenceHelper.SetValue(PreferenceHelper.Password, passwordEntry.Text);
-                PreferenceHelper.SetValue(PreferenceHelper.ClientId, row[Column("ClientId")]);
-                PreferenceHelper.SetValue(PreferenceHelper.ClientName, row[Column("ClientName")]);
-                PreferenceHelper.SetValue(PreferenceHelper.LocationId, row[Column("LocationId")]);
-                PreferenceHelper.SetValue(PreferenceHelper.LocationName, row[Column("LocationName")]);
+                PreferenceHelper.SetValue(PreferenceHelper.ClientId, row.ClientId);
+                PreferenceHelper.SetValue(PreferenceHelper.ClientName, row.ClientName);
+                PreferenceHelper.SetValue(PreferenceHelper.LocationId, row.Id);
+                PreferenceHelper.SetValue(PreferenceHelper.LocationName, row.Name);
                 PreferenceHelper.SetValue(PreferenceHelper.AutoLogin, autoLoginSwitch.IsToggled);
 
                 Application.Current.MainPage = new BaseNavigationPage().GetBaseNavigationPage(new TabbedTileMenuPage());
