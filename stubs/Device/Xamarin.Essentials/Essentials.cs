@@ -66,6 +66,18 @@ namespace Xamarin.Essentials
         public static AppTheme RequestedTheme => AppTheme.Light;
     }
 
+    public struct DisplayInfo
+    {
+        public double Width { get; set; }
+        public double Density { get; set; }
+    }
+
+    /// <summary>The phone's screen: 1080 pixels wide at density 3, as the device draws it.</summary>
+    public static class DeviceDisplay
+    {
+        public static DisplayInfo MainDisplayInfo => new DisplayInfo { Width = 1080, Density = 3 };
+    }
+
     public static class FileSystem
     {
         public static string AppDataDirectory => Phone.Dir("files");

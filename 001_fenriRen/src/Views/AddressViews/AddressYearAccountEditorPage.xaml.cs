@@ -258,7 +258,7 @@ namespace fenriRen.Views.AddressViews
                     PreferenceHelper.GetValue("employeeId", ""));
 
             Navigation.PushAsync(navigationHelper.GetPage(Module.Absence, "4186d7b4-ade5-42f5-b0d7-b4a33d6fc272",
-                "835f1932-4cf0-4100-8593-b98dec1ccd1f", "Abwesenheiten", filter));
+                "835f1932-4cf0-4100-8593-b98dec1ccd1f", "Abwesenheiten", filter, false));
         }
 
         private void AbsenceScheduler_Clicked(object sender, EventArgs e)

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
+using static System.Reflection.IntrospectionExtensions;
 using System.Resources;
 using System.Threading.Tasks;
 using fenriRen.BaseElements;

@@ -30,7 +30,7 @@ namespace fenriRen.Views.DocumentViews
 
         // Constructors
 
-        public DocumentViewPage(byte[] bytes, FileType viewType, MyExtendedListControl myExtendedListControl, IRecordHelper recordHelper = null, string recordId = null, bool isMsg = false)
+        public DocumentViewPage(byte[] bytes, FileType viewType, MyExtendedListControl myExtendedListControl = null, IRecordHelper recordHelper = null, string recordId = null, bool isMsg = false)
         {
             this.recordId = recordId;
             this.myExtendedListControl = myExtendedListControl;

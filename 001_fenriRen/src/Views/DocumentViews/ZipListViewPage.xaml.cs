@@ -43,7 +43,7 @@ namespace fenriRen.Views.DocumentViews
             }
             catch (Exception ex)
             {
-                ex.ThrowException();
+                ExceptionHelper.ThrowException(ex);
             }
 
             ZipListView.ItemsSource = zipItems;
@@ -73,7 +73,7 @@ namespace fenriRen.Views.DocumentViews
                                 {
                                     item.OpenReader();
                                     item.Extract(exMs);
-                                    fileType = zipItem.Name.GetFileTypeByFileName();
+                                    fileType = FileHelper.GetFileTypeByFileName(zipItem.Name);
                                     extractedBytes = exMs.ToArray();
                                 }
                             }

@@ -492,7 +492,7 @@ namespace fenriRen.Views.MessageViews
 						// Letztes Element aus dem Array entnehmen, dieser wird mit der ausgewählten E-Mail ersetzt
 						string reEnterEmailValue = tempAllreadyEnteredEMails[tempAllreadyEnteredEMails.Length - 1];
 						string tempRemainingComaSeparatedArray = FunctionHelper.GetValuesAsString(FunctionHelper.RemoveValueFromSource(tempAllreadyEnteredEMails, reEnterEmailValue, ','), ',');
-						tempRemainingComaSeparatedArray = FunctionHelper.AddValueToSource(tempRemainingComaSeparatedArray, data.Name);
+						tempRemainingComaSeparatedArray = FunctionHelper.AddValueToSource(tempRemainingComaSeparatedArray, data.Name, ",");
 						ToEntry.Text = tempRemainingComaSeparatedArray;
 					}
 					else
@@ -524,7 +524,7 @@ namespace fenriRen.Views.MessageViews
 						// Letztes Element aus dem Array entnehmen, dieser wird mit der ausgewählten E-Mail ersetzt
 						string reEnterEmailValue = tempAllreadyEnteredEMails[tempAllreadyEnteredEMails.Length - 1];
 						string tempRemainingComaSeparatedArray = FunctionHelper.GetValuesAsString(FunctionHelper.RemoveValueFromSource(tempAllreadyEnteredEMails, reEnterEmailValue, ','), ',');
-						tempRemainingComaSeparatedArray = FunctionHelper.AddValueToSource(tempRemainingComaSeparatedArray, data.Name);
+						tempRemainingComaSeparatedArray = FunctionHelper.AddValueToSource(tempRemainingComaSeparatedArray, data.Name, ",");
 						ToEntry.Text = tempRemainingComaSeparatedArray;
 					}
 					else

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using fenriRen.Enums;
 using fenriRen.Helper;
 using fenriRen.Models;
 using fenriRen.Schnittstellen;
@@ -33,7 +34,7 @@ namespace fenriRen.Views.MessageViews
                 // Integer division by 1000 rounds down, so 999 bytes show as "(0 KB)" and 2500
                 // bytes as "(2 KB)".
                 attach.DisplaySize = $"({attachment.Size / 1000} KB)";
-                if (attachment.SourceType == SourceType.Path)
+                if (attachment.SourceType == SourceType.FilePath)
                 {
                     attach.ImageSource = new FileImageSource { File = attachment.Source };
                 }
@@ -60,7 +61,7 @@ namespace fenriRen.Views.MessageViews
             try
             {
                 var attachment = (BasicAttachment)e.Item;
-                if (attachment.SourceType == SourceType.Path)
+                if (attachment.SourceType == SourceType.FilePath)
                 {
                     await Navigation.PushAsync(new DocumentViews.DocumentViewPage(attachment.Source));
                 }

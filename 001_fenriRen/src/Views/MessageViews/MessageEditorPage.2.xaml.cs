@@ -110,7 +110,7 @@ namespace fenriRen.Views.MessageViews
                 // record the document id and add its size.
                 if (modul == Views.DefaultEditor.Enums.Module.Document)
                 {
-                    if (messageAction == MessageAction.NewMessage)
+                    if (messageAction == MessageAction.SendTo)
                     {
                         AddDocument(value);
                     }

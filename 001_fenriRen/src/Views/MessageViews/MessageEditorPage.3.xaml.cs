@@ -87,7 +87,7 @@ namespace fenriRen.Views.MessageViews
                             HasAttachments = true;
                             foreach (BasicAttachment attachment in attachments)
                             {
-                                if (attachment.SourceType == AttachmentSource.Directory)
+                                if (attachment.SourceType == SourceType.FilePath)
                                 {
                                     mail.Attachments.Add(attachment.Source, attachment.Name, "");
                                 }
@@ -192,7 +192,7 @@ namespace fenriRen.Views.MessageViews
 
                 switch (messageAction)
                 {
-                    case MessageAction.New:
+                    case MessageAction.SendTo:
                         using (MailMessage mail = new MailMessage())
                         {
                             var folderId = await ServiceHelper.LookupFieldValue("a6977267-27c7-4970-af9a-20410d618c95", saveAsDraft ? "ade9ce84-099f-46fc-91b2-7e7bee7bc7f3" : "55fe7a19-2821-4d87-be60-d00911181fdf", PreferenceHelper.GetValue("userId", ""));
@@ -223,7 +223,7 @@ namespace fenriRen.Views.MessageViews
                                 HasAttachments = true;
                                 foreach (BasicAttachment attachment in attachments)
                                 {
-                                    if (attachment.SourceType == AttachmentSource.Directory)
+                                    if (attachment.SourceType == SourceType.FilePath)
                                     {
                                         mail.Attachments.Add(attachment.Source, attachment.Name, "");
                                     }
@@ -405,7 +405,7 @@ namespace fenriRen.Views.MessageViews
                                 HasAttachments = true;
                                 foreach (BasicAttachment attachment in attachments)
                                 {
-                                    if (attachment.SourceType == AttachmentSource.Directory)
+                                    if (attachment.SourceType == SourceType.FilePath)
                                     {
                                         mail.Attachments.Add(attachment.Source, attachment.Name, "");
                                     }

@@ -87,7 +87,7 @@ namespace fenriRen.Views.MessageViews
             FromPicker.IsVisible = false;
             var signature = await GetSignatureText(messageAction, emailAccountId);
             var content = ContentEditor.Text;
-            if (messageAction == MessageAction.NewMessage)
+            if (messageAction == MessageAction.SendTo)
             {
                 ContentEditor.Text = content + signature;
             }
@@ -327,7 +327,7 @@ namespace fenriRen.Views.MessageViews
                 if (new Version(serverInfoResponse.Version) >= new Version(20,24))
                 {
                     var signature = await ServiceHelper.LookupFieldValue("545bf2f8-e6cd-4edf-99e9-1ed6555e97dd",
-                        action == MessageAction.NewMessage
+                        action == MessageAction.SendTo
                             ? "b7ea3dc7-6982-4c98-b258-cf868b8fd5ea.92e8eca4-fa2f-4daa-9122-bb56daeaae6f"
                             : "d7fdc29a-b9fc-406b-84b9-bb47f86046d5.92e8eca4-fa2f-4daa-9122-bb56daeaae6f",
                         eMailAccountId);

@@ -221,7 +221,7 @@ namespace fenriRen.Views.MessageViews
                 }
                 else
                 {
-                    if (messageAction == MessageAction.None)
+                    if (messageAction == MessageAction.SendTo)
                     {
                         await LoadDefaultEMailAcccountFromUser();
                         await LoadEMailAccountsFromUser();

@@ -469,7 +469,7 @@ namespace fenriRen.Views.MessageViews
         {
             try
             {
-                var statuses = await new MessageStatusModel().GetItems(null, ConnectionHelper.GetSorting("1fe176d3-dc24-41f2-bdc8-91dc3e697170"));
+                var statuses = await new MessageStatusModel().GetItems(null, ConnectionHelper.GetSorting("1fe176d3-dc24-41f2-bdc8-91dc3e697170", SortingDirection.Ascending));
                 var statusNames = new List<string>();
 
                 foreach (var status in statuses)

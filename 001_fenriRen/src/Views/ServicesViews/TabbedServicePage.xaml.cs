@@ -130,7 +130,7 @@ namespace fenriRen.Views.ServicesViews
                 // The quantity is formatted with one decimal and any comma becomes a point, so 3
                 // becomes "3.0" and 2.5 becomes "2.5" even on a German-culture device.
                 var createdServicesGood = await client.CreateRecord(
-                    tableId: "31e4e532-ced6-4ecc-bf56-e909fc5136b5", new WsFieldValue[]
+                    objectId: "31e4e532-ced6-4ecc-bf56-e909fc5136b5", new WsFieldValue[]
                     {
                         new WsFieldValue("e55e366f-b00b-458c-b5a4-01eea7692753", serviceId),
                         new WsFieldValue("08d1d99a-16b2-4027-a5ae-4afd1a63d662", servicesGood.ProductId),

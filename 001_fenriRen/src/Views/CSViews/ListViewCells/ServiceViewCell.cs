@@ -116,7 +116,7 @@ namespace fenriRen.Views.CSViews.ListViewCells
 			lDescription.SetBinding (Label.TextProperty, new Binding ("Description"));
 			// Visibility of lDescription is bound to StandardDescription, separate from the
 			// TextIsVisible binding that controls lDescriptionStandard's container.
-			lDescription.SetBinding (IsVisibleProperty, new Binding ("StandardDescription")); 
+			lDescription.SetBinding (View.IsVisibleProperty, new Binding ("StandardDescription")); 
 			lDescriptionStandard.SetBinding (Label.TextProperty, new Binding ("Description")); 
 			capturedTime.SetBinding (Label.TextProperty, new Binding ("CapturedTimeDisplayValue"));
 			internalNotes.SetBinding (Label.TextProperty, new Binding ("InternalNotes"));
@@ -192,7 +192,7 @@ namespace fenriRen.Views.CSViews.ListViewCells
 				lDescriptionGrid.Children.Add (lDescriptionStandard, 0, 0);
 				// The description row is shown or hidden through its container grid. When it is
 				// hidden, the Auto row collapses and the notes move up.
-				lDescriptionGrid.SetBinding (IsVisibleProperty, new Binding ("TextIsVisible", BindingMode.TwoWay));
+				lDescriptionGrid.SetBinding (View.IsVisibleProperty, new Binding ("TextIsVisible", BindingMode.TwoWay));
 
 				// The right-hand column holds four rows: employee name, date and time,
 				// description, and internal notes.
@@ -219,7 +219,7 @@ namespace fenriRen.Views.CSViews.ListViewCells
 				internalNotesGrid.Children.Add (internalNotes);
 				// Internal notes are shown only when InternalNotesIsVisible is true. The container
 				// collapses its Auto row when it is hidden.
-				internalNotesGrid.SetBinding (IsVisibleProperty, new Binding ("InternalNotesIsVisible", BindingMode.TwoWay));
+				internalNotesGrid.SetBinding (View.IsVisibleProperty, new Binding ("InternalNotesIsVisible", BindingMode.TwoWay));
 
 				Grid.Children.Add (eName, 0, 0);
 				Grid.Children.Add (dateTimeGrid, 0, 1);
@@ -297,7 +297,7 @@ namespace fenriRen.Views.CSViews.ListViewCells
 				};
 
 				lDescriptionGrid.Children.Add (lDescriptionStandard, 0, 0);
-				lDescriptionGrid.SetBinding (IsVisibleProperty, new Binding ("TextIsVisible", BindingMode.TwoWay));
+				lDescriptionGrid.SetBinding (View.IsVisibleProperty, new Binding ("TextIsVisible", BindingMode.TwoWay));
 
 				var Grid = new Grid { 
 					RowDefinitions = new RowDefinitionCollection {
@@ -320,7 +320,7 @@ namespace fenriRen.Views.CSViews.ListViewCells
 				};
 
 				internalNotesGrid.Children.Add (internalNotes);
-				internalNotesGrid.SetBinding (IsVisibleProperty, new Binding ("InternalNotesIsVisible", BindingMode.TwoWay));
+				internalNotesGrid.SetBinding (View.IsVisibleProperty, new Binding ("InternalNotesIsVisible", BindingMode.TwoWay));
 				Grid.Children.Add (eName, 0, 0);
 				Grid.Children.Add (dateTimeGrid, 0, 1);
 				Grid.Children.Add (lDescriptionGrid, 0, 2);

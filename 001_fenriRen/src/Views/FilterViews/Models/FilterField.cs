@@ -99,7 +99,7 @@ namespace fenriRen.Views.FilterViews.Models
             fieldField.Text = string.IsNullOrEmpty(field.CaptionGerman) ? field.CaptionEnglish : field.CaptionGerman;
 
             //Auswahl des Vergleichsoparator
-            List<FilterComparisonOperator> filterComparions = SolutionHelper.GetFilterComparionOperatorByDataType(field.DataType, field.CaptionEnglish.Contains("Employee"));
+            var filterComparions = SolutionHelper.GetFilterComparionOperatorByDataType(field.DataType, field.CaptionEnglish.Contains("Employee"));
 
             FilterOperatorViewModel filterOperatorCollection = new FilterOperatorViewModel(SolutionHelper.ConvertFilterComparisonOperatorToFilterOperatorList(filterComparions));
 
