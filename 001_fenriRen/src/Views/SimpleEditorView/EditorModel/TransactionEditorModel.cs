@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using fenriRen.BusinessObjects;
 using fenriRen.Models;
 using Xamarin.Forms;
+using Transaction = fenriRen.BusinessObjects.TransactionsBo;
 
 namespace fenriRen.Views.SimpleEditorView.EditorModel
 {
@@ -12,7 +13,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
     /// Transaction object. The base class is given the object id and the list of fields to load,
     /// and calls ConvertRecordToItem with the fields that came back.
     /// </summary>
-    class TransactionEditorModel : BaseRecordModel<Transaction>
+    class TransactionEditorModel : BaseRecordModel<Models.Transaction>
     {
         protected override string ObjectId => Transaction.ObjectId;
 
@@ -23,7 +24,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
         /// lookup that has a readable name loads two ids: the key (for example CategoryId) and its
         /// display text (CategoryNameId).
         /// </summary>
-        protected override string[] LoadingFieldIds => new string[] { Transaction.Id, Transaction.Number, Transaction.Name, Transaction.TransferKind, Transaction.CategoryId, Transaction.CategoryNameId, Transaction.ProjectId, Transaction.ProjectNameId, Transaction.AddressId, Transaction.AddressNameId, Transaction.BillBookEntryId, Transaction.BillBookEntryNameId, Transaction.EmployeeInChargeId, Transaction.EmployeeInChargeNameId, Transaction.StatusId, Transaction.StatusNameId, Transaction.BookingStatus, Transaction.OrderOrderStatus, Transaction.OpenArticleQuantitiesClosed, Transaction.CommissionStatus, Transaction.TransferStatus, Transaction.AccountingMethod, Transaction.ReceiptDate, Transaction.VoucherDate, Transaction.DeliveryDate, Transaction.PerformanceType, Transaction.VoucherNumber, Transaction.VoucherDocumentId, Transaction.VoucherDocumentNameId, Transaction.OrderNumber, Transaction.ProcessingNumberId, Transaction.ProcessingNumberNameId, Transaction.FixedBilling, Transaction.VoucherAddressId, Transaction.VoucherAddressNameId, Transaction.VoucherAddressContactId, Transaction.VoucherAddressContactNameId, Transaction.VoucherShortSalutation, Transaction.VoucherName1, Transaction.VoucherName2, Transaction.VoucherStreet, Transaction.VoucherPostalCodeAndCity, Transaction.VoucherCountry, Transaction.VoucherLetterSalutation, Transaction.DifferingDeliveryAddress, Transaction.DeliveryAddressId, Transaction.DeliveryAddressNameId, Transaction.DeliveryAddressContactId, Transaction.DeliveryAddressContactNameId, Transaction.DeliveryShortSalutation, Transaction.DeliveryName1, Transaction.DeliveryName2, Transaction.DeliveryContactPerson, Transaction.DeliveryStreet, Transaction.DeliveryPostalCodeAndCity, Transaction.DeliveryCountry, Transaction.DeliveryGLNCode, Transaction.PriceDeclaration, Transaction.TaxCategory, Transaction.VATID, Transaction.TextVariant, Transaction.ShippingMethodId, Transaction.ShippingMethodNameId, Transaction.NoAutoGenerationOfAttachedPositions, Transaction.DefaultPriceSetting, Transaction.DefaultPriceGroupId, Transaction.DefaultPriceGroupNameId, Transaction.DefaultMarkUpRateArticle, Transaction.DefaultMarkUpRateWage, Transaction.DefaultMarkUpRateMachine, Transaction.DefaultMarkUpRateExternalService, Transaction.DefaultMarkUpRateOther, Transaction.DefaultDiscountSetting, Transaction.DefaultDiscountGroupId, Transaction.DefaultDiscountGroupNameId, Transaction.DefaultDiscount, Transaction.DefaultCostCentreId, Transaction.DefaultCostCentreNameId, Transaction.DefaultWarehouseId, Transaction.DefaultWarehouseNameId, Transaction.DontUpdatePurchasePrice, Transaction.SaveIndividualPricesAsCustomerPrices, Transaction.DefaultRepresentative1Id, Transaction.DefaultRepresentative1NameId, Transaction.NetPositionAmount, Transaction.TaxPositionAmount, Transaction.GrossPositionAmount, Transaction.CashDiscountablePositionGrossAmount, Transaction.VoucherDiscountableNetAmount, Transaction.VoucherDiscountableGrossAmount, Transaction.LeasablePositionAmount, Transaction.NetAmountCumulated, Transaction.TaxAmountCumulated, Transaction.GrossAmountCumulated, Transaction.NetAmount, Transaction.TaxAmount, Transaction.GrossAmount, Transaction.AcquisitionCosts, Transaction.GrossYieldAmount, Transaction.GrossYieldRate, Transaction.WeightNet, Transaction.WeightGross, Transaction.VoucherDiscountGroupId, Transaction.VoucherDiscountGroupNameId, Transaction.VoucherDiscountRate, Transaction.VoucherDiscountAmount, Transaction.UseOldVoucherDiscountCalculation, Transaction.DeductionBase, Transaction.DeductionAmount, Transaction.Deduction1Kind, Transaction.Deduction1Value, Transaction.Deduction1Text, Transaction.Deduction2Kind, Transaction.Deduction2Value, Transaction.Deduction2Text, Transaction.Deduction3Kind, Transaction.Deduction3Value, Transaction.Deduction3Text, Transaction.DepositKind, Transaction.DepositBase, Transaction.DepositRate, Transaction.DepositDays, Transaction.DepositDate, Transaction.DepositSuretyAvailable, Transaction.DepositAmount, Transaction.CashDiscountBase, Transaction.CashDiscountableGrossAmount, Transaction.TransactionType, Transaction.TransactionBaseType, Transaction.HintForPrinting };
+        protected override string[] LoadingFieldIds => new string[] { Transaction.Id, Transaction.Number, Transaction.Name, Transaction.TransferKind, Transaction.CategoryId, Transaction.CategoryName, Transaction.ProjectId, Transaction.ProjectName, Transaction.AddressId, Transaction.AddressName, Transaction.BillBookEntryId, Transaction.BillBookEntryName, Transaction.EmployeeInChargeId, Transaction.EmployeeInChargeName, Transaction.StatusId, Transaction.StatusName, Transaction.BookingStatus, Transaction.OrderOrderStatus, Transaction.OpenArticleQuantitiesClosed, Transaction.CommissionStatus, Transaction.TransferStatus, Transaction.AccountingMethod, Transaction.ReceiptDate, Transaction.VoucherDate, Transaction.DeliveryDate, Transaction.PerformanceType, Transaction.VoucherNumber, Transaction.VoucherDocumentId, Transaction.VoucherDocumentName, Transaction.OrderNumber, Transaction.ProcessingNumberId, Transaction.ProcessingNumberNumber, Transaction.FixedBilling, Transaction.VoucherAddressId, Transaction.VoucherAddressName, Transaction.VoucherAddressContactId, Transaction.VoucherAddressContactName, Transaction.VoucherShortSalutation, Transaction.VoucherName1, Transaction.VoucherName2, Transaction.VoucherStreet, Transaction.VoucherPostalCodeAndCity, Transaction.VoucherCountry, Transaction.VoucherLetterSalutation, Transaction.DifferingDeliveryAddress, Transaction.DeliveryAddressId, Transaction.DeliveryAddressName, Transaction.DeliveryAddressContactId, Transaction.DeliveryAddressContactName, Transaction.DeliveryShortSalutation, Transaction.DeliveryName1, Transaction.DeliveryName2, Transaction.DeliveryContactPerson, Transaction.DeliveryStreet, Transaction.DeliveryPostalCodeAndCity, Transaction.DeliveryCountry, Transaction.DeliveryGLNCode, Transaction.PriceDeclaration, Transaction.TaxCategory, Transaction.VATID, Transaction.TextVariant, Transaction.ShippingMethodId, Transaction.ShippingMethodName, Transaction.NoAutoGenerationOfAttachedPositions, Transaction.DefaultPriceSetting, Transaction.DefaultPriceGroupId, Transaction.DefaultPriceGroupName, Transaction.DefaultMarkUpRateArticle, Transaction.DefaultMarkUpRateWage, Transaction.DefaultMarkUpRateMachine, Transaction.DefaultMarkUpRateExternalService, Transaction.DefaultMarkUpRateOther, Transaction.DefaultDiscountSetting, Transaction.DefaultDiscountGroupId, Transaction.DefaultDiscountGroupName, Transaction.DefaultDiscount, Transaction.DefaultCostCentreId, Transaction.DefaultCostCentreName, Transaction.DefaultWarehouseId, Transaction.DefaultWarehouseName, Transaction.DontUpdatePurchasePrice, Transaction.SaveIndividualPricesAsCustomerPrices, Transaction.DefaultRepresentative1Id, Transaction.DefaultRepresentative1Name, Transaction.NetPositionAmount, Transaction.TaxPositionAmount, Transaction.GrossPositionAmount, Transaction.CashDiscountablePositionGrossAmount, Transaction.VoucherDiscountableNetAmount, Transaction.VoucherDiscountableGrossAmount, Transaction.LeasablePositionAmount, Transaction.NetAmountCumulated, Transaction.TaxAmountCumulated, Transaction.GrossAmountCumulated, Transaction.NetAmount, Transaction.TaxAmount, Transaction.GrossAmount, Transaction.AcquisitionCosts, Transaction.GrossYieldAmount, Transaction.GrossYieldRate, Transaction.WeightNet, Transaction.WeightGross, Transaction.VoucherDiscountGroupId, Transaction.VoucherDiscountGroupName, Transaction.VoucherDiscountRate, Transaction.VoucherDiscountAmount, Transaction.UseOldVoucherDiscountCalculation, Transaction.DeductionBase, Transaction.DeductionAmount, Transaction.Deduction1Kind, Transaction.Deduction1Value, Transaction.Deduction1Text, Transaction.Deduction2Kind, Transaction.Deduction2Value, Transaction.Deduction2Text, Transaction.Deduction3Kind, Transaction.Deduction3Value, Transaction.Deduction3Text, Transaction.DepositKind, Transaction.DepositBase, Transaction.DepositRate, Transaction.DepositDays, Transaction.DepositDate, Transaction.DepositSuretyAvailable, Transaction.DepositAmount, Transaction.CashDiscountBase, Transaction.CashDiscountableGrossAmount, Transaction.TransactionType, Transaction.TransactionBaseType, Transaction.HintForPrinting };
 
         /// <summary>
         /// Builds the Transaction in a single object initializer. The order of the assignments
@@ -31,12 +32,12 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
         /// stored twice: the raw code, plus a label from TransactionsBo for display. Both are read
         /// from the same field, so the label always describes the stored code.
         /// </summary>
-        protected override Transaction ConvertRecordToItem(List<XElement> record)
+        protected override Models.Transaction ConvertRecordToItem(List<XElement> record)
         {
             // A null record gives a blank Transaction with default property values instead of an
             // exception. Callers therefore always get an object back, even when nothing was
             // loaded.
-            if (record == null) return new Transaction();
+            if (record == null) return new Models.Transaction();
             else
             {
                 // Plain GetRecordValue calls return the field as text. Typed calls (bool, float,
@@ -47,7 +48,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                 // into ProcessingNumberNumber. Deductions 1 to 3 all share GetDeductionKindName
                 // for their labels. TransferKindName is assigned before TransferKind, which is
                 // harmless because both read the record independently.
-                return new Transaction
+                return new Models.Transaction
                 {
                     Id = GetRecordValue(record, Transaction.Id),
                     Number = GetRecordValue(record, Transaction.Number),
@@ -55,17 +56,17 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                     TransferKindName = TransactionsBo.GetTransferKindName(GetRecordValue(record, Transaction.TransferKind)),
                     TransferKind = GetRecordValue(record, Transaction.TransferKind),
                     CategoryId = GetRecordValue(record, Transaction.CategoryId),
-                    CategoryName = GetRecordValue(record, Transaction.CategoryNameId),
+                    CategoryName = GetRecordValue(record, Transaction.CategoryName),
                     ProjectId = GetRecordValue(record, Transaction.ProjectId),
-                    ProjectName = GetRecordValue(record, Transaction.ProjectNameId),
+                    ProjectName = GetRecordValue(record, Transaction.ProjectName),
                     AddressId = GetRecordValue(record, Transaction.AddressId),
-                    AddressName = GetRecordValue(record, Transaction.AddressNameId),
+                    AddressName = GetRecordValue(record, Transaction.AddressName),
                     BillBookEntryId = GetRecordValue(record, Transaction.BillBookEntryId),
-                    BillBookEntryName = GetRecordValue(record, Transaction.BillBookEntryNameId),
+                    BillBookEntryName = GetRecordValue(record, Transaction.BillBookEntryName),
                     EmployeeInChargeId = GetRecordValue(record, Transaction.EmployeeInChargeId),
-                    EmployeeInChargeName = GetRecordValue(record, Transaction.EmployeeInChargeNameId),
+                    EmployeeInChargeName = GetRecordValue(record, Transaction.EmployeeInChargeName),
                     StatusId = GetRecordValue(record, Transaction.StatusId),
-                    StatusName = GetRecordValue(record, Transaction.StatusNameId),
+                    StatusName = GetRecordValue(record, Transaction.StatusName),
                     BookingStatus = GetRecordValue(record, Transaction.BookingStatus),
                     BookingStatusName = TransactionsBo.GetBookingStatusName(GetRecordValue(record, Transaction.BookingStatus)),
                     OrderOrderStatus = GetRecordValue(record, Transaction.OrderOrderStatus),
@@ -84,15 +85,15 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                     PerformanceTypeName = TransactionsBo.GetPerformanceTypeName(GetRecordValue(record, Transaction.PerformanceType)),
                     VoucherNumber = GetRecordValue(record, Transaction.VoucherNumber),
                     VoucherDocumentId = GetRecordValue(record, Transaction.VoucherDocumentId),
-                    VoucherDocumentName = GetRecordValue(record, Transaction.VoucherDocumentNameId),
+                    VoucherDocumentName = GetRecordValue(record, Transaction.VoucherDocumentName),
                     OrderNumber = GetRecordValue(record, Transaction.OrderNumber),
                     ProcessingNumberId = GetRecordValue(record, Transaction.ProcessingNumberId),
-                    ProcessingNumberNumber = GetRecordValue(record, Transaction.ProcessingNumberNameId),
+                    ProcessingNumberNumber = GetRecordValue(record, Transaction.ProcessingNumberNumber),
                     FixedBilling = GetRecordValue<bool>(record, Transaction.FixedBilling),
                     VoucherAddressId = GetRecordValue(record, Transaction.VoucherAddressId),
-                    VoucherAddressName = GetRecordValue(record, Transaction.VoucherAddressNameId),
+                    VoucherAddressName = GetRecordValue(record, Transaction.VoucherAddressName),
                     VoucherAddressContactId = GetRecordValue(record, Transaction.VoucherAddressContactId),
-                    VoucherAddressContactName = GetRecordValue(record, Transaction.VoucherAddressContactNameId),
+                    VoucherAddressContactName = GetRecordValue(record, Transaction.VoucherAddressContactName),
                     VoucherShortSalutation = GetRecordValue(record, Transaction.VoucherShortSalutation),
                     VoucherName1 = GetRecordValue(record, Transaction.VoucherName1),
                     VoucherName2 = GetRecordValue(record, Transaction.VoucherName2),
@@ -102,9 +103,9 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                     VoucherLetterSalutation = GetRecordValue(record, Transaction.VoucherLetterSalutation),
                     DifferingDeliveryAddress = GetRecordValue<bool>(record, Transaction.DifferingDeliveryAddress),
                     DeliveryAddressId = GetRecordValue(record, Transaction.DeliveryAddressId),
-                    DeliveryAddressName = GetRecordValue(record, Transaction.DeliveryAddressNameId),
+                    DeliveryAddressName = GetRecordValue(record, Transaction.DeliveryAddressName),
                     DeliveryAddressContactId = GetRecordValue(record, Transaction.DeliveryAddressContactId),
-                    DeliveryAddressContactName = GetRecordValue(record, Transaction.DeliveryAddressContactNameId),
+                    DeliveryAddressContactName = GetRecordValue(record, Transaction.DeliveryAddressContactName),
                     DeliveryShortSalutation = GetRecordValue(record, Transaction.DeliveryShortSalutation),
                     DeliveryName1 = GetRecordValue(record, Transaction.DeliveryName1),
                     DeliveryName2 = GetRecordValue(record, Transaction.DeliveryName2),
@@ -121,12 +122,12 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                     TextVariant = GetRecordValue(record, Transaction.TextVariant),
                     TextVariantName = TransactionsBo.GetTextVariantName(GetRecordValue(record, Transaction.TextVariant)),
                     ShippingMethodId = GetRecordValue(record, Transaction.ShippingMethodId),
-                    ShippingMethodName = GetRecordValue(record, Transaction.ShippingMethodNameId),
+                    ShippingMethodName = GetRecordValue(record, Transaction.ShippingMethodName),
                     NoAutoGenerationOfAttachedPositions = GetRecordValue<bool>(record, Transaction.NoAutoGenerationOfAttachedPositions),
                     DefaultPriceSetting = GetRecordValue(record, Transaction.DefaultPriceSetting),
                     DefaultPriceSettingName = TransactionsBo.GetDefaultPriceSettingName(GetRecordValue(record, Transaction.DefaultPriceSetting)),
                     DefaultPriceGroupId = GetRecordValue(record, Transaction.DefaultPriceGroupId),
-                    DefaultPriceGroupName = GetRecordValue(record, Transaction.DefaultPriceGroupNameId),
+                    DefaultPriceGroupName = GetRecordValue(record, Transaction.DefaultPriceGroupName),
                     DefaultMarkUpRateArticle = GetRecordValue<float>(record, Transaction.DefaultMarkUpRateArticle),
                     DefaultMarkUpRateWage = GetRecordValue<float>(record, Transaction.DefaultMarkUpRateWage),
                     DefaultMarkUpRateMachine = GetRecordValue<float>(record, Transaction.DefaultMarkUpRateMachine),
@@ -135,16 +136,16 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                     DefaultDiscountSetting = GetRecordValue(record, Transaction.DefaultDiscountSetting),
                     DefaultDiscountSettingName = TransactionsBo.GetDefaultDiscountSettingName(GetRecordValue(record, Transaction.DefaultDiscountSetting)),
                     DefaultDiscountGroupId = GetRecordValue(record, Transaction.DefaultDiscountGroupId),
-                    DefaultDiscountGroupName = GetRecordValue(record, Transaction.DefaultDiscountGroupNameId),
+                    DefaultDiscountGroupName = GetRecordValue(record, Transaction.DefaultDiscountGroupName),
                     DefaultDiscount = GetRecordValue<float>(record, Transaction.DefaultDiscount),
                     DefaultCostCentreId = GetRecordValue(record, Transaction.DefaultCostCentreId),
-                    DefaultCostCentreName = GetRecordValue(record, Transaction.DefaultCostCentreNameId),
+                    DefaultCostCentreName = GetRecordValue(record, Transaction.DefaultCostCentreName),
                     DefaultWarehouseId = GetRecordValue(record, Transaction.DefaultWarehouseId),
-                    DefaultWarehouseName = GetRecordValue(record, Transaction.DefaultWarehouseNameId),
+                    DefaultWarehouseName = GetRecordValue(record, Transaction.DefaultWarehouseName),
                     DontUpdatePurchasePrice = GetRecordValue<bool>(record, Transaction.DontUpdatePurchasePrice),
                     SaveIndividualPricesAsCustomerPrices = GetRecordValue<bool>(record, Transaction.SaveIndividualPricesAsCustomerPrices),
                     DefaultRepresentative1Id = GetRecordValue(record, Transaction.DefaultRepresentative1Id),
-                    DefaultRepresentative1Name = GetRecordValue(record, Transaction.DefaultRepresentative1NameId),
+                    DefaultRepresentative1Name = GetRecordValue(record, Transaction.DefaultRepresentative1Name),
                     NetPositionAmount = GetRecordValue<float>(record, Transaction.NetPositionAmount),
                     TaxPositionAmount = GetRecordValue<float>(record, Transaction.TaxPositionAmount),
                     GrossPositionAmount = GetRecordValue<float>(record, Transaction.GrossPositionAmount),
@@ -164,7 +165,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                     WeightNet = GetRecordValue<float>(record, Transaction.WeightNet),
                     WeightGross = GetRecordValue<float>(record, Transaction.WeightGross),
                     VoucherDiscountGroupId = GetRecordValue(record, Transaction.VoucherDiscountGroupId),
-                    VoucherDiscountGroupName = GetRecordValue(record, Transaction.VoucherDiscountGroupNameId),
+                    VoucherDiscountGroupName = GetRecordValue(record, Transaction.VoucherDiscountGroupName),
                     VoucherDiscountRate = GetRecordValue<float>(record, Transaction.VoucherDiscountRate),
                     VoucherDiscountAmount = GetRecordValue<float>(record, Transaction.VoucherDiscountAmount),
                     UseOldVoucherDiscountCalculation = GetRecordValue<bool>(record, Transaction.UseOldVoucherDiscountCalculation),
