@@ -26,9 +26,9 @@ using Size = Syncfusion.SfDataGrid.XForms.Size ;
 namespace fenriRen .Views {
     internal partial class DefaultListViewPage : CustomContentPage, IRefreshView {
 
-        public DefaultListViewPage(string objectOid, string navigationCategoryOid, string title, RecordFilter defaultRecordFilter,
-            string contentPageTitle = null, bool specificViewCell = false, IReloadPage reloadPage = null,
-            bool defaultAppointments = false, MyExtendedListControl myExtendedListControl = null,IRecordHelper recordHelper = null) {
+        public DefaultListViewPage(string objectId, string viewId, string pageTitel, RecordFilter filter,
+            string pageHeader = null, bool withBottomContent = false, IReloadPage iRefreshPage = null,
+            bool withoutSearch = false, MyExtendedListControl myExtendedListControl = null,IRecordHelper iRecordHelper = null) {
 
             records = new ObservableCollection<object>();
             groupedListView = new ListView {
@@ -57,24 +57,24 @@ namespace fenriRen .Views {
                 RowSpacing = 0
             };
 
-            Title = contentPageTitle;
-            captionLabel.Text = title;
+            Title = pageHeader;
+            captionLabel.Text = pageTitel;
             NavigationPage.SetBackButtonTitle(this, "Zurück");
             BackgroundColor = DesignHelper.GetTheme() == AppTheme.Dark ? Color.FromHex("3D3D3D") : Color.White;
 
             // The module must be resolved here, because the default filters further down are
             // looked up by it.
-            modul = fenriRen .Helper .BusinessObjectHelper.GetModuleByObjectId(objectOid);
+            modul = fenriRen .Helper .BusinessObjectHelper.GetModuleByObjectId(objectId);
 
             InitializeSearchInfoButton();
 
-            this.specificViewCell = specificViewCell;
-            this.defaultRecordFilter = defaultRecordFilter;
-            this.navigationCategoryOid = navigationCategoryOid;
-            this.objectOid = objectOid;
-            this.defaultAppointments = defaultAppointments;
+            this.specificViewCell = withBottomContent;
+            this.defaultRecordFilter = filter;
+            this.navigationCategoryOid = viewId;
+            this.objectOid = objectId;
+            this.defaultAppointments = withoutSearch;
             this.myExtendedListControl = myExtendedListControl;
-            this.recordHelper = recordHelper;
+            this.recordHelper = iRecordHelper;
 
             setting = sqlHelper.GetSetting(1);
             layoutSetting = sqlHelper.GetLayoutSetting(navigationCategoryOid);

@@ -232,7 +232,7 @@ namespace fenriRen.Helper
         /// <summary>
         /// Entry point; chooses the Talrara or standard layout from useTalraraView.
         /// </summary>
-        public Page GetPage(Module module, string linkedBusinessObjectOid, string navigationOid, string caption, RecordFilter linkedListViewFilter, bool useTalraraView)
+        public Page GetPage(Module module, string linkedBusinessObjectOid, string navigationOid, string caption, RecordFilter linkedListViewFilter, bool useTalraraView = false)
         {
             // Clears the new-record id before any page is built, so a new page never sees an id
             // left from a record created elsewhere.

@@ -73,17 +73,17 @@ namespace fenriRen.Views
         /// Constructor of the DefaultListPage for handling the listview of a specific category (List of different nav category items).
         /// </summary>
         public DefaultListViewPage(
-            string objectOid,
-            string navigationCategoryOid,
-            string title,
-            RecordFilter defaultRecordFilter,
-            string contentPageTitle = null,
-            MyExtendedListControl myExtendedListControl = null,
-            IRecordHelper recordHelper = null,
-            bool allowSwiping = true
+            string objectId,
+            string viewId,
+            string pageTitel,
+            RecordFilter filter,
+            string pageHeader,
+            MyExtendedListControl myExtendedListControl,
+            IRecordHelper iRecordHelper = null,
+            bool fromKommunikationsdaten = true
             )
         {
-            this.allowSwiping = allowSwiping;
+            this.allowSwiping = fromKommunikationsdaten;
             records = new ObservableCollection<object>();
 
             listView.AllowSwiping = allowSwiping;
@@ -95,27 +95,27 @@ namespace fenriRen.Views
 
 
 
-            Title = contentPageTitle;
-            captionLabel.Text = title;
+            Title = pageHeader;
+            captionLabel.Text = pageTitel;
 
-            NavigationPage.SetBackButtonTitle(this, title);
+            NavigationPage.SetBackButtonTitle(this, pageTitel);
             BackgroundColor = DesignHelper.GetTheme() == AppTheme.Dark
                  ? Color.FromHex("3D3D3D")
                  : Color.White;
 
             // The module decides the message-specific behaviour below and which default filters
             // are offered, so it must be set before the filter list is built.
-            modul = BusinessObjectHelper.GetModuleByObjectId(objectOid);
+            modul = BusinessObjectHelper.GetModuleByObjectId(objectId);
 
             InitializeSearchInfoButton();
 
-            this.defaultRecordFilter = defaultRecordFilter;
-            this.navigationCategoryOid = navigationCategoryOid;
-            this.objectOid = objectOid;
+            this.defaultRecordFilter = filter;
+            this.navigationCategoryOid = viewId;
+            this.objectOid = objectId;
 
             this.myExtendedListControl = myExtendedListControl;
 
-            this.recordHelper = recordHelper;
+            this.recordHelper = iRecordHelper;
 
             // Setting row 1 holds the app-wide settings, including the unread filter state used
             // for message folders.
@@ -300,7 +300,7 @@ namespace fenriRen.Views
                     // Assumes the default filter has at least one item; its first comparison value
                     // is kept as the folder id so notifications know the last inbox folder.
                     setting.LastFolderId = defaultRecordFilter.Items[0].ComparisonValue;
-                    setting.LastFolderName = title;
+                    setting.LastFolderName = pageTitel;
 
                     sqlHelper.SaveSetting(setting);
                     // Re-reads the setting row just saved so this instance holds the stored copy

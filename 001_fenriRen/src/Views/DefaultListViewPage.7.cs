@@ -169,7 +169,7 @@ namespace fenriRen.Views
                             limit,
                             offset,
                             layoutSetting.DefaultArchiveFilterType,
-                            onlyUnReadedMessages ? ReadStateFilterType.OnlyUnReadedMessages : ReadStateFilterType.All,
+                            onlyUnReadedMessages ? ReadStateFilterType.OnlyUnread : ReadStateFilterType.All,
                             true);
                         itemSource = new ObservableCollection<object>(messages);
                         break;

@@ -285,6 +285,20 @@ namespace fenriRen.Views
             await client.UpdateRecord("e79c8ad2-25fd-43b6-bc34-b9180fe394ad", recordId, new[] { new WsFieldValue() { Field = "9bbb1059-921c-4920-b184-05b7b56c817f", Value = "2" } });
         }
 
+        async void StakeHolder(string recordId)
+        {
+            try
+            {
+                // Disposition übernehmen: die Nachricht in den eigenen Posteingang verschieben.
+                await client.UpdateRecord("e79c8ad2-25fd-43b6-bc34-b9180fe394ad", recordId, new[] { new WsFieldValue() { Field = "36fed755-821a-41df-b6a0-f101cc80315b", Value = PreferenceHelper.GetValue(PreferenceHelper.MessageInboxFolderId) } });
+                RemoveItemFromList(recordId);
+            }
+            catch (Exception e)
+            {
+                ExceptionHelper.ThrowException(e, "Systemfehler");
+            }
+        }
+
         async void MultiForwardToEvent(object sender, EventArgs e)
         {
             var ids = new List<string>();
@@ -752,7 +766,7 @@ namespace fenriRen.Views
                                             // layout pass, so the visible rows are known. The
                                             // handler is never removed, so each later layout
                                             // change runs it again.
-                                            pullToRefresh.PullableContent.LayoutChanged += (obj2, eventArgs) =>
+                                            ((Layout)pullToRefresh.PullableContent).LayoutChanged += (obj2, eventArgs) =>
                                             {
                                                 var items = viewHelper.GetVisibleItems(pullToRefresh.PullableContent);
 

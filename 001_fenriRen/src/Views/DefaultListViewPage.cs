@@ -174,8 +174,8 @@ namespace fenriRen.Views
 
         System.Version currentVersion;
 
-        public DefaultListViewPage(string objectOid, string navigationCategoryOid, string title, RecordFilter defaultRecordFilter, string contentPageTitle = null,
-            bool defaultAppointments = false, string iconImageSource = null)
+        public DefaultListViewPage(string objectOid, string navigationCategoryOid, string title, RecordFilter defaultRecordFilter, string contentPageTitle,
+            bool defaultAppointments, string iconImageSource)
         {
             sqlHelper = new SqlHelper();
             Title = contentPageTitle;
@@ -267,7 +267,7 @@ namespace fenriRen.Views
 
                 if (listViewFieldSettingsList != null)
                 {
-                    listViewFieldSettings = listViewFieldSettingsList.ListViewFieldSettings.ConvertFieldSettingsIntoListViewFields(new ListViewFieldsHelper(modul, false).ListViewFields.ToList());
+                    listViewFieldSettings = ListViewFieldSettingHelper.ConvertFieldSettingsIntoListViewFields(listViewFieldSettingsList.ListViewFieldSettings, new ListViewFieldsHelper(modul, false).ListViewFields.ToList());
 
                     // Every field flagged IsGrouping becomes a group description, in the order
                     // stored, so the first flagged field is the outermost group.

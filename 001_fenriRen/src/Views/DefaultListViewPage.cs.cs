@@ -76,7 +76,7 @@ namespace fenriRen.Views
                     case Module.Message:
                         // When onlyUnReadedMessages is set, only unread and protected messages are
                         // requested. Otherwise every read state is returned.
-                        return new ObservableCollection<object>(await new MessageSearchModel().GetItems3(recordFilter, searchBar.Text, layoutSetting, onlyUnReadedMessages ? ReadStateFilterType.UnReadAndProtectedItems : ReadStateFilterType.All));
+                        return new ObservableCollection<object>(await new MessageSearchModel().GetItems3(recordFilter, searchBar.Text, layoutSetting, onlyUnReadedMessages ? ReadStateFilterType.OnlyUnread : ReadStateFilterType.All));
                     case Module.Document:
                         return new ObservableCollection<object>(await new DocumentSearchModel().GetItems3(recordFilter, searchBar.Text, layoutSetting));
                     case Module.Task:
@@ -106,7 +106,7 @@ namespace fenriRen.Views
                                 ConnectionHelper.GetFilter("162a201a-3a11-4333-bbd6-2d6e8f3fb796", FilterComparisonOperator.Contains, searchBar.Text));
                             return new ObservableCollection<object>(await new AppointmentModel(employeeId, true).GetItems(defaultAppointmentsFilter, 
                                 ConnectionHelper.GetSorting(layoutSetting.DefaultSortingFieldOid, layoutSetting.DefaultSortingDirection), limit, offset,
-                                layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, showFilterOptions: false));
+                                layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, false));
                         }
                         // Both entries use the same field id, so together they form a range from
                         // yearSorting up to two years later. The first value is the lower bound
@@ -122,7 +122,7 @@ namespace fenriRen.Views
                                 ConnectionHelper.CombineRecordFilter(recordFilter, ConnectionHelper.
                                 GetFilter("162a201a-3a11-4333-bbd6-2d6e8f3fb796", FilterComparisonOperator.Contains, searchBar.Text)),
                                 ConnectionHelper.GetSorting(layoutSetting.DefaultSortingFieldOid, layoutSetting.DefaultSortingDirection),
-                                500, offset, layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, showFilterOptions: false));
+                                500, offset, layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, false));
                     case Module.Project:
                         return new ObservableCollection<object>(await new ProjectSearchModel().GetItems(limit, recordFilter, searchBar.Text, layoutSetting));
                     case Module.ProjectInvolvedParty:
@@ -131,17 +131,17 @@ namespace fenriRen.Views
                                 "151ac8d6-c95a-4af2-9b45-2a580588dd05.5800e63b-1348-4a8f-856a-ed44bc6e1dba",
                                 FilterComparisonOperator.Contains, searchBar.Text)), ConnectionHelper.GetSorting(layoutSetting.DefaultSortingFieldOid, 
                                 layoutSetting.DefaultSortingDirection), limit, offset, layoutSetting.DefaultArchiveFilterType,
-                                ReadStateFilterType.All, showFilterOptions: false));
+                                ReadStateFilterType.All, false));
                     case Module.ProjectImage:
                         return new ObservableCollection<object>(await new ProjectImageModel().GetItems(ConnectionHelper.CombineRecordFilter(recordFilter,
                             ConnectionHelper.GetFilter("b58de1a8-6a27-4091-a78e-8acb98bbeea2", FilterComparisonOperator.Contains, searchBar.Text)),
                             ConnectionHelper.GetSorting(layoutSetting.DefaultSortingFieldOid, layoutSetting.DefaultSortingDirection), limit, offset, 
-                            layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, showFilterOptions: false));
+                            layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, false));
                     case Module.ProjectPhase:
                         return new ObservableCollection<object>(await new ProjectPhaseModel().GetItems(ConnectionHelper.CombineRecordFilter(recordFilter,
                             ConnectionHelper.GetFilter("cd9ff3a7-ca9a-4956-95d8-59999d353ad4", FilterComparisonOperator.Contains, searchBar.Text)), 
                             ConnectionHelper.GetSorting(layoutSetting.DefaultSortingFieldOid, layoutSetting.DefaultSortingDirection), limit, offset, 
-                            layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, showFilterOptions: false));
+                            layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, false));
                     case Module.Transaction:
                         return new ObservableCollection<object>(await new TransactionSearchModel().GetItems(limit, recordFilter, searchBar.Text, layoutSetting));
                     case Module.Product:
@@ -155,7 +155,7 @@ namespace fenriRen.Views
                         // field.
                         return new ObservableCollection<object>(await new TransactionPositionModel().GetItems(recordFilterTest, 
                             ConnectionHelper.GetSorting("67d4aa13-4907-4017-9bfa-fe0595d0de4e", SortingDirection.Ascending),
-                            -1, 0, ArchiveFilterType2.CurrentAndArchived, ReadStateFilterType.All, showFilterOptions: false));
+                            -1, 0, ArchiveFilterType2.CurrentAndArchived, ReadStateFilterType.All, false));
                     case Module.Contract:
                         return new ObservableCollection<object>(await new ContractSearchModel().GetItems(limit, recordFilter, searchBar.Text, layoutSetting));
                     case Module.BillBookEntry:
@@ -164,7 +164,7 @@ namespace fenriRen.Views
                         return new ObservableCollection<object>(await new BillBookEntriesPaymentModel().GetItems(ConnectionHelper.CombineRecordFilter(recordFilter,
                             ConnectionHelper.GetFilter("e3bf11e7-82ee-4a8b-9d42-d6f02bd2e15c", FilterComparisonOperator.Contains, searchBar.Text)), 
                             ConnectionHelper.GetSorting("67d4aa13-4907-4017-9bfa-fe0595d0de4e", SortingDirection.Ascending),
-                            limit, offset, layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, showFilterOptions: false));
+                            limit, offset, layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, false));
                     case Module.ExternalOrders:
                         // External orders are always restricted to the stored user id and to one
                         // fixed status value. The user's filter is merged onto this fixed filter.
@@ -179,7 +179,7 @@ namespace fenriRen.Views
                         return new ObservableCollection<object>(await new ServicesGoodsModel().GetItems(ConnectionHelper.CombineRecordFilter(recordFilter,
                             ConnectionHelper.GetFilter("08d1d99a-16b2-4027-a5ae-4afd1a63d662.de3879c7-9049-4d23-8871-64b716563a26", 
                             FilterComparisonOperator.Contains, searchBar.Text)), ConnectionHelper.GetSorting("4c615731-8336-4f85-a9f6-40a6fa6dc4d1", 
-                            SortingDirection.Ascending), limit, offset, layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, showFilterOptions: false));
+                            SortingDirection.Ascending), limit, offset, layoutSetting.DefaultArchiveFilterType, ReadStateFilterType.All, false));
                     default:
                         // Every Module value shown on this page needs a case here. A new module
                         // without a case fails at search time.

@@ -20,7 +20,7 @@ namespace fenriRen.Views
 		/// Filter picker handler: stores the chosen filter in the layout settings, reloads from the
 		/// first page and rebuilds the grouped list for modules shown grouped.
 		/// </summary>
-		public async void AppendContentOnFilterSelect(object sender, SelectedItemChangedEventArgs e)
+		public async void FilterPicker_Unfocused(object sender, FocusEventArgs e)
 		{
 			try
 			{

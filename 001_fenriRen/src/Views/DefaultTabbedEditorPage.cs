@@ -233,7 +233,7 @@ namespace fenriRen.Views
 
                         // The document page comes from DocumentPage.GetPage rather than the
                         // DocumentPage itself; that returned page is the tab that gets added.
-                        Page documentView = new DocumentPage(file, fileExtension, myExtendedListControl, this, recordId, isFromSearch: true).GetPage;
+                        Page documentView = new DocumentPage(file, fileExtension, myExtendedListControl, this, recordId, true).GetPage;
 
                         if (Device.RuntimePlatform == Device.iOS)
                         {
