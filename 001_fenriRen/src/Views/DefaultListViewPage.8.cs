@@ -566,7 +566,7 @@ namespace fenriRen.Views
                     ExceptionHelper.ThrowException(e, "Systemfehler");
                 }
             }
-            else if (listView != null)
+            else if (dataGrid == null)
             {
                 try
                 {
