@@ -331,7 +331,11 @@ namespace fenriRen.Enums
         SendTo,
         ReplyTo,
         ReplyToAll,
-        ForwardTo
+        ForwardTo,
+        // the message pages name a new message also so
+        NewMessage = SendTo,
+        New = SendTo,
+        None = SendTo
     }
 }
 
@@ -863,7 +867,7 @@ namespace fenriRen.Views.DefaultEditor.Interfaces
         /// that caused it, so rules keyed on user input can tell typed values apart from automatic
         /// adoption.
         /// </summary>
-        void UpdateEditViewField(string fieldId, object value, object displayValue, fenriRen.Views.DefaultEditor.Models.ActionTrigger action, string actionFieldOid);
+        void UpdateEditViewField(string fieldId, object value, object displayValue, fenriRen.Views.DefaultEditor.Models.ActionTrigger action, string actionFieldOid = null);
         EditViewField GetEditViewField(string fieldId);
         System.Collections.Generic.Dictionary<string, EditViewField> GetEditViewFields();
         DefaultEditorPage GetDefaultEditorPage();
@@ -1100,7 +1104,10 @@ namespace fenriRen.WebService
     {
         All = 1,
         OnlyRead = 2,
-        OnlyUnread = 3
+        OnlyUnread = 3,
+        // the list pages name the unread filter also so
+        OnlyUnReadedMessages = OnlyUnread,
+        UnReadAndProtectedItems = OnlyUnread
     }
 }
 

@@ -795,7 +795,7 @@ namespace fenriRen.Helper
             }
         }
 
-        public static string GetDateDisplayValueByDateTime(DateTime date, DisplayFormat format)
+        public static string GetDateDisplayValueByDateTime(DateTime date, DisplayFormat format = DisplayFormat.DateShort)
         {
             switch (format)
             {
@@ -816,7 +816,7 @@ namespace fenriRen.Helper
         /// Formats without a date case fall back to their time-only or date-only helpers; anything
         /// unlisted shows short date plus short time.
         /// </summary>
-        public static string GetDateTimeDisplayValueByDateTime(DateTime dateTime, DisplayFormat format)
+        public static string GetDateTimeDisplayValueByDateTime(DateTime dateTime, DisplayFormat format = DisplayFormat.DateShortAndTimeShort)
         {
             switch (format)
             {

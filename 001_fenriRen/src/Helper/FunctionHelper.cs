@@ -14,13 +14,13 @@ namespace fenriRen.Helper
     {
         #region Value List Methods
 
-        public static string[] GetValuesAsArray(string values, char separator)
+        public static string[] GetValuesAsArray(this string values, char separator = ';')
         {
             // Throws on null input; an empty string gives one empty element.
             return values.Split(separator);
         }
 
-        public static string GetValuesAsString(string[] values, char separator)
+        public static string GetValuesAsString(string[] values, char separator = ';')
         {
             return string.Join(separator.ToString(), values);
         }
@@ -29,7 +29,7 @@ namespace fenriRen.Helper
         /// The separator is added only when values is not empty, so "a" plus "b" with ";" gives
         /// "a;b", and empty plus "b" gives "b".
         /// </summary>
-        public static string AddValueToSource(string values, string newValue, string separator)
+        public static string AddValueToSource(string values, string newValue, string separator = ";")
         {
             if (!string.IsNullOrEmpty(values))
                 return values + separator + newValue;
@@ -78,7 +78,7 @@ namespace fenriRen.Helper
         /// <summary>
         /// Every entry must split into enough parts for both positions, or indexing throws.
         /// </summary>
-        public static string GetValueFromSplittingValues(string[] values, string searchValue, int searchPosition, int returnPosition, char splittingSeparator)
+        public static string GetValueFromSplittingValues(string[] values, string searchValue, int searchPosition, int returnPosition, char splittingSeparator = ':')
         {
             foreach (string str in values)
             {

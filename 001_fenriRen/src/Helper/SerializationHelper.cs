@@ -43,6 +43,7 @@ namespace fenriRen.Helper
                 switch (format)
                 {
                     case SerializationFormat.Binary:
+#pragma warning disable SYSLIB0011
                         var bf = new BinaryFormatter();
                         dataSet = (DataSet) bf.Deserialize(ms);
                         break;

@@ -28,7 +28,7 @@ namespace fenriRen.Helper
         /// <param name="clientId">Id of the client the billing condition is wanted.</param>
         /// <returns>A string array. First row contains the wage rate, second row contains the provision.</returns>
         public static async Task<string[]> GetServiceBillingConditionIdFromClient(
-            string clientId)
+            string clientId = null)
         {
             try
             {
@@ -62,7 +62,7 @@ namespace fenriRen.Helper
         /// <param name="clientId">Client from which lthe time increment is needed. May be null or empty if
         /// the time increment should be taken out of the billing condition itself</param>
         /// <returns>The time increment value. Null when nothing is found.</returns>
-        public static async Task<string> GetServiceTimeIncrement(string billingCondition, string clientId)
+        public static async Task<string> GetServiceTimeIncrement(string billingCondition = null, string clientId = null)
         {
             try
             {

@@ -37,10 +37,10 @@ namespace fenriRen.ViewModels
             int limit = -1, int offset = 0,
             ArchiveFilterType2 archiveFilterType = ArchiveFilterType2.OnlyCurrent,
             ReadStateFilterType readStateFilterType = ReadStateFilterType.All,
-            bool addReadStateColumn = false)
+            bool showFilterOptions = false)
         {
             // Loads with this model's own field list.
-            var result = await GetItems(LoadingFieldIds, filter, sorting, limit, offset, archiveFilterType, readStateFilterType, addReadStateColumn);
+            var result = await GetItems(LoadingFieldIds, filter, sorting, limit, offset, archiveFilterType, readStateFilterType, showFilterOptions);
             if (result.Count == 0)
             {
                 return new List<T>();

@@ -25,7 +25,7 @@ namespace fenriRen.ViewModels
             {
                 Id = GetRecordValue(record, "baf2d3d1-94fe-44cc-a78f-73f35f6a5c5a"),
                 NavigationItem = GetRecordValue(record, "60ea9ef4-d68e-4196-a4f3-17c0db09f9dd"),
-                NavigationItemPermission = GetRecordValue(record, "1a89d1d8-9c36-4f0c-b363-722378f4c8e2") == "1" ? NavigationItemPermission.Allowed : NavigationItemPermission.NotAllowed
+                NavigationItemPermission = GetRecordValue(record, "1a89d1d8-9c36-4f0c-b363-722378f4c8e2") == "1" ? NavigationItemPermission.Available : NavigationItemPermission.NotAvailable
             };
         }
     }

@@ -270,7 +270,7 @@ namespace fenriRen.WebService
         /// throws before anything is sent. The return value is the text of CreateRecordResult,
         /// which is used as the id of the new record.
         /// </summary>
-        public async Task<string> CreateRecord(string objectId, WsFieldValue[] fieldValue)
+        public async Task<string> CreateRecord(string objectId, params WsFieldValue[] fieldValue)
         {
             try
             {

@@ -501,7 +501,7 @@ namespace fenriRen.Views.DefaultEditor
                         };
                     }
                         
-                    await editView.GetDefaultEditorPage().Navigation.PushAsync(new DefaultTabbedEditorPage(businessObjectOid: linkedBusinessObjectOid, recordOid: recordId, baseRecordParameter: baseRecordParameter)); 
+                    await editView.GetDefaultEditorPage().Navigation.PushAsync(new DefaultTabbedEditorPage(objectId: linkedBusinessObjectOid, recordId: recordId, recordParameter: baseRecordParameter)); 
                     break;
                 }
             }
@@ -637,7 +637,7 @@ namespace fenriRen.Views.DefaultEditor
                         }
                         else
                         {
-                            if (adoption.LookupExtendedProperties.ValueAdoptionKind == ValueAdoptionKind.FromCustomFunction)
+                            if (adoption.LookupExtendedProperties.ValueAdoptionKind == ValueAdoptionKind.Calculation)
                             {
                                 sourceValue = await adoption.LookupExtendedProperties.AdoptionValue();
 
@@ -807,7 +807,7 @@ namespace fenriRen.Views.DefaultEditor
             {
                 foreach (var exception in exceptions)
                 {
-                    if (exception.ExceptionCondition == ExceptionCondition.SetFilter && exception.ActionKind == ActionKind.AdoptValue)
+                    if (exception.ExceptionCondition == ExceptionCondition.If && exception.ActionKind == ActionKind.ValueEnteredBy)
                     {
                         // Matches a rule naming the adoption whose update triggered this change.
                         if (!string.IsNullOrEmpty(exception.ActionFieldLookupValueAdoptionOid) && (currentAction == exception.ActionTrigger) && (actionOid == exception.ActionFieldLookupValueAdoptionOid))

@@ -234,7 +234,7 @@ namespace fenriRen.Views.DefaultEditor
                     foreach (EditViewField field in gbv.Fields)
                     {
                         // check field permissions
-                        if (fieldPermissions?.FieldPermissions == null || fieldPermissions.FieldPermissions.Count <= 0 || FieldPermissionHelper.GetFieldPermission(fieldPermissions.FieldPermissions, field.FieldId) != FieldPermission.Hidden)
+                        if (fieldPermissions?.FieldPermissions == null || fieldPermissions.FieldPermissions.Count <= 0 || FieldPermissionHelper.GetFieldPermission(fieldPermissions.FieldPermissions, field.FieldId) != ObjectFieldPermission.NotVisible)
                         {
                             fieldList.Add(new ViewItem(field.ViewObject, headerGuid, field));
                         }

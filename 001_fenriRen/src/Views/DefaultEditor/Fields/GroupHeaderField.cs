@@ -1,5 +1,6 @@
 using fenriRen.BaseElements;
 using fenriRen.Views.DefaultEditor.Interfaces;
+using fenriRen.Views.OwnViews;
 using Xamarin.Forms;
 
 namespace fenriRen.Views.DefaultEditor.Fields

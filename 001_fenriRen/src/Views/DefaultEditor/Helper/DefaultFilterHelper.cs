@@ -26,7 +26,7 @@ namespace fenriRen.Views.DefaultEditor.Helper
         /// IsActive is true only when the caller's current default filter id matches this filter's
         /// id, compared by exact, case-sensitive string equality.
         /// </summary>
-        public static ViewFilter ConvertDefaultFilterToViewFilter(DefaultFilterInfo filterInfo, string navigationCategoryOid, string objectOid, string currentDefaultFilterId)
+        public static ViewFilter ConvertDefaultFilterToViewFilter(DefaultFilterInfo filterInfo, string navigationCategoryOid, string objectOid, string currentDefaultFilterId = null)
         {
             var filter = new ViewFilter
             {

@@ -54,7 +54,7 @@ namespace fenriRen.Views.DefaultEditor.ModuleModels
 		/// definition, for example the Address one; callers may pass null, as the absence category
 		/// does.
 		/// </summary>
-		public ModuleFieldInfo(string fieldId, string caption, Module lookupModule, string linkedOid)
+		public ModuleFieldInfo(string fieldId, string caption, Module lookupModule, string linkedOid = null)
 		{
 			FieldId = fieldId;
 			Caption = caption;

@@ -18,7 +18,7 @@ namespace fenriRen.Views.DefaultEditor.ModuleModels
         {
         }
 
-        public ModuleGroupInfo(string caption, ModuleFieldInfo[] fields)
+        public ModuleGroupInfo(string caption, params ModuleFieldInfo[] fields)
         {
             Caption = caption;
             Fields = fields;

@@ -26,7 +26,7 @@ namespace fenriRen.Views.DefaultEditor.Operations
 						string[] result = await ServiceHelper.LookupFieldValue2("5aefb3b2-90bb-4d6e-af84-f02cab0f20f9",
 							new string[] { "2d33b297-7ed8-4a99-98c1-0b5c17cac6ff", "2d33b297-7ed8-4a99-98c1-0b5c17cac6ff.390e7cd0-3976-4017-acc6-48998c249ca9" },
 							lookupValue);
-						editView.AddDetailDataField(result[0], result[1]);
+						editView.AddDetailDataField(result[0], result[1], true);
 					}
 					return;
 				},

@@ -64,9 +64,9 @@ namespace fenriRen.Views.DefaultEditor.Operations
                     // input only.
                     return new ValueChangeAssignedOperation[] {
                         new ValueChangeAssignedOperation
-                        { Name = "SetFinishedOnToToday", Oid = "27c851d9-f576-4dfa-9f60-034736fffb24" , ExtendedProperties = new OperationExtendedProperties(executionEvent :ExecutionEvent.ValueChangedOfAnyKind, operationAction :SetFinishedOnToToday(editView, "27c851d9-f576-4dfa-9f60-034736fffb24").OperationAction), Restriction = new Restriction { AdditionalCondition = () => { return (bool?)editView.GetEditViewField("8aef988e-50fb-41ce-a3e9-ea061cfa93e2")?.Value == true; }}},
+                        { Name = "SetFinishedOnToToday", Oid = "27c851d9-f576-4dfa-9f60-034736fffb24" , ExtendedProperties = new OperationExtendedProperties(executionEvent :ExecutionEvent.ValueChangedOfAnyKind, editViewsOperationOperation :SetFinishedOnToToday(editView, "27c851d9-f576-4dfa-9f60-034736fffb24").OperationAction), Restriction = new Restriction { AdditionalCondition = () => { return (bool?)editView.GetEditViewField("8aef988e-50fb-41ce-a3e9-ea061cfa93e2")?.Value == true; }}},
                         new ValueChangeAssignedOperation
-                        { Name = "SetCompletionByFinished", Oid = "be6fd7a4-162c-4ed6-8061-02287ab3e6c3" , ExtendedProperties = new OperationExtendedProperties(executionEvent :ExecutionEvent.ValueChangedByUserInput, operationAction :SetCompletionByFinished(editView, "be6fd7a4-162c-4ed6-8061-02287ab3e6c3").OperationAction)},
+                        { Name = "SetCompletionByFinished", Oid = "be6fd7a4-162c-4ed6-8061-02287ab3e6c3" , ExtendedProperties = new OperationExtendedProperties(executionEvent :ExecutionEvent.ValueChangedByUserInput, editViewsOperationOperation :SetCompletionByFinished(editView, "be6fd7a4-162c-4ed6-8061-02287ab3e6c3").OperationAction)},
                     };
                 // This rule also reacts to user input only. Updates here are tagged
                 // ActionTrigger.Operation, so setting finished from completion does not set
@@ -74,7 +74,7 @@ namespace fenriRen.Views.DefaultEditor.Operations
                 case "65df75e0-fb17-441a-83e3-165c8bf53e9d":
                     return new ValueChangeAssignedOperation[] {
                         new ValueChangeAssignedOperation
-                        { Name = "SetFinishedByCompletion", Oid = "316b762c-2de7-4892-b534-ca894bb4a032" , ExtendedProperties = new OperationExtendedProperties(executionEvent :ExecutionEvent.ValueChangedByUserInput, operationAction :SetFinishedByCompletion(editView, "316b762c-2de7-4892-b534-ca894bb4a032").OperationAction)},
+                        { Name = "SetFinishedByCompletion", Oid = "316b762c-2de7-4892-b534-ca894bb4a032" , ExtendedProperties = new OperationExtendedProperties(executionEvent :ExecutionEvent.ValueChangedByUserInput, editViewsOperationOperation :SetFinishedByCompletion(editView, "316b762c-2de7-4892-b534-ca894bb4a032").OperationAction)},
                     };
                 default:
                     // Fields without rules get null, not an empty array, so callers must check for
