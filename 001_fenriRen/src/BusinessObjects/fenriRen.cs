@@ -863,7 +863,7 @@ namespace fenriRen.Views.DefaultEditor.Interfaces
         /// that caused it, so rules keyed on user input can tell typed values apart from automatic
         /// adoption.
         /// </summary>
-        void UpdateEditViewField(string fieldId, object value, object displayValue, fenriRen.Views.DefaultEditor.Models.ActionTrigger action, string actionFieldOid);
+        void UpdateEditViewField(string fieldId, object value, object displayValue, fenriRen.Views.DefaultEditor.Models.ActionTrigger action, string actionFieldOid = null);
         EditViewField GetEditViewField(string fieldId);
         System.Collections.Generic.Dictionary<string, EditViewField> GetEditViewFields();
         DefaultEditorPage GetDefaultEditorPage();
