@@ -176,6 +176,9 @@ public static class StubServer
                 rs.ReadBy.Remove(user.Id);
                 if (P("isRead") is "1" or "true") rs.ReadBy.Add(user.Id);
                 return null;
+            case "SetRecordArchiveState":
+                st.Find(oid, P("recordId")).Archived = P("isArchived") is "1" or "true";
+                return null;
             case "GetRecordDefaultValues":
                 var defaults = d.Defaults.GetValueOrDefault(oid) ?? new();
                 return Table(defaults.Keys, [defaults.Values]);

@@ -14,5 +14,7 @@ namespace fenriRen.Models
         /// Per-item UI flag for multi-select mode, carried on the model rather than the view.
         /// </summary>
         public bool ShowMultiSelect { get; set; }
+        public bool ArchiveState { get; set; }
+        public bool IsArchived { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using Rg.Plugins.Popup.Extensions;
+using fenriRen.Extensions;
 using Rg.Plugins.Popup.Pages;
 using Syncfusion.ListView.XForms;
 using Syncfusion.ListView.XForms.Control;

@@ -718,6 +718,28 @@ namespace fenriRen.WebService
             }
         }
 
+        public async Task SetRecordArchiveState(string objectId, string recordId, bool isArchived)
+        {
+            try
+            {
+                var sessionId = Preferences.Get("sessionId", string.Empty);
+
+                XElement element = new XElement(web + "SetRecordArchiveState",
+                    new XElement(web + "sessionId", sessionId),
+                    new XElement(web + "objectId", objectId),
+                    new XElement(web + "recordId", recordId),
+                    new XElement(web + "isArchived", Convert.ToInt32(isArchived).ToString()));
+
+                var xml = CreateSoap(element, "SetRecordArchiveState");
+
+                await PostAsync(xml);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
         /// <summary>
         /// The splittingId parameter is not sent to the server. Only the session and object id are
         /// included in the request.
