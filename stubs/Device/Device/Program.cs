@@ -14,6 +14,9 @@ namespace StandIn
         {
             Console.OutputEncoding = Encoding.UTF8;
             Screen.TopPopup = () => System.Linq.Enumerable.LastOrDefault(Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack);
+            // The app's home folder (Documents, where its local database lives) is the phone's.
+            Phone.Dir("Documents");
+            System.Environment.SetEnvironmentVariable("HOME", Phone.Folder);
             Screen.Start();
             Console.Write(Screen.Show());
             var script = Array.IndexOf(args, "--script");
