@@ -1,3 +1,4 @@
+using fenriRen.Helper;
 using Xamarin.Forms;
 
 namespace fenriRen
@@ -7,6 +8,7 @@ namespace fenriRen
         public App()
         {
             Resources.MergedDictionaries.Add(new Styles());
+            UpdateHelper.CreateCheckOrUpdateSettings();
 
             // At app start a stored automatic login may run (see MainPage).
             MainPage = new MainPage(1);
