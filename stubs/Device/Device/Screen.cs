@@ -170,6 +170,8 @@ namespace StandIn
                 }
                 return;
             }
+            // A button that shows a view of its own (SfButton.Content): the view's texts.
+            if (e is Button && e.GetType().GetProperty("Content")?.GetValue(e) is View content) Walk(content, depth + 1);
             foreach (var child in ((IElementController)e).LogicalChildren)
                 if (!(child is Page)) Walk(child, text != null ? depth + 1 : depth);
         }
@@ -249,7 +251,12 @@ namespace StandIn
                 case Switch or CheckBox: Toggle(target); return;
             }
             for (var e = target as Element; e != null; e = e.Parent)
-                if (e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer tap)
+                if (e is IButtonController inner)
+                {
+                    inner.SendClicked();
+                    return;
+                }
+                else if (e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer tap)
                 {
                     tap.SendTapped(v);
                     return;
