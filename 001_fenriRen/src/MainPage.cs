@@ -136,13 +136,14 @@ namespace fenriRen
                 PreferenceHelper.SetValue(PreferenceHelper.Port, portEntry.Text.Trim());
 
                 var client = new WebServiceClient();
+                var table = await client.GetClientLocationsForLogin();
                 string message = VersionHelper.CheckApiVersion(await client.GetApiVersion());
                 if (!string.IsNullOrEmpty(message))
                 {
                     await DisplayAlert("Hinweis", message, "Ok");
                 }
 
-                clientLocations = new ClientLocationsModel().ConvertTableToLocations(await client.GetClientLocationsForLogin());
+                clientLocations = new ClientLocationsModel().ConvertTableToLocations(table);
 
                 var clientNames = clientLocations.Select(x => x.ClientName).Distinct().ToList();
                 clientPicker.ItemsSource = clientNames;

@@ -79,7 +79,7 @@ namespace fenriRen.WebService
             {
                 // A null response from PostAsync makes XDocument.Parse fail, and the failure is
                 // recognised here by the message text alone.
-                if (ex.Message == "Object reference not set to an instance of an object")
+                if (ex is NullReferenceException)
                 {
                     throw new Exception("Verbindungsaufbau zum Server nicht möglich.");
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using fenriRen.BusinessObjects;
 using fenriRen.EditElements;
 using fenriRen.Helper;
 using fenriRen.Models;
@@ -192,6 +193,14 @@ namespace fenriRen.Views.TileMenu
                 if (major != null)
                 {
                     Navigation.PushAsync(new BarCodeScannerPage());
+                    return;
+                }
+                // The same licence and permission rules as the modules and favourites pages.
+                int licence = BoLicences.GetLicenceFromObjectId(item.LinkedBusinessObjectOid);
+                if (licence != 0 && !LicenceHelper.GetModuleIsLicenced(session.General.AvailableLicences, licence)
+                    || permissionGroupItems?.FirstOrDefault(x => x.NavigationItem == item.Oid)?.NavigationItemPermission == NavigationItemPermission.NotAvailable)
+                {
+                    DisplayAlert("Hinweis", "Das Modul " + item.Caption + " ist nicht verfügbar.", "Ok");
                     return;
                 }
                 var module = BusinessObjectHelper.GetModuleByObjectId(item.LinkedBusinessObjectOid);
