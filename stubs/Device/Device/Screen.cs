@@ -27,6 +27,7 @@ namespace StandIn
         static readonly List<object> dialogs = new List<object>();
         static readonly List<Page> shown = new List<Page>();
         static readonly ConditionalWeakTable<Element, IVisualElementRenderer> renderers = new ConditionalWeakTable<Element, IVisualElementRenderer>();
+        static readonly ConditionalWeakTable<Picker, object> focusable = new ConditionalWeakTable<Picker, object>();
         static Page lastMain;
         static int requestsShown;
         static StringBuilder sb;
@@ -154,7 +155,13 @@ namespace StandIn
 
         static void Walk(Element e, int depth)
         {
-            if (e is VisualElement ve && !ve.IsVisible) return;
+            // A picker that the app focuses opens as the phone's choice dialog, even when it is hidden.
+            if (e is Picker hidden && !focusable.TryGetValue(hidden, out _))
+            {
+                focusable.Add(hidden, null);
+                hidden.FocusChangeRequested += (s, a) => { ((IElementController)s).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, a.Focus); a.Result = true; };
+            }
+            if (e is VisualElement ve && !ve.IsVisible && !ve.IsFocused) return;
             var text = Describe(e);
             if (text != null) Line(depth, e, text);
             if (Registrar.Registered.GetHandlerType(e.GetType()) is Type rendererType && typeof(IVisualElementRenderer).IsAssignableFrom(rendererType))
@@ -187,6 +194,7 @@ namespace StandIn
             Picker p => $"Auswahl {p.Title}: {(p.SelectedIndex >= 0 && p.SelectedIndex < p.Items.Count ? p.Items[p.SelectedIndex] : "")} ({string.Join(" | ", p.Items)})",
             DatePicker d => "Datum: " + d.Date.ToString("d"),
             TimePicker t => "Uhrzeit: " + t.Time.ToString(@"hh\:mm"),
+            Slider sl => "Regler: " + sl.Value,
             Switch sw => "Schalter: " + (sw.IsToggled ? "ein" : "aus"),
             CheckBox c => "Häkchen: " + (c.IsChecked ? "[x]" : "[ ]"),
             ActivityIndicator a when a.IsRunning => "(lädt …)",
@@ -283,7 +291,9 @@ namespace StandIn
                     var index = picker.Items.IndexOf(text);
                     if (index < 0) throw new InvalidOperationException($"„{text}“ steht nicht zur Auswahl.");
                     picker.SelectedIndex = index;
+                    if (picker.IsFocused) picker.Unfocus();
                     break;
+                case Slider slider: slider.Value = double.Parse(text); break;
                 case DatePicker date: date.Date = DateTime.Parse(text); break;
                 case TimePicker time: time.Time = TimeSpan.Parse(text); break;
                 default: throw new InvalidOperationException("Hier gibt es nichts auszuwählen.");
