@@ -1,0 +1,26 @@
+using System.Threading.Tasks;
+using Xunit;
+
+namespace fenriRen.Tests
+{
+    public class LoginHomeLogoutTests
+    {
+        [Fact]
+        public async Task WrongPasswordIsRefusedLicensedTileIsRefusedAndLogoutShowsTheStartPage()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login.Replace("type 7 geheim\ntap 10\n", "type 7 falsch\ntap 10\nanswer Ok\ntype 7 geheim\ntap 10\n")
+                + "tap 11\nanswer Ok\ntap 2\ntap 17\nanswer Ja\nwait\n");
+
+            Assert.Contains("Meldung: Anmeldung fehlgeschlagen: Der Benutzername oder das Kennwort ist falsch.", output);
+            Assert.Contains("Meldung: Hinweis: Das Modul Tickets ist nicht verfügbar.", Phone.After(output, "tap 11"));
+            var modules = Phone.After(output, "tap 2");
+            Assert.Contains("Kontaktnotizen", modules);
+            Assert.DoesNotContain("] Tickets\n", modules);
+            Assert.Contains("Auswahl: Abmelden?", Phone.After(output, "tap 17"));
+            var start = Phone.After(output, "wait");
+            Assert.Contains("==== Anmeldung ====", start);
+            Assert.Contains("Eingabe Passwort: \n", start);
+        }
+    }
+}

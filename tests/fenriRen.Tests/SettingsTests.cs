@@ -1,0 +1,22 @@
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace fenriRen.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public async Task SavedLimitAndStartPageAreFollowedAtTheNextLogin()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 2\ntap 13\nwait\ntype 14 1\ntap 4\npick 29 Geschäftspartner\ntap 1\n");
+            Assert.Contains("Meldung: Hinweis: Zur korrekten Verwendung der gewählten Einstellungen", Phone.After(output, "tap 1"));
+
+            var home = Phone.After(await phone.Run(Phone.Login), "wait");
+            Assert.Contains("Seite: Favoriten", home);
+            Assert.Contains("20001 - Beispiel AG", home);
+            Assert.Single(Regex.Matches(home, @"\] Zeile"));
+        }
+    }
+}
