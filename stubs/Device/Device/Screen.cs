@@ -189,6 +189,7 @@ namespace StandIn
             TimePicker t => "Uhrzeit: " + t.Time.ToString(@"hh\:mm"),
             Switch sw => "Schalter: " + (sw.IsToggled ? "ein" : "aus"),
             CheckBox c => "Häkchen: " + (c.IsChecked ? "[x]" : "[ ]"),
+            WebView w => "Webansicht: " + (w.Source is HtmlWebViewSource h ? System.Text.RegularExpressions.Regex.Replace(System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(h.Html ?? "", "<[^>]*>", " ")), @"\s+", " ").Trim() : (w.Source as UrlWebViewSource)?.Url),
             ActivityIndicator a when a.IsRunning => "(lädt …)",
             Image i when Tappable(i) => "Bild: " + (i.Source as FileImageSource)?.File,
             _ when Tappable(e) => "(Fläche)",
