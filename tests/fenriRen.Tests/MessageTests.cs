@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.Json;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace fenriRen.Tests
+{
+    public class MessageTests
+    {
+        const string Inbox = "tap 4\nwait\ntap 7\nwait\n";
+
+        [Fact]
+        public async Task ReadingASeededMessageShowsItsMimeContentAndAttachment()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + Inbox + "tap 13\nwait\n");
+
+            var message = Phone.After(output, "wait");
+            Assert.Contains("anna.schulz@beispiel.example", message);
+            Assert.Contains("Angebot Wartungsvertrag", message);
+            Assert.Contains("Angebot.txt", message);
+            Assert.Contains("Webansicht: Guten Tag Herr Muster, anbei unser Angebot", message);
+            Assert.DoesNotContain("Meldung", message);
+        }
+
+        [Fact]
+        public async Task SendingANewMessageStoresItsMimeWithTheAttachmentOnTheServer()
+        {
+            await using var phone = new Phone();
+            Directory.CreateDirectory(Path.Combine(phone.Folder, "Camera"));
+            File.WriteAllBytes(Path.Combine(phone.Folder, "Camera", "foto1.png"), Convert.FromBase64String(
+                "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg=="));
+            var output = await phone.Run(Phone.Login + Inbox + "tap 1\nwait\ntype 9 Foto vom Termin\ntap 1\nwait\nanswer Ok\n" +
+                "type 3 anna.schulz@beispiel.example\ntype 11 Anbei das Foto.\ntap 10\nanswer Kamera\nwait\ntap 1\nwait\n");
+
+            Assert.Contains("Ein Wert für 'An' muss angegeben werden.", output);
+            var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
+            var sent = data.RootElement.GetProperty("Records").GetProperty("e79c8ad2-25fd-43b6-bc34-b9180fe394ad").EnumerateArray()
+                .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("0ab5538a-360c-4e8b-a2c1-9d90e5d8a66f").GetString() == "Foto vom Termin");
+            var mime = Encoding.UTF8.GetString(Convert.FromBase64String(sent.GetProperty("3b278c41-aca5-4542-866e-ee72c706806f").GetString()));
+            Assert.Contains("To: anna.schulz@beispiel.example", mime);
+            Assert.Contains("Anbei das Foto.", mime);
+            Assert.Contains("filename=imageFromFenriRen.png", mime);
+            Assert.Equal("00000000-0000-4000-a000-000000000041", sent.GetProperty("36fed755-821a-41df-b6a0-f101cc80315b").GetString());
+        }
+
+        [Fact]
+        public async Task ReplyingQuotesTheOriginalMessage()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + Inbox + "tap 13\nwait\ntap 1\nanswer Antworten\nwait\n");
+
+            var reply = Phone.After(output, "wait");
+            Assert.Contains("Eingabe : anna.schulz@beispiel.example", reply);
+            Assert.Contains("Eingabe : AW: Angebot Wartungsvertrag", reply);
+            Assert.Contains("Von: anna.schulz@beispiel.example", reply);
+            Assert.Contains("anbei unser Angebot für den Wartungsvertrag.", reply);
+        }
+    }
+}
