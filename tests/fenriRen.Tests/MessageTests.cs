@@ -10,7 +10,7 @@ namespace fenriRen.Tests
 {
     public class MessageTests
     {
-        const string Inbox = "tap 4\nwait\ntap 7\nwait\n";
+        const string Inbox = "tap 4\nwait\ntap 4\nwait\n";
 
         [Fact]
         public async Task ReadingASeededMessageShowsItsMimeContentAndAttachment()
@@ -18,6 +18,7 @@ namespace fenriRen.Tests
             await using var phone = new Phone();
             var output = await phone.Run(Phone.Login + Inbox + "tap 13\nwait\n");
 
+            Assert.Contains("Zeile: Posteingang 2", output);
             var message = Phone.After(output, "wait");
             Assert.Contains("anna.schulz@beispiel.example", message);
             Assert.Contains("Angebot Wartungsvertrag", message);

@@ -4,8 +4,7 @@ using fenriRen.BaseElements;
 using fenriRen.Helper;
 using fenriRen.Models;
 using fenriRen.Schnittstellen;
-using fenriRen.ViewModels.FilterModels;
-using fenriRen.Views.CSViews;
+using fenriRen.ViewModels;
 using fenriRen.WebService;
 using fenriRen.WebService.WebServiceModels;
 using Xamarin.Forms;
@@ -25,7 +24,14 @@ namespace fenriRen.Views.MessageViews
         private readonly string[] messageIds;
         private readonly IEditToolbarItems editToolbarItems;
         private readonly IRefreshView refreshView;
-        private readonly ListView listView = new ListView { ItemTemplate = new DataTemplate(typeof(SelectNameViewCell)) };
+        private readonly ListView listView = new ListView { ItemTemplate = new DataTemplate(() =>
+        {
+            var cell = new ImageCell();
+            cell.SetBinding(ImageCell.ImageSourceProperty, nameof(Folder.ImageSource));
+            cell.SetBinding(TextCell.TextProperty, nameof(Folder.Name));
+            cell.SetBinding(TextCell.DetailProperty, nameof(Folder.UnreadedMessages));
+            return cell;
+        }) };
 
         /// <summary>
         /// The first argument is false at every caller and changes nothing.
@@ -46,7 +52,12 @@ namespace fenriRen.Views.MessageViews
         {
             try
             {
-                var folders = await new MessageFolderModel().GetItems();
+                var folders = await new FoldersModel().GetItems();
+                var unread = await new WebServiceClient().GetGroupedUnreadRecordCount(MessageObjectId, FolderFieldId);
+                foreach (var folder in folders)
+                {
+                    folder.UnreadedMessages = unread.Records.FirstOrDefault(r => r.Values[0] == folder.RecordId)?.Values[1];
+                }
                 listView.ItemsSource = folders.OrderBy(x => x.Name).ToList();
             }
             catch (Exception ex)
@@ -57,7 +68,7 @@ namespace fenriRen.Views.MessageViews
 
         private async void ListView_ItemTapped(object sender, ItemTappedEventArgs e)
         {
-            if (!(e.Item is MessageFolder folder))
+            if (!(e.Item is Folder folder))
             {
                 return;
             }
@@ -69,7 +80,7 @@ namespace fenriRen.Views.MessageViews
                     var client = new WebServiceClient();
                     foreach (var messageId in messageIds)
                     {
-                        await client.UpdateRecord(MessageObjectId, messageId, new[] { new WsFieldValue { Field = FolderFieldId, Value = folder.Id } });
+                        await client.UpdateRecord(MessageObjectId, messageId, new[] { new WsFieldValue { Field = FolderFieldId, Value = folder.RecordId } });
                     }
                     editToolbarItems?.EditToolbarItemsToDefault();
                     await Navigation.PopAsync();
@@ -78,11 +89,11 @@ namespace fenriRen.Views.MessageViews
 
                 var sqlHelper = new SqlHelper();
                 var setting = sqlHelper.GetSetting(1);
-                setting.LastFolderId = folder.Id;
+                setting.LastFolderId = folder.RecordId;
                 setting.LastFolderName = folder.Name;
                 sqlHelper.SaveSetting(setting);
 
-                var filter = ConnectionHelper.GetFilter(FolderFieldId, FilterComparisonOperator.Equals, folder.Id);
+                var filter = ConnectionHelper.GetFilter(FolderFieldId, FilterComparisonOperator.Equals, folder.RecordId);
                 if (refreshView != null)
                 {
                     await refreshView.Refresh(null, filter);
