@@ -259,7 +259,7 @@ namespace fenriRen.Views.DefaultEditor
             EditViewField missing = fields.FirstOrDefault(f => f.IsRequired && f.ViewObject.IsVisible && FunctionHelper.IsBlank(f.Value));
             if (missing != null)
             {
-                await DisplayAlert("Hinweis", $"Bitte das Pflichtfeld '{missing.FieldCaption}' ausfüllen.", "Ok");
+                await DisplayAlert("Hinweis", $"Ein Wert für '{missing.FieldCaption}' muss angegeben werden.", "Ok");
                 return null;
             }
 
