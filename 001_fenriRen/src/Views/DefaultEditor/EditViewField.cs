@@ -707,7 +707,9 @@ namespace fenriRen.Views.DefaultEditor
                                 case OverwriteBehaviour.AlwaysOverwriteExistingValue:
                                     break; //Wird mit vorhandenen bzw ohne Werten ausgeführt
                                 case OverwriteBehaviour.NeverOverwriteExistingValue:
-                                    continue;
+                                    // Fills the target only while it is still empty.
+                                    if (!string.IsNullOrEmpty(editView.GetEditViewField(adoption.LookupExtendedProperties.TargetEditViewFieldOid).Value?.ToString())) continue;
+                                    break;
                                 case OverwriteBehaviour.OnlyOverwriteExistingValueWithNonEmptyValue:
                                     // Null and empty strings both count as empty, so an empty
                                     // lookup result never replaces an existing target value.
