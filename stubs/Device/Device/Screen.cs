@@ -282,7 +282,10 @@ namespace StandIn
                 case Picker picker:
                     var index = picker.Items.IndexOf(text);
                     if (index < 0) throw new InvalidOperationException($"„{text}“ steht nicht zur Auswahl.");
+                    // the picker's dialog: open (focused), the choice, closed (unfocused)
+                    ((IVisualElementController)picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
                     picker.SelectedIndex = index;
+                    ((IVisualElementController)picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
                     break;
                 case DatePicker date: date.Date = DateTime.Parse(text); break;
                 case TimePicker time: time.Time = TimeSpan.Parse(text); break;
