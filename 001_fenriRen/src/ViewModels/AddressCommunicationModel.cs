@@ -16,9 +16,9 @@ namespace fenriRen.ViewModels
         protected override string[] LoadingFieldIds => new[]
         {
             // 0                                                       1                                                           2
-            "879fc916-3ef3-4699-9ad4-6a7c98f62165",//communication     "17b6bfb1-e597-4722-a74a-7fcba83b7eb4", //nationalNumber    "89d8b0e3-3107-4af9-9421-1749011113e1",//type
+            "879fc916-3ef3-4699-9ad4-6a7c98f62165",/*communication*/   "17b6bfb1-e597-4722-a74a-7fcba83b7eb4", /*nationalNumber*/  "89d8b0e3-3107-4af9-9421-1749011113e1",//type
             // 3                                                       4
-            "a30486e0-0d6a-4082-a99f-1d64dc4d982d",//communication id "816212ed-858a-4b27-afb0-6408925b8211",//standard        
+            "a30486e0-0d6a-4082-a99f-1d64dc4d982d",/*communication id*/"816212ed-858a-4b27-afb0-6408925b8211",//standard        
 
         };
 
