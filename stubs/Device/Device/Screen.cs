@@ -192,7 +192,7 @@ namespace StandIn
 
         static string Describe(Element e) => e switch
         {
-            Button b => "Knopf: " + (string.IsNullOrEmpty(b.Text) ? (b.ImageSource as FileImageSource)?.File : b.Text),
+            Button b => "Knopf: " + (string.IsNullOrEmpty(b.Text) ? ((b.ImageSource ?? (b.GetType().GetProperty("Content")?.GetValue(b) as Image)?.Source) as FileImageSource)?.File : b.Text),
             ImageButton ib => "Bildknopf: " + (ib.Source as FileImageSource)?.File,
             Label l => (l.Text ?? l.FormattedText?.ToString()) is string s && s != "" ? s : Tappable(l) ? "(Fläche)" : null,
             Entry en => $"Eingabe {en.Placeholder}: " + (en.IsPassword ? new string('*', en.Text?.Length ?? 0) : en.Text),
