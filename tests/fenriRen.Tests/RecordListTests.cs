@@ -1,0 +1,37 @@
+using System.Threading.Tasks;
+using Xunit;
+
+namespace fenriRen.Tests
+{
+    public class RecordListTests
+    {
+        [Fact]
+        public async Task AddressListSortsAndSearchesOnTheServer()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 4\npick 15 Adressbezeichnung absteigend\ntype 6 Beispiel\n");
+
+            var sorted = Phone.After(output, "pick 15 Adressbezeichnung absteigend");
+            Assert.Contains("Sortierung: Adressbezeichnung absteigend ↓", sorted);
+            Assert.True(sorted.IndexOf("20002 - Schmidt & Söhne KG") < sorted.IndexOf("20001 - Beispiel AG"), sorted);
+
+            var found = Phone.After(output, "type 6 Beispiel");
+            Assert.Contains("20001 - Beispiel AG", found);
+            Assert.DoesNotContain("Schmidt", found);
+        }
+
+        [Fact]
+        public async Task AddressDetailsCallRouteAndContactPersons()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 10\ntap 14\ntap 17\ntap 3\nwait\ntap 5\nwait\n");
+
+            Assert.Contains("Gerät: Öffnen: tel:+4940123456", Phone.After(output, "tap 10"));
+            Assert.Contains("Gerät: Öffnen: https://www.google.com/maps/dir/?api=1&query=&destination=Marktplatz+5%2CHamburg", Phone.After(output, "tap 17"));
+            Assert.Contains("Abschnitt: Untergeordnete Daten aus Modul selbst", Phone.After(output, "tap 3"));
+            var contacts = Phone.After(output, "tap 5");
+            Assert.Contains("Jonas Becker", contacts);
+            Assert.DoesNotContain("Peter Schmidt", contacts);
+        }
+    }
+}
