@@ -180,10 +180,14 @@ namespace StandIn
             }
             if (e is TableView table)
             {
-                foreach (var cell in table.Root.SelectMany(section => section))
+                foreach (var section in table.Root)
                 {
-                    Line(depth + 1, new TableRow(table, cell), "Zeile" + (cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
-                    if (cell is ViewCell vc) Walk(vc.View, depth + 2);
+                    sb.Append(new string(' ', (depth + 1) * 2)).AppendLine("Abschnitt: " + section.Title);
+                    foreach (var cell in section)
+                    {
+                        Line(depth + 2, new TableRow(table, cell), "Zeile" + (cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
+                        if (cell is ViewCell vc) Walk(vc.View, depth + 3);
+                    }
                 }
                 return;
             }
@@ -195,7 +199,7 @@ namespace StandIn
 
         static string Describe(Element e) => e switch
         {
-            Button b => "Knopf: " + (string.IsNullOrEmpty(b.Text) ? (b.ImageSource as FileImageSource)?.File : b.Text),
+            Button b => "Knopf: " + (string.IsNullOrEmpty(b.Text) ? ((b.ImageSource ?? (b.GetType().GetProperty("Content")?.GetValue(b) as Image)?.Source) as FileImageSource)?.File : b.Text),
             ImageButton ib => "Bildknopf: " + (ib.Source as FileImageSource)?.File,
             Label l => (l.Text ?? l.FormattedText?.ToString()) is string s && s != "" ? s : Tappable(l) ? "(Fläche)" : null,
             Entry en => $"Eingabe {en.Placeholder}: " + (en.IsPassword ? new string('*', en.Text?.Length ?? 0) : en.Text),
@@ -302,8 +306,10 @@ namespace StandIn
                 case Picker picker:
                     var index = picker.Items.IndexOf(text);
                     if (index < 0) throw new InvalidOperationException($"„{text}“ steht nicht zur Auswahl.");
+                    // the picker's dialog: open (focused), the choice, closed (unfocused)
+                    ((IVisualElementController)picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
                     picker.SelectedIndex = index;
-                    if (picker.IsFocused) picker.Unfocus();
+                    ((IVisualElementController)picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
                     break;
                 case Slider slider: slider.Value = double.Parse(text); break;
                 case DatePicker date: date.Date = DateTime.Parse(text); break;
