@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts the business server stand-in (stubs/Server) and then the phone stand-in (stubs/Device) running
-# MainActivity. Arguments go to the device (e.g. --script FILE). PORT (default 8443) picks the server's port.
+# MainActivity. Arguments go to the device (e.g. --script FILE). PORT (default 8443) picks the server's port;
+# PORT+1 is its proxy to the maker's web site stand-in (the phone's proxy setting).
 set -euo pipefail
 cd "$(dirname "$0")"
 PORT="${PORT:-8443}"
@@ -13,4 +14,5 @@ for _ in $(seq 1 100); do
   sleep 0.2
 done
 export FENRIREN_SERVER_CERT="$PWD/stubs/Server/data/server.cer"
+export FENRIREN_PROXY="http://127.0.0.1:$((PORT + 1))"
 dotnet stubs/Device/Device/bin/Debug/net10.0/Device.dll "$@"

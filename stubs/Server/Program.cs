@@ -34,7 +34,9 @@ public static class StubServer
         var builder = WebApplication.CreateBuilder();
         builder.Logging.SetMinimumLevel(LogLevel.Warning);
         builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, port, l => l.UseHttps(cert)));
+        builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, port + 1, l => VendorSite.Proxy(l, cert)));
         var app = builder.Build();
+        VendorSite.Map(app);
         app.MapPost("/WebService", async ctx =>
         {
             XElement body;
@@ -74,6 +76,7 @@ public static class StubServer
             var san = new SubjectAlternativeNameBuilder();
             san.AddIpAddress(IPAddress.Loopback);
             san.AddDnsName("localhost");
+            san.AddDnsName("www.vendor.example");
             req.CertificateExtensions.Add(san.Build());
             using var c = req.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(10));
             File.WriteAllBytes(pfx, c.Export(X509ContentType.Pfx));

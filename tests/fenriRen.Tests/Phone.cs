@@ -47,6 +47,7 @@ namespace fenriRen.Tests
             start.ArgumentList.Add(script);
             start.Environment["FENRIREN_DEVICE"] = Folder;
             start.Environment["FENRIREN_SERVER_CERT"] = Path.Combine(DataDir, "server.cer");
+            start.Environment["FENRIREN_PROXY"] = "http://127.0.0.1:" + (Port + 1);
             using var process = Process.Start(start);
             var output = process.StandardOutput.ReadToEndAsync();
             var errors = process.StandardError.ReadToEndAsync();

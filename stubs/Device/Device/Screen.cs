@@ -36,7 +36,7 @@ namespace StandIn
         record CarouselTab(CarouselPage Owner, ContentPage Page);
         record Row(ListView List, int Index, Cell Cell);
 
-        /// <summary>Boots the phone (German locale, the server's certificate installed) and starts the app.</summary>
+        /// <summary>Boots the phone (German locale, the server's certificate installed, its proxy set) and starts the app.</summary>
         public static void Start()
         {
             var german = new CultureInfo("de-DE");
@@ -48,6 +48,9 @@ namespace StandIn
                 ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) =>
                     errors == SslPolicyErrors.None || cert != null && cert.GetRawCertData().AsSpan().SequenceEqual(trusted.RawData);
             }
+            // The phone's proxy setting (FENRIREN_PROXY, e.g. http://127.0.0.1:8444); addresses on this network go direct.
+            if (System.Environment.GetEnvironmentVariable("FENRIREN_PROXY") is string proxy && proxy != "")
+                WebRequest.DefaultWebProxy = new WebProxy(proxy, true);
             MainThread.Enter();
             MessagingCenter.Subscribe<Page, AlertArguments>(dialogs, Page.AlertSignalName, (p, a) => dialogs.Add(a));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(dialogs, Page.ActionSheetSignalName, (p, a) => dialogs.Add(a));
