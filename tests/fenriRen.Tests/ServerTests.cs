@@ -12,6 +12,7 @@ using Xunit;
 
 namespace fenriRen.Tests
 {
+    [Collection("in-process server")]
     public class ServerTests
     {
         [Fact]
