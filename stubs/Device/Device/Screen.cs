@@ -34,6 +34,7 @@ namespace StandIn
         record Tab(MultiPage<Page> Owner, Page Page);
         record CarouselTab(CarouselPage Owner, ContentPage Page);
         record Row(ListView List, int Index, Cell Cell);
+        record TableRow(TableView Table, Cell Cell);
 
         /// <summary>Boots the phone (German locale, the server's certificate installed) and starts the app.</summary>
         public static void Start()
@@ -170,6 +171,12 @@ namespace StandIn
                 }
                 return;
             }
+            if (e is TableView table)
+                foreach (var cell in table.Root.SelectMany(section => section))
+                {
+                    Line(depth + 1, new TableRow(table, cell), "Zeile" + (cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
+                    if (cell is ViewCell vc) Walk(vc.View, depth + 2);
+                }
             // A button that shows a view of its own (SfButton.Content): the view's texts.
             if (e is Button && e.GetType().GetProperty("Content")?.GetValue(e) is View content) Walk(content, depth + 1);
             foreach (var child in ((IElementController)e).LogicalChildren)
@@ -190,6 +197,7 @@ namespace StandIn
             Switch sw => "Schalter: " + (sw.IsToggled ? "ein" : "aus"),
             CheckBox c => "Häkchen: " + (c.IsChecked ? "[x]" : "[ ]"),
             ActivityIndicator a when a.IsRunning => "(lädt …)",
+            WebView w when w.Source is HtmlWebViewSource h => "Webseite: " + System.Text.RegularExpressions.Regex.Replace(WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(h.Html ?? "", "<[^>]*>", " ")), @"\s+", " ").Trim(),
             Image i when Tappable(i) => "Bild: " + (i.Source as FileImageSource)?.File,
             _ when Tappable(e) => "(Fläche)",
             _ => null,
@@ -247,6 +255,7 @@ namespace StandIn
                 case Tab tab: tab.Owner.CurrentPage = tab.Page; return;
                 case CarouselTab tab: tab.Owner.CurrentPage = tab.Page; return;
                 case Row row: row.List.NotifyRowTapped(row.Index, row.Cell); return;
+                case TableRow row: ((ITableViewController)row.Table).Model.RowSelected(row.Cell); return;
                 case IButtonController button: button.SendClicked(); return;
                 case Switch or CheckBox: Toggle(target); return;
             }
