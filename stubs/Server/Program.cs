@@ -139,7 +139,9 @@ public static class StubServer
                         E("IsCustomer", user.IsCustomer), E("LastName", user.LastName), E("MessageInboxFolderId", user.MessageInboxFolderId), E("Name", user.Name))
                 };
             case "CreateRecord":
-                var rec = new Rec { Id = Guid.NewGuid().ToString(), Values = new(d.Defaults.GetValueOrDefault(oid) ?? new()) };
+                // A default of "{Now}" is the time of creation (e.g. a ticket timer's start time).
+                var rec = new Rec { Id = Guid.NewGuid().ToString(), Values = (d.Defaults.GetValueOrDefault(oid) ?? new())
+                    .ToDictionary(kv => kv.Key, kv => kv.Value == "{Now}" ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") : kv.Value) };
                 foreach (var kv in Values()) rec.Values[kv.Key] = kv.Value;
                 st.Of(oid).Add(rec);
                 return rec.Id;
