@@ -34,6 +34,7 @@ namespace StandIn
         record Tab(MultiPage<Page> Owner, Page Page);
         record CarouselTab(CarouselPage Owner, ContentPage Page);
         record Row(ListView List, int Index, Cell Cell);
+        record TableRow(TableView Table, Cell Cell);
 
         /// <summary>Boots the phone (German locale, the server's certificate installed) and starts the app.</summary>
         public static void Start()
@@ -170,6 +171,19 @@ namespace StandIn
                 }
                 return;
             }
+            if (e is TableView table)
+            {
+                foreach (var section in table.Root)
+                {
+                    sb.Append(new string(' ', (depth + 1) * 2)).AppendLine("Abschnitt: " + section.Title);
+                    foreach (var cell in section)
+                    {
+                        Line(depth + 2, new TableRow(table, cell), "Zeile" + (cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
+                        if (cell is ViewCell vc) Walk(vc.View, depth + 3);
+                    }
+                }
+                return;
+            }
             // A button that shows a view of its own (SfButton.Content): the view's texts.
             if (e is Button && e.GetType().GetProperty("Content")?.GetValue(e) is View content) Walk(content, depth + 1);
             foreach (var child in ((IElementController)e).LogicalChildren)
@@ -247,6 +261,7 @@ namespace StandIn
                 case Tab tab: tab.Owner.CurrentPage = tab.Page; return;
                 case CarouselTab tab: tab.Owner.CurrentPage = tab.Page; return;
                 case Row row: row.List.NotifyRowTapped(row.Index, row.Cell); return;
+                case TableRow row: ((ITableViewController)row.Table).Model.RowSelected(row.Cell); return;
                 case IButtonController button: button.SendClicked(); return;
                 case Switch or CheckBox: Toggle(target); return;
             }
