@@ -18,11 +18,11 @@ namespace fenriRen.ViewModels
         protected override string[] LoadingFieldIds => new[]
         {
             // 0                                                       1                                                        2
-            "47b6bf92-3e18-415f-aa44-27fd06cd343d",//id                "6ebba83a-c3f5-4545-afae-30e09d13dfa1",//absenceName   "12a764ee-19dc-4f96-a22d-126c39335b7a", //category
+            "47b6bf92-3e18-415f-aa44-27fd06cd343d",/*id*/               "6ebba83a-c3f5-4545-afae-30e09d13dfa1",/*absenceName*/  "12a764ee-19dc-4f96-a22d-126c39335b7a", //category
             //3                                                      4                                                          5 
-            "12a764ee-19dc-4f96-a22d-126c39335b7a.98d09723-c963-4a22-94f8-7417e1c866bb", //categoryName        "12a764ee-19dc-4f96-a22d-126c39335b7a.6b96ba3c-df61-4dfa-ad24-629bb3399048", //category color       "039e8130-0907-4224-933e-19b4658497e4", //absenceTypeName     
+            "12a764ee-19dc-4f96-a22d-126c39335b7a.98d09723-c963-4a22-94f8-7417e1c866bb", /*categoryName*/       "12a764ee-19dc-4f96-a22d-126c39335b7a.6b96ba3c-df61-4dfa-ad24-629bb3399048", /*category color*/      "039e8130-0907-4224-933e-19b4658497e4", //absenceTypeName     
             // 6                                                       7                                                        8
-            "97893172-b673-498d-a2f1-6189fb8a8cdd", //begin          "a05bb361-3743-401c-955e-55e2ea16d9af", //end                   "ca40bfc3-fbe0-4f1e-a1a4-9af6ba103534", //dates                       
+            "97893172-b673-498d-a2f1-6189fb8a8cdd", /*begin*/         "a05bb361-3743-401c-955e-55e2ea16d9af", /*end*/                  "ca40bfc3-fbe0-4f1e-a1a4-9af6ba103534", //dates                       
             //9                                                      
             "8473740b-2b8f-4d8e-8a39-3c0d9b9b1382"//status                
         };
