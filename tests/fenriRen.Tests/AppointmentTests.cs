@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace fenriRen.Tests
+{
+    public class AppointmentTests
+    {
+        const string YearAccounts = "tap 2\nwait\ntype 4 Jahreskonten\nwait\ntap 9\nwait\n";
+
+        /// <summary>Sets the phone's appointments to be shown (the app asks for a restart), then, started anew, opens the
+        /// calendar and moves to the week of the seeded appointments.</summary>
+        static async Task<string> CalendarWeekOfSeed(Phone phone, string settings, string then = "")
+        {
+            var start = new DateTimeOffset(new DateTime(2026, 12, 16, 10, 0, 0, DateTimeKind.Local)).ToUnixTimeMilliseconds();
+            await File.WriteAllTextAsync(Path.Combine(phone.Folder, "calendar.json"),
+                $"[{{\"calendar_id\": \"7\", \"title\": \"Zahnarzt\", \"description\": \"\", \"dtstart\": \"{start}\", \"dtend\": \"{start + 5400000}\", \"eventLocation\": \"\"}}]");
+            if (settings != null) await File.WriteAllTextAsync(Path.Combine(phone.Folder, "settings.json"), settings);
+            await phone.Run(Phone.Login + "tap 2\nwait\ntap 13\nwait\ntoggle 9\ntap 1\nanswer OK\n");
+
+            static DateTime Monday(DateTime d) => d.Date.AddDays(-(((int)d.DayOfWeek + 6) % 7));
+            var weeks = (Monday(new DateTime(2026, 12, 14)) - Monday(DateTime.Today)).Days / 7;
+            var moves = string.Concat(Enumerable.Repeat(weeks > 0 ? "tap 6\n" : "tap 4\n", Math.Abs(weeks)));
+            return await phone.Run(Phone.Login + "tap 14\nwait\n" + moves + "wait\n" + then);
+        }
+
+        [Fact]
+        public async Task WeekViewShowsTheSeededAppointmentsAndThePhonesEventWhichOpensOnThePhone()
+        {
+            await using var phone = new Phone();
+            var output = await CalendarWeekOfSeed(phone, null, "tap 15\n");
+
+            var week = Phone.After(output, "wait");
+            Assert.Contains("09:00-11:00 Wartung Beispiel AG", week);
+            Assert.Contains("14:00-15:00 Teambesprechung", week);
+            Assert.Contains("[15] 10:00-11:30 Zahnarzt", week);
+            Assert.Contains("Gerät: Aktivität gestartet: android.intent.action.VIEW content://com.android.calendar/events/7", Phone.After(output, "tap 15"));
+        }
+
+        [Fact]
+        public async Task WithoutCalendarPermissionThePhonesEventsStayOut()
+        {
+            await using var phone = new Phone();
+            var output = await CalendarWeekOfSeed(phone, "{\"revoked\": [\"android.permission.READ_CALENDAR\"]}");
+
+            var week = Phone.After(output, "wait");
+            Assert.Contains("Wartung Beispiel AG", week);
+            Assert.DoesNotContain("Zahnarzt", week);
+            Assert.DoesNotContain("Meldung", week);
+        }
+
+        [Fact]
+        public async Task YearAccountShowsTheBalanceOfTheChosenYear()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + YearAccounts + "tap 6\npick 21 2025\n");
+
+            var year = Phone.After(output, "wait");
+            Assert.Contains("Max Muster", year);
+            Assert.Contains("Resturlaub: 12,5", year);
+            Assert.Contains("12,50 Tage", year);
+            Assert.Contains("4,00 Tage", year);
+            var earlier = Phone.After(output, "pick 21 2025");
+            Assert.Contains("Resturlaub: 2,5", earlier);
+            Assert.Contains("2025", earlier);
+        }
+
+        [Fact]
+        public async Task AbsenceSchedulerShowsTheAbsencesAndOpensANewRequest()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + YearAccounts + "tap 2\nwait\ntap 1\n");
+
+            var scheduler = Phone.After(output, "wait");
+            Assert.Contains("==== Urlaubsplaner ====", scheduler);
+            Assert.Contains("07.12.26 - 10.12.26 Sommerurlaub", scheduler);
+            Assert.Contains("21.12.26 - 24.12.26 Urlaub", scheduler);
+            Assert.DoesNotContain("Meldung", scheduler);
+            var editor = Phone.After(output, "tap 1");
+            Assert.Contains("==== Abwesenheit ====", editor);
+            Assert.Contains("Mitarbeiter", editor);
+        }
+    }
+}
