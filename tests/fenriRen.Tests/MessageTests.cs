@@ -16,9 +16,9 @@ namespace fenriRen.Tests
         public async Task ReadingASeededMessageShowsItsMimeContentAndAttachment()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + Inbox + "tap 13\nwait\n");
+            var output = await phone.Run(Phone.Login + Inbox + "type 7 Wartungsvertrag\nwait\ntap 8\nwait\n");
 
-            Assert.Contains("Zeile: Posteingang 2", output);
+            Assert.Contains("Zeile: Posteingang", output);
             var message = Phone.After(output, "wait");
             Assert.Contains("anna.schulz@beispiel.example", message);
             Assert.Contains("Angebot Wartungsvertrag", message);
@@ -52,7 +52,7 @@ namespace fenriRen.Tests
         public async Task ReplyingQuotesTheOriginalMessage()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + Inbox + "tap 13\nwait\ntap 1\nanswer Antworten\nwait\n");
+            var output = await phone.Run(Phone.Login + Inbox + "type 7 Wartungsvertrag\nwait\ntap 8\nwait\ntap 1\nanswer Antworten\nwait\n");
 
             var reply = Phone.After(output, "wait");
             Assert.Contains("Eingabe : anna.schulz@beispiel.example", reply);
