@@ -24,13 +24,18 @@ namespace fenriRen.Tests
 
         public Phone()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
             Directory.CreateDirectory(Folder);
-            server = StubServer.Build(Port, DataDir);
-            server.StartAsync().GetAwaiter().GetResult();
+            // The server takes a free port and the next one (its proxy); another test may take either first: try again.
+            for (var attempt = 1; ; attempt++)
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                server = StubServer.Build(Port, DataDir);
+                try { server.StartAsync().GetAwaiter().GetResult(); break; }
+                catch (IOException) when (attempt < 5) { server.DisposeAsync().AsTask().GetAwaiter().GetResult(); }
+            }
         }
 
         /// <summary>Starts the phone, runs the commands ({port} is the server's) and returns the screens it printed.</summary>

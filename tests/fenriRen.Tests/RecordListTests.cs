@@ -24,12 +24,12 @@ namespace fenriRen.Tests
         public async Task AddressDetailsCallRouteAndContactPersons()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 10\ntap 14\ntap 17\ntap 3\nwait\ntap 5\nwait\n");
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 10\ntap 14\ntap 17\ntap 3\nwait\ntap 11\nwait\n");
 
             Assert.Contains("Gerät: Öffnen: tel:+4940123456", Phone.After(output, "tap 10"));
             Assert.Contains("Gerät: Öffnen: https://www.google.com/maps/dir/?api=1&query=&destination=Marktplatz+5%2CHamburg", Phone.After(output, "tap 17"));
             Assert.Contains("Abschnitt: Untergeordnete Daten aus Modul selbst", Phone.After(output, "tap 3"));
-            var contacts = Phone.After(output, "tap 5");
+            var contacts = Phone.After(output, "tap 11");
             Assert.Contains("Jonas Becker", contacts);
             Assert.DoesNotContain("Peter Schmidt", contacts);
         }
