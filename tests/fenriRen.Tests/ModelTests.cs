@@ -1,9 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using fenriRen.Helper;
 using fenriRen.ViewModels;
@@ -20,33 +16,16 @@ namespace fenriRen.Tests
         [Fact]
         public async Task AddressContactModelLoadsContactsWithTheirLinkedAddressName()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var dataDir = Path.Combine(Path.GetTempPath(), "fenriRenModel" + Guid.NewGuid().ToString("N"));
-            var app = StubServer.Build(port, dataDir);
-            await app.StartAsync();
-            try
-            {
-                var cert = X509CertificateLoader.LoadCertificateFromFile(Path.Combine(dataDir, "server.cer"));
-                ServicePointManager.ServerCertificateValidationCallback = (s, c, chain, errors) => c != null && c.GetRawCertData().SequenceEqual(cert.RawData);
-                Preferences.Set("ipaddress", "127.0.0.1");
-                Preferences.Set("port", port.ToString());
-                Preferences.Set("sessionId", await new WebServiceClient().LoginUser2("mmuster", "geheim"));
+            await using var phone = new Phone();
+            phone.ConnectClient();
+            Preferences.Set("sessionId", await new WebServiceClient().LoginUser2("mmuster", "geheim"));
 
-                var contacts = await new AddressContactModel().GetItems(null, ConnectionHelper.GetSorting("390e7cd0-3976-4017-acc6-48998c249ca9", SortingDirection.Ascending));
+            var contacts = await new AddressContactModel().GetItems(null, ConnectionHelper.GetSorting("390e7cd0-3976-4017-acc6-48998c249ca9", SortingDirection.Ascending));
 
-                Assert.Equal(new[] { "Anna Schulz", "Jonas Becker", "Peter Schmidt" }, contacts.Select(c => c.Name));
-                Assert.Equal("Beispiel AG", contacts[0].AddressName);
-                Assert.Equal("Schmidt", contacts[2].CompanyLastName);
-                Assert.Equal("00000000-0000-4000-a000-000000000101", contacts[0].Id);
-            }
-            finally
-            {
-                await app.StopAsync();
-                Directory.Delete(dataDir, true);
-            }
+            Assert.Equal(new[] { "Anna Schulz", "Jonas Becker", "Peter Schmidt" }, contacts.Select(c => c.Name));
+            Assert.Equal("Beispiel AG", contacts[0].AddressName);
+            Assert.Equal("Schmidt", contacts[2].CompanyLastName);
+            Assert.Equal("00000000-0000-4000-a000-000000000101", contacts[0].Id);
         }
     }
 }

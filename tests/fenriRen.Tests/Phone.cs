@@ -38,6 +38,15 @@ namespace fenriRen.Tests
             }
         }
 
+        /// <summary>Points the app's own WebServiceClient in this process at the server and trusts its certificate.</summary>
+        public void ConnectClient()
+        {
+            var cert = System.Security.Cryptography.X509Certificates.X509CertificateLoader.LoadCertificateFromFile(Path.Combine(DataDir, "server.cer"));
+            ServicePointManager.ServerCertificateValidationCallback = (s, c, chain, errors) => c != null && c.GetRawCertData().SequenceEqual(cert.RawData);
+            Xamarin.Essentials.Preferences.Set("ipaddress", "127.0.0.1");
+            Xamarin.Essentials.Preferences.Set("port", Port.ToString());
+        }
+
         /// <summary>Starts the phone, runs the commands ({port} is the server's) and returns the screens it printed.</summary>
         public async Task<string> Run(string commands)
         {
