@@ -7,11 +7,13 @@ namespace fenriRen.Tests
     public class SettingsTests
     {
         [Fact]
-        public async Task SavedLimitAndStartPageAreFollowedAtTheNextLogin()
+        public async Task SavedLimitStartPageAndDesignAreFollowedAtTheNextLogin()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + "tap 2\ntap 13\nwait\ntype 14 1\ntap 4\npick 29 Geschäftspartner\ntap 1\n");
+            var output = await phone.Run(Phone.Login + "tap 2\ntap 13\nwait\ntype 14 1\ntap 15\npick 29 Dunkel\ntap 4\npick 29 Geschäftspartner\ntap 1\n");
             Assert.Contains("Meldung: Hinweis: Zur korrekten Verwendung der gewählten Einstellungen", Phone.After(output, "tap 1"));
+
+            Assert.Contains("\"designType\": \"2\"", System.IO.File.ReadAllText(System.IO.Path.Combine(phone.Folder, "prefs.json"))); // read by DesignHelper.GetTheme
 
             var home = Phone.After(await phone.Run(Phone.Login), "wait");
             Assert.Contains("Seite: Favoriten", home);
