@@ -33,5 +33,15 @@ namespace fenriRen.Tests
             Assert.Contains("Jonas Becker", contacts);
             Assert.DoesNotContain("Peter Schmidt", contacts);
         }
+
+        [Fact]
+        public async Task CommunicationNumberSwipedOpenIsCopied()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\nswipe 10 right\ntap 11\n");
+
+            Assert.Contains("[11] Kopieren", Phone.After(output, "swipe 10 right"));
+            Assert.Contains("Gerät: Zwischenablage: +4940123456", Phone.After(output, "tap 11"));
+        }
     }
 }

@@ -15,10 +15,13 @@ namespace fenriRen.Tests
 
             Assert.Contains("\"designType\": \"2\"", System.IO.File.ReadAllText(System.IO.Path.Combine(phone.Folder, "prefs.json"))); // read by DesignHelper.GetTheme
 
-            var home = Phone.After(await phone.Run(Phone.Login), "wait");
+            output = await phone.Run(Phone.Login + "scroll 10\nswipe 10 down\n");
+            var home = Phone.After(output, "wait");
             Assert.Contains("Seite: Favoriten", home);
             Assert.Contains("20001 - Beispiel AG", home);
             Assert.Single(Regex.Matches(home, @"\] Zeile"));
+            Assert.Contains("20002 - Schmidt & Söhne KG", Phone.After(output, "scroll 10")); // the next page past the limit
+            Assert.Single(Regex.Matches(Phone.After(output, "swipe 10 down"), @"\] Zeile")); // pulled: reloaded from the first page
         }
     }
 }

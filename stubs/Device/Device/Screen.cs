@@ -254,6 +254,8 @@ namespace StandIn
                     case "type": MainThread.Post(() => Type(target, rest)); break;
                     case "pick": MainThread.Post(() => Pick(target, rest)); break;
                     case "toggle": MainThread.Post(() => Toggle(target)); break;
+                    case "swipe": MainThread.Post(() => Swipe(target, rest)); break;
+                    case "scroll": MainThread.Post(() => Scroll(target)); break;
                     case "back": MainThread.Post(Back); break;
                     case "answer": MainThread.Post(() => Answer(command.Trim().Substring(6).Trim())); break;
                     case "wait": Settle(TimeSpan.FromSeconds(3)); break;
@@ -330,6 +332,43 @@ namespace StandIn
                 case CheckBox c: c.IsChecked = !c.IsChecked; break;
                 default: throw new InvalidOperationException("Hier gibt es nichts umzuschalten.");
             }
+        }
+
+        /// <summary>A finger swiping over the target (left, right, up, down): the nearest view taking that swipe gets it; down on a
+        /// list that allows it pulls it to refresh.</summary>
+        static void Swipe(object target, string direction)
+        {
+            var swiped = Enum.Parse<SwipeDirection>(direction, true);
+            for (var e = target is Row row ? row.List : target as Element; e != null; e = e.Parent)
+                if (e is ListView list && swiped == SwipeDirection.Down && list.IsPullToRefreshEnabled)
+                {
+                    ((IListViewController)list).SendRefreshing();
+                    return;
+                }
+                else if (e is View v && v.GestureRecognizers.OfType<SwipeGestureRecognizer>().FirstOrDefault(g => g.Direction.HasFlag(swiped)) is SwipeGestureRecognizer swipe)
+                {
+                    swipe.SendSwiped(v, swiped);
+                    return;
+                }
+            throw new InvalidOperationException("Hier lässt sich nichts wischen.");
+        }
+
+        /// <summary>Scrolls the list or scroll view around the target to its end.</summary>
+        static void Scroll(object target)
+        {
+            if (target is Row row)
+            {
+                var cells = ((ITemplatedItemsView<Cell>)row.List).TemplatedItems;
+                row.List.SendCellAppearing(cells[cells.Count - 1]);
+                return;
+            }
+            for (var e = target as Element; e != null; e = e.Parent)
+                if (e is ScrollView scroll)
+                {
+                    ((IScrollViewController)scroll).SetScrolledPosition(0, scroll.ContentSize.Height);
+                    return;
+                }
+            throw new InvalidOperationException("Hier lässt sich nichts scrollen.");
         }
 
         /// <summary>The phone's back key: the top page handles it first, else a modal page is closed.</summary>
