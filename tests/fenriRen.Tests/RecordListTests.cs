@@ -43,5 +43,17 @@ namespace fenriRen.Tests
             Assert.Contains("[11] Kopieren", Phone.After(output, "swipe 10 right"));
             Assert.Contains("Gerät: Zwischenablage: +4940123456", Phone.After(output, "tap 11"));
         }
+
+        [Fact]
+        public async Task AppointmentListIsGroupedByDayAndAGroupedRowOpensItsRecord()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 2\ntap 131\nwait\ntap 14\nwait\n");
+
+            var list = Phone.After(output, "tap 131");
+            Assert.Matches(@"\[7\] Zeile: \w\w\. \d+\. \w+\.? \d{4} \n    \[8\] Zeile\n", list); // a day's header, its appointment beneath
+            Assert.Contains("      [17] Wartung Beispiel AG", list);
+            Assert.Contains("Eingabe : Wartung Beispiel AG", Phone.After(output, "tap 14"));
+        }
     }
 }

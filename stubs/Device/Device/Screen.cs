@@ -34,7 +34,7 @@ namespace StandIn
 
         record Tab(MultiPage<Page> Owner, Page Page);
         record CarouselTab(CarouselPage Owner, ContentPage Page);
-        record Row(ListView List, int Index, Cell Cell);
+        record Row(ListView List, int Index, Cell Cell, int InGroup = -1);
         record TableRow(TableView Table, Cell Cell);
 
         /// <summary>Boots the phone (German locale, the server's certificate installed, its proxy set) and starts the app.</summary>
@@ -173,11 +173,17 @@ namespace StandIn
             if (e is ListView list)
             {
                 var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+                void ShowRow(Row row, int rowDepth)
+                {
+                    Line(rowDepth, row, "Zeile" + (row.Cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
+                    if (row.Cell is ViewCell vc) Walk(vc.View, rowDepth + 1);
+                }
                 for (int i = 0; i < cells.Count; i++)
                 {
-                    var cell = cells[i];
-                    Line(depth + 1, new Row(list, i, cell), "Zeile" + (cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
-                    if (cell is ViewCell vc) Walk(vc.View, depth + 2);
+                    ShowRow(new Row(list, i, cells[i]), depth + 1);
+                    // a grouped list: the group's header, then its rows
+                    var group = list.IsGroupingEnabled ? cells.GetGroup(i) : null;
+                    for (int j = 0; j < (group?.Count ?? 0); j++) ShowRow(new Row(list, i, group[j], j), depth + 2);
                 }
                 return;
             }
@@ -275,6 +281,7 @@ namespace StandIn
                 case MenuItem item: ((IMenuItemController)item).Activate(); return;
                 case Tab tab: tab.Owner.CurrentPage = tab.Page; return;
                 case CarouselTab tab: tab.Owner.CurrentPage = tab.Page; return;
+                case Row row when row.InGroup >= 0: row.List.NotifyRowTapped(row.Index, row.InGroup, row.Cell); return;
                 case Row row: row.List.NotifyRowTapped(row.Index, row.Cell); return;
                 case TableRow row: ((ITableViewController)row.Table).Model.RowSelected(row.Cell); return;
                 case IButtonController button: button.SendClicked(); return;
