@@ -55,5 +55,18 @@ namespace fenriRen.Tests
             Assert.Contains("      [17] Wartung Beispiel AG", list);
             Assert.Contains("Eingabe : Wartung Beispiel AG", Phone.After(output, "tap 14"));
         }
+
+        [Fact]
+        public async Task GridLayoutChosenInTheSettingsSortsByTheTappedColumn()
+        {
+            await using var phone = new Phone();
+            await phone.Run(Phone.Login + "tap 2\ntap 13\nwait\ntoggle 12\ntap 1\nanswer OK\n");
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\ntap 7\n");
+
+            var grid = Phone.After(output, "wait");
+            Assert.Contains("[7] Firma/Nachname", grid);
+            Assert.Contains("[10] (Fläche)\n  [11] 20001\n  [12] Beispiel AG", grid);
+            Assert.Contains("[10] (Fläche)\n  [11] 20002\n  [12] Schmidt & Söhne KG", Phone.After(output, "tap 7")); // descending
+        }
     }
 }
