@@ -68,5 +68,17 @@ namespace fenriRen.Tests
             Assert.Contains("[10] (Fläche)\n  [11] 20001\n  [12] Beispiel AG", grid);
             Assert.Contains("[10] (Fläche)\n  [11] 20002\n  [12] Schmidt & Söhne KG", Phone.After(output, "tap 7")); // descending
         }
+
+        [Fact]
+        public async Task ReadStateFilterHidesTheMessageJustRead()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 4\nwait\ntap 4\nwait\ntap 8\nwait\nback\nwait\ntap 23\ntap 26\nwait\n");
+
+            var unread = Phone.After(output, "wait");
+            Assert.Contains("activeReadState.png", unread);
+            Assert.DoesNotContain("Sprachnachricht und Fotos", unread);
+            Assert.Contains("Rückfrage Termin", unread);
+        }
     }
 }
