@@ -80,5 +80,15 @@ namespace fenriRen.Tests
             Assert.DoesNotContain("Sprachnachricht und Fotos", unread);
             Assert.Contains("Rückfrage Termin", unread);
         }
+
+        [Fact]
+        public async Task ArchiveFilterShowsOnlyTheArchivedAddress()
+        {
+            await using var phone = new Phone();
+            var archived = Phone.After(await phone.Run(Phone.Login + "tap 6\nwait\ntap 15\ntap 16\npick 15 Nur archivierte\nwait\n"), "wait");
+
+            Assert.Contains("20003 - Altbau Meyer OHG", archived);
+            Assert.DoesNotContain("Beispiel AG", archived);
+        }
     }
 }
