@@ -90,5 +90,15 @@ namespace fenriRen.Tests
             Assert.Contains("20003 - Altbau Meyer OHG", archived);
             Assert.DoesNotContain("Beispiel AG", archived);
         }
+
+        [Fact]
+        public async Task OutgoingBillsShowTheirCountAndTheSumOfTheOpenAmounts()
+        {
+            await using var phone = new Phone();
+            var bills = Phone.After(await phone.Run(Phone.Login + "tap 2\ntap 37\nwait\n"), "wait");
+
+            Assert.Contains("[2] Ausgangsrechnungen\n[3] 2\n", bills);
+            Assert.Contains("1.440,50", bills);
+        }
     }
 }
