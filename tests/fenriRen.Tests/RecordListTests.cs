@@ -38,11 +38,11 @@ namespace fenriRen.Tests
         public async Task CommunicationNumberSwipedOpenIsCopiedAndTheLocationButtonRoutesToTheAddress()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\nswipe 10 right\ntap 11\ntap 14\ntap 17\nwait\n");
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\nswipe 10 right\ntap 11\ntap 15\ntap 18\nwait\n");
 
             Assert.Contains("[11] Kopieren", Phone.After(output, "swipe 10 right"));
             Assert.Contains("Gerät: Zwischenablage: +4940123456", Phone.After(output, "tap 11"));
-            Assert.Contains("Gerät: Öffnen: https://www.google.com/maps/dir/?api=1&query=&destination=Marktplatz+5%2CHamburg&travelmode=driving", Phone.After(output, "tap 17"));
+            Assert.Contains("Gerät: Öffnen: https://www.google.com/maps/dir/?api=1&query=&destination=Marktplatz+5%2CHamburg&travelmode=driving", Phone.After(output, "tap 18"));
         }
 
         [Fact]
