@@ -214,6 +214,7 @@ namespace StandIn
             Slider sl => $"Regler: {sl.Value:0}/{sl.Maximum:0}",
             Switch sw => "Schalter: " + (sw.IsToggled ? "ein" : "aus"),
             CheckBox c => "Häkchen: " + (c.IsChecked ? "[x]" : "[ ]"),
+            SignaturePad.Forms.SignaturePadView pad => "Unterschriftfeld: " + (!pad.IsBlank ? "gezeichnet" : pad.BackgroundImage != null ? "frühere Unterschrift" : "leer"),
             WebView w => "Webansicht: " + (w.Source is HtmlWebViewSource h ? System.Text.RegularExpressions.Regex.Replace(System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(h.Html ?? "", "<[^>]*>", " ")), @"\s+", " ").Trim() : (w.Source as UrlWebViewSource)?.Url),
             ActivityIndicator a when a.IsRunning => "(lädt …)",
             Image i when i.Parent is View z && z.GestureRecognizers.OfType<PinchGestureRecognizer>().Any() => "Bild (zoombar)",
@@ -254,6 +255,9 @@ namespace StandIn
                     case "type": MainThread.Post(() => Type(target, rest)); break;
                     case "pick": MainThread.Post(() => Pick(target, rest)); break;
                     case "toggle": MainThread.Post(() => Toggle(target)); break;
+                    case "swipe": MainThread.Post(() => Swipe(target, rest)); break;
+                    case "draw": MainThread.Post(() => DrawStroke(target, rest)); break;
+                    case "net": var settings = Phone.Settings; settings["offline"] = parts[1] == "off"; File.WriteAllText(Path.Combine(Phone.Folder, "settings.json"), settings.ToJsonString()); break;
                     case "back": MainThread.Post(Back); break;
                     case "answer": MainThread.Post(() => Answer(command.Trim().Substring(6).Trim())); break;
                     case "wait": Settle(TimeSpan.FromSeconds(3)); break;
@@ -330,6 +334,26 @@ namespace StandIn
                 case CheckBox c: c.IsChecked = !c.IsChecked; break;
                 default: throw new InvalidOperationException("Hier gibt es nichts umzuschalten.");
             }
+        }
+
+        /// <summary>A finger swiping over the target (left, right, up, down): the nearest view taking that swipe gets it.</summary>
+        static void Swipe(object target, string direction)
+        {
+            var swiped = Enum.Parse<SwipeDirection>(direction, true);
+            for (var e = target as Element; e != null; e = e.Parent)
+                if (e is View v && v.GestureRecognizers.OfType<SwipeGestureRecognizer>().FirstOrDefault(g => g.Direction.HasFlag(swiped)) is SwipeGestureRecognizer swipe)
+                {
+                    swipe.SendSwiped(v, swiped);
+                    return;
+                }
+            throw new InvalidOperationException("Hier lässt sich nichts wischen.");
+        }
+
+        /// <summary>A finger drawing one stroke on a signature pad: points "x,y x,y ...".</summary>
+        static void DrawStroke(object target, string points)
+        {
+            if (!(target is SignaturePad.Forms.SignaturePadView pad)) throw new InvalidOperationException("Hier lässt sich nichts zeichnen.");
+            pad.AddStroke(points.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(p => p.Split(',')).Select(xy => new Point(double.Parse(xy[0], CultureInfo.InvariantCulture), double.Parse(xy[1], CultureInfo.InvariantCulture))));
         }
 
         /// <summary>The phone's back key: the top page handles it first, else a modal page is closed.</summary>

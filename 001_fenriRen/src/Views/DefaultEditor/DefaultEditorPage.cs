@@ -131,6 +131,11 @@ namespace fenriRen.Views.DefaultEditor
                         string ticketName = await ServiceHelper.LookupFieldValue("e6f0428d-dcf4-4c96-b346-463909158711", "f4e5be88-c195-48b2-beb0-89baaec77a2d", stoppwatchItem.TicketId);
                         editorView.UpdateEditViewField("7f640aa1-b3db-42a1-88e2-965ae239b38f", stoppwatchItem.TicketId, ticketName, ActionTrigger.UserInput);
                     }
+                    // The signature taken on the stopwatch page comes along as if signed here.
+                    if (!string.IsNullOrEmpty(stoppwatchItem.Signature))
+                    {
+                        editorView.GetEditViewField("fcafd7d6-4942-4f1a-b652-9730de7b0fed").SetValue(stoppwatchItem.Signature, stoppwatchItem.SignedPerson);
+                    }
                 }
 
                 editorView.CheckHidingRules();
