@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -22,6 +24,44 @@ namespace fenriRen.Tests
             Assert.Contains("==== Leistung ====", service);
             Assert.Contains("Textfeld : Montage Heizung", service);
             Assert.Contains("Beginn", service);
+        }
+
+        // Offline: two stopwatches started on the phone, the first stopped into the stopwatch page.
+        const string OfflineStopped = "tap 2\ntap 135\nwait\nnet off\ntap 1\nanswer Wartung Heizung\nwait\ntap 1\nanswer Zweite Uhr\nwait\ntap 2\nanswer Ja\nwait\n";
+
+        [Fact]
+        public async Task OfflineStopwatchWithTextAndSignatureBecomesAServiceOnline()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + OfflineStopped + "tap 9\nwait\ntype 2 Heizung gewartet\ntap 1\nwait\n"
+                + "tap 12\nwait\ntype 5 Anna Schulz\ndraw 4 10,10 50,40 90,10\ntap 1\nwait\ntap 1\nwait\n"
+                + "net on\ntap 2\nwait\ntap 5\nwait\ntap 6\nwait\ntap 14\nwait\ntap 2\nwait\ntap 8\nwait\ntap 3\nwait\nanswer Ok\ntap 1\nwait\n");
+
+            var editor = Phone.After(output, "answer Ok");
+            Assert.Contains("Textfeld : Heizung gewartet", editor);
+            Assert.Contains("[14] Beispiel AG", editor);
+            Assert.Contains("Anna Schulz", editor);
+            var records = JsonNode.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")))["Records"];
+            var service = records["45135b63-ba41-4db0-bfe8-c8bfc7bd35e3"].AsArray().Single(r => (string)r["Values"]["d51e25e2-a332-4893-8b4e-fc792e625695"] == "Heizung gewartet")["Values"];
+            Assert.StartsWith("iVBOR", (string)service["f938f12e-f17a-4e3b-a0ba-c5fcb7bb012d"]);
+            Assert.Equal("00000000-0000-4000-a000-000000000012", (string)service["e2c6a93a-21bf-4378-a7cb-cb54d28cb674"]);
+            // Online, the running offline stopwatch went to the server as a time record; the stopped one stayed on the phone.
+            Assert.Equal("Zweite Uhr", (string)records["e858ddfa-8b54-4b4b-82c5-bd0a475edb89"].AsArray().Single()["Values"]["19d823cf-2ef4-48a6-b35a-a9ca6709b09e"]);
+            Assert.Contains("[4] Zeile", Phone.After(output, "tap 1"));
+        }
+
+        [Fact]
+        public async Task EmptySignatureIsRefusedAndASavedOneIsShownAgain()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + OfflineStopped + "tap 12\nwait\ntype 5 Anna Schulz\ntap 1\nanswer OK\n"
+                + "draw 4 10,10 50,40\ntap 1\nwait\ntap 12\nwait\n");
+
+            Assert.Contains("!! Meldung: : Unterschrift oder Name der unterschreibenden Person fehlt", output);
+            Assert.Contains("Unterschriftfeld: leer", Phone.After(output, "answer OK"));
+            var reopened = Phone.After(output, "tap 12");
+            Assert.Contains("Unterschriftfeld: frühere Unterschrift", reopened);
+            Assert.Contains("Wollen Sie die Unterschrift neu erfassen?", reopened);
         }
     }
 }
