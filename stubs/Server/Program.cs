@@ -121,6 +121,9 @@ public static class StubServer
         var fieldIds = op.Element(W + "fieldIds")?.Elements().Select(x => x.Value).ToArray();
         var filters = op.Element(W + "filter")?.Descendants(B + "RecordFilterItem").Select(x => new Filter
             { Field = x.Element(B + "Field")?.Value, Op = x.Element(B + "ComparisonOperator")?.Value, Value = x.Element(B + "ComparisonValue")?.Value }).ToList() ?? new();
+        // A default of "{Now}" is the current time (e.g. a ticket timer's start time), "{EmployeeId}" the user's employee.
+        Dictionary<string, string> Defaults() => (d.Defaults.GetValueOrDefault(oid) ?? new()).ToDictionary(kv => kv.Key,
+            kv => kv.Value == "{Now}" ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") : kv.Value == "{EmployeeId}" ? user.EmployeeId : kv.Value);
         Dictionary<string, string> Values() => op.Element(W + "record")?.Descendants(B + "FieldValue").ToDictionary(x => x.Element(B + "Field").Value, x => x.Element(B + "Value")?.Value ?? "") ?? new();
         switch (op.Name.LocalName)
         {
@@ -142,9 +145,7 @@ public static class StubServer
                         E("IsCustomer", user.IsCustomer), E("LastName", user.LastName), E("MessageInboxFolderId", user.MessageInboxFolderId), E("Name", user.Name))
                 };
             case "CreateRecord":
-                // A default of "{Now}" is the time of creation (e.g. a ticket timer's start time).
-                var rec = new Rec { Id = Guid.NewGuid().ToString(), Values = (d.Defaults.GetValueOrDefault(oid) ?? new())
-                    .ToDictionary(kv => kv.Key, kv => kv.Value == "{Now}" ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") : kv.Value) };
+                var rec = new Rec { Id = Guid.NewGuid().ToString(), Values = Defaults() };
                 foreach (var kv in Values()) rec.Values[kv.Key] = kv.Value;
                 st.Of(oid).Add(rec);
                 return rec.Id;
@@ -185,7 +186,7 @@ public static class StubServer
                 st.Find(oid, P("recordId")).Archived = P("isArchived") is "1" or "true";
                 return null;
             case "GetRecordDefaultValues":
-                var defaults = d.Defaults.GetValueOrDefault(oid) ?? new();
+                var defaults = Defaults();
                 return Table(defaults.Keys, [defaults.Values]);
             case "GetGroupedUnreadRecordCount":
                 var g = P("groupingObjectFieldId");

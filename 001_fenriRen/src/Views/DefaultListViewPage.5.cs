@@ -447,7 +447,7 @@ namespace fenriRen.Views
             switch (modul)
             {
                 case Module.Ticket:
-                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Ticket, EditorViewType.Create));
+                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Ticket, EditorViewType.Create, previousPage: this));
                     break;
                 case Module.Service:
                     string addressOid = null;
@@ -465,7 +465,7 @@ namespace fenriRen.Views
                     }
                     else
                     {
-                        await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Service, EditorViewType.Create, null, false, addressOid));
+                        await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Service, EditorViewType.Create, null, false, addressOid, previousPage: this));
                     }
 
                     break;
@@ -473,13 +473,13 @@ namespace fenriRen.Views
                     await Navigation.PushAsync(new MessageViews.MessageEditorPage(MessageAction.SendTo));
                     break;
                 case Module.Task:
-                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Task, EditorViewType.Create));
+                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Task, EditorViewType.Create, previousPage: this));
                     break;
                 case Module.ContactNote:
-                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.ContactNote, EditorViewType.Create));
+                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.ContactNote, EditorViewType.Create, previousPage: this));
                     break;
                 case Module.Absence:
-                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Absence, EditorViewType.Create));
+                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Absence, EditorViewType.Create, previousPage: this));
                     break;
                 case Module.TicketAttachment:
                     string ticketOid = null;
@@ -506,7 +506,7 @@ namespace fenriRen.Views
                     await Navigation.PushAsync(new TicketViews.CreateTicketAttachmentPage(ticketOid, ticketwebOid));
                     break;
                 case Module.Appointment:
-                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Appointment, EditorViewType.Create));
+                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(Module.Appointment, EditorViewType.Create, previousPage: this));
                     break; case Module.CommunicationData:
                     if (defaultRecordFilter != null)
                     {

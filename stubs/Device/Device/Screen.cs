@@ -27,7 +27,7 @@ namespace StandIn
         static readonly List<object> dialogs = new List<object>();
         static readonly List<Page> shown = new List<Page>();
         static readonly ConditionalWeakTable<Element, IVisualElementRenderer> renderers = new ConditionalWeakTable<Element, IVisualElementRenderer>();
-        static readonly ConditionalWeakTable<Picker, object> focusable = new ConditionalWeakTable<Picker, object>();
+        static readonly ConditionalWeakTable<View, object> focusable = new ConditionalWeakTable<View, object>();
         static Page lastMain;
         static int requestsShown;
         static StringBuilder sb;
@@ -159,8 +159,8 @@ namespace StandIn
 
         static void Walk(Element e, int depth)
         {
-            // A picker that the app focuses opens as the phone's choice dialog, even when it is hidden.
-            if (e is Picker hidden && !focusable.TryGetValue(hidden, out _))
+            // A picker (of an entry, a date or a time) that the app focuses opens as the phone's dialog, even when it is hidden.
+            if ((e is Picker || e is DatePicker || e is TimePicker) && e is View hidden && !focusable.TryGetValue(hidden, out _))
             {
                 focusable.Add(hidden, null);
                 hidden.FocusChangeRequested += (s, a) => { ((IElementController)s).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, a.Focus); a.Result = true; };
@@ -316,11 +316,14 @@ namespace StandIn
                     ((IVisualElementController)picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
                     break;
                 case Slider slider: slider.Value = double.Parse(text); break;
-                case DatePicker date: date.Date = DateTime.Parse(text); break;
-                case TimePicker time: time.Time = TimeSpan.Parse(text); break;
+                case DatePicker date: date.Date = DateTime.Parse(text); Close(date); break;
+                case TimePicker time: time.Time = TimeSpan.Parse(text); Close(time); break;
                 default: throw new InvalidOperationException("Hier gibt es nichts auszuwählen.");
             }
         }
+
+        /// <summary>A date or time dialog opened by the app closes with the choice.</summary>
+        static void Close(VisualElement dialog) => ((IVisualElementController)dialog).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
 
         static void Toggle(object target)
         {

@@ -199,11 +199,11 @@ namespace fenriRen.Views.Absences
                     // absence id.
                     ScheduleAppointment appointmentInfo = (ScheduleAppointment)e.Appointments[0];
                     
-                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(DefaultEditor.Enums.Module.Absence, DefaultEditor.Enums.EditorViewType.Edit, appointmentInfo.Notes));
+                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(DefaultEditor.Enums.Module.Absence, DefaultEditor.Enums.EditorViewType.Edit, appointmentInfo.Notes, previousPage: this));
                 }
                 else if (PermissionHelper.GetPermission(session.Permission.ObjectPermissionsField, "4186d7b4-ade5-42f5-b0d7-b4a33d6fc272", PermissionField.Create))
                 {
-                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(DefaultEditor.Enums.Module.Absence, DefaultEditor.Enums.EditorViewType.Create));
+                    await Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(DefaultEditor.Enums.Module.Absence, DefaultEditor.Enums.EditorViewType.Create, previousPage: this));
                 }
             }
             catch (Exception ex)
@@ -222,7 +222,7 @@ namespace fenriRen.Views.Absences
         private void AddButton_OnClicked(object sender, EventArgs e)
         {
             Navigation.PushAsync(new DefaultEditor.DefaultEditorPage(DefaultEditor.Enums.Module.Absence,
-                DefaultEditor.Enums.EditorViewType.Create));
+                DefaultEditor.Enums.EditorViewType.Create, previousPage: this));
         }
         
         /// <summary>

@@ -31,6 +31,33 @@ namespace fenriRen.Views.DefaultEditor
         private const string ServiceStoppedTimeFieldId = "bd580eb9-e5ae-493f-aaa0-5bb1f0118d96";
 
         /// <summary>
+        /// The fields that make up the Name of a lookup list's item (DefaultLookupPage), joined by " - ".
+        /// </summary>
+        private static readonly Dictionary<Module, string[]> LookupCaptionFields = new Dictionary<Module, string[]>
+        {
+            [Module.Address] = new[] { "27136ac1-bed9-41ab-b483-50a2f232c5d5", "5800e63b-1348-4a8f-856a-ed44bc6e1dba" },
+            [Module.AddressContact] = new[] { "390e7cd0-3976-4017-acc6-48998c249ca9" },
+            [Module.Ticket] = new[] { "3bd6580e-3526-44de-9836-c15c7963a6e6" },
+            [Module.Project] = new[] { "ae40d51c-30ad-4823-bb7e-0c523e115816" },
+            [Module.Document] = new[] { "2fcac857-6747-498c-8fdc-367b7f8f4839" },
+            [Module.Contract] = new[] { "f6e2db01-44ff-44c9-acf1-e5dbf0a30a39" },
+            [Module.Transaction] = new[] { "80007bff-9df2-4091-a1b3-349abe4f844b" },
+            [Module.CustomerItInventory] = new[] { "1bfe8c10-80fb-4c2a-9d66-580c6138f288" },
+            [Module.ProcessingStack] = new[] { "3295ef06-3cdb-4667-a287-a5b13d04fb87" },
+            [Module.User] = new[] { "80d56354-9de7-4a73-b7a9-f2c1fa970952" },
+            [Module.TicketType] = new[] { "eb11c91f-2953-41f6-ba67-d7e9e4f264ea" },
+            [Module.TicketStatus] = new[] { "03059d12-5a33-4084-92a8-48c72b085bf0" },
+            [Module.TicketBillingEleminationReason] = new[] { "a1a751bc-7bd3-4882-ae8f-ca8daa66c647" },
+            [Module.ServiceBillingCondition] = new[] { "781881e8-3c1f-4d6e-972e-ba4562b8a33e" },
+            [Module.ServiceKind] = new[] { "aabcde0c-9f4f-435e-9787-aee5011b45ee" },
+            [Module.TimeCorrectionReason] = new[] { "a522cf6c-e9f0-4e08-99b4-9d69d4fec09c" },
+            [Module.TimeTrackingCategory] = new[] { "f3a57555-f8ec-457a-add7-36c9ae766ad9" },
+            [Module.TaskCategory] = new[] { "09e8bf5f-bc81-4ec5-87fc-5d5eca761308" },
+            [Module.ContactNotesStatus] = new[] { "51473aba-adc2-41f5-ba1d-925b8d99b525" },
+            [Module.AbsenceCategory] = new[] { "98d09723-c963-4a22-94f8-7417e1c866bb" },
+        };
+
+        /// <summary>
         /// Keeps the stopwatch running; once false the timer callback ends.
         /// </summary>
         public bool tick;
@@ -40,6 +67,7 @@ namespace fenriRen.Views.DefaultEditor
         private string recordId;
         private readonly string objectId;
         private readonly EditorView editorView;
+        private readonly Dictionary<string, ModuleFieldInfo> fieldInfos;
         private readonly TimerField timerField;
         private readonly Page previousPage;
         private readonly IRecordHelper iRecordHelper;
@@ -60,6 +88,7 @@ namespace fenriRen.Views.DefaultEditor
 
             ModuleInfo moduleInfo = GetModuleInfo(module);
             objectId = moduleInfo.ObjectId;
+            fieldInfos = moduleInfo.ModuleGroupInfos.Where(g => g.Fields != null).SelectMany(g => g.Fields).Where(f => f.FieldId != null).ToDictionary(f => f.FieldId);
             bool showFavorites = sqlHelper.GetModuleEditorView(objectId)?.ShowFavorites ?? false;
             editorView = new EditorView(this, moduleInfo.ModuleGroupInfos, viewType, module, objectId, showFavorites, false, false);
 
@@ -106,6 +135,10 @@ namespace fenriRen.Views.DefaultEditor
                 if (!string.IsNullOrEmpty(recordId) && viewType != EditorViewType.Create)
                 {
                     await LoadRecord();
+                }
+                else if (viewType == EditorViewType.Create)
+                {
+                    await LoadDefaultValues();
                 }
 
                 // A service opened from a ticket gets the ticket, a new appointment the tapped
@@ -201,9 +234,45 @@ namespace fenriRen.Views.DefaultEditor
             {
                 object value = FromWsValue(fields[i].FieldDataType, values[i].Value);
                 // Loaded values are shown and kept without running adoptions or operations.
-                fields[i].EditField.UpdateField(value);
+                fields[i].EditField.UpdateField(await GetDisplayValue(fields[i].FieldId, value));
                 fields[i].Value = value;
             }
+        }
+
+        /// <summary>
+        /// A new record starts with the server's default values (its field ids, then as many values),
+        /// set as preset values so that adoptions and operations run.
+        /// </summary>
+        private async Task LoadDefaultValues()
+        {
+            List<System.Xml.Linq.XElement> defaults = await new WebServiceClient().GetRecordDefaultValues(objectId, null);
+            int count = defaults.Count / 2;
+            for (int i = 0; i < count; i++)
+            {
+                EditViewField field = editorView.GetEditViewField(defaults[i].Value);
+                if (field == null) continue;
+                object value = FromWsValue(field.FieldDataType, defaults[count + i].Value);
+                editorView.UpdateEditViewField(field.FieldId, value, await GetDisplayValue(field.FieldId, value), ActionTrigger.ValuePreallocation);
+            }
+        }
+
+        /// <summary>
+        /// A lookup shows its record's name and a selection list its entry's name, as when chosen.
+        /// Selection lists without a list of their own carry the first list (Priority); they show the value.
+        /// </summary>
+        private async Task<object> GetDisplayValue(string fieldId, object value)
+        {
+            if (!(value is string key) || key == "" || !fieldInfos.TryGetValue(fieldId, out ModuleFieldInfo info)) return value;
+            if (info.DataType == FieldDataType.Lookup && LookupCaptionFields.TryGetValue(info.LookupModule, out string[] captionFields))
+            {
+                return string.Join(" - ", await ServiceHelper.LookupFieldValue3(BusinessObjectHelper.GetObjectOidByModule(info.LookupModule), captionFields, key));
+            }
+            if (info.DataType == FieldDataType.SelectionList && (info.SelectionListModule != fenriRen.Enums.SelectionListModule.Priority || info.Caption == "Priorität"))
+            {
+                var list = (TableView)new DefaultSelectionListPage(null, info.SelectionListModule, null).Content;
+                return list.Root[0].OfType<SelectionListViewCell>().FirstOrDefault(c => c.Value == key)?.Name ?? value;
+            }
+            return value;
         }
 
         private static object FromWsValue(FieldDataType dataType, string text)
