@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -81,6 +82,20 @@ namespace fenriRen.Tests
             var editor = Phone.After(output, "tap 1");
             Assert.Contains("==== Abwesenheit ====", editor);
             Assert.Contains("Mitarbeiter", editor);
+        }
+
+        [Fact]
+        public async Task ANewAbsenceRequestGetsTheUsersEmployeeAndIsSaved()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + YearAccounts + "tap 2\nwait\ntap 1\nwait\ntap 10\nwait\ntap 2\nwait\ntap 17\nwait\ntap 1\nwait\ntap 20\npick 22 2026-12-28\nwait\ntap 1\nwait\n");
+
+            Assert.Contains("10001 - Max Muster", Phone.After(output, "pick 22 2026-12-28"));
+            Assert.Contains("28.12.26 - 29.12.26 Urlaub", Phone.After(output, "wait"));
+            using var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
+            var absence = data.RootElement.GetProperty("Records").GetProperty("4186d7b4-ade5-42f5-b0d7-b4a33d6fc272").EnumerateArray()
+                .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("97893172-b673-498d-a2f1-6189fb8a8cdd").GetString() == "2026-12-28");
+            Assert.Equal("00000000-0000-4000-a000-000000000010", absence.GetProperty("2b1195d5-b544-4f98-9a09-235c66811025").GetString());
         }
     }
 }
