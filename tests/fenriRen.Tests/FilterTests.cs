@@ -17,5 +17,19 @@ namespace fenriRen.Tests
             Assert.Contains("20001 - Beispiel AG", list);
             Assert.DoesNotContain("Schmidt & Söhne KG", list);
         }
+
+        [Fact]
+        public async Task ASavedFilterIsChosenByItsNameAndDeletedBySwipe()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 19\nwait\ntap 2\nwait\ntoggle 129\ntap 1\nwait\npick 7 entspricht\ntype 10 Hamburg\ntap 6\nanswer Hamburger\nwait\ntap 15\nwait\nswipe 5 left\ntap 6\nanswer Ja\n");
+
+            var list = Phone.After(output, "answer Hamburger");
+            Assert.Contains("Hamburger", list);
+            Assert.Contains("20001 - Beispiel AG", list);
+            Assert.DoesNotContain("Schmidt & Söhne KG", list);
+            Assert.Contains("Löschen", Phone.After(output, "swipe 5 left"));
+            Assert.DoesNotContain("Hamburger", Phone.After(output, "answer Ja"));
+        }
     }
 }

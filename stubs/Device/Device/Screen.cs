@@ -254,6 +254,7 @@ namespace StandIn
                     case "type": MainThread.Post(() => Type(target, rest)); break;
                     case "pick": MainThread.Post(() => Pick(target, rest)); break;
                     case "toggle": MainThread.Post(() => Toggle(target)); break;
+                    case "swipe": MainThread.Post(() => Swipe(target, rest)); break;
                     case "back": MainThread.Post(Back); break;
                     case "answer": MainThread.Post(() => Answer(command.Trim().Substring(6).Trim())); break;
                     case "wait": Settle(TimeSpan.FromSeconds(3)); break;
@@ -324,6 +325,19 @@ namespace StandIn
 
         /// <summary>A date or time dialog opened by the app closes with the choice.</summary>
         static void Close(VisualElement dialog) => ((IVisualElementController)dialog).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+
+        /// <summary>A finger's swipe over a row, "left" or "right".</summary>
+        static void Swipe(object target, string direction)
+        {
+            var way = direction == "left" ? SwipeDirection.Left : SwipeDirection.Right;
+            for (var e = target as Element; e != null; e = e.Parent)
+                if (e is View v && v.GestureRecognizers.OfType<SwipeGestureRecognizer>().FirstOrDefault(g => g.Direction == way) is SwipeGestureRecognizer swipe)
+                {
+                    swipe.SendSwiped(v, way);
+                    return;
+                }
+            throw new InvalidOperationException("Hier lässt sich nicht wischen.");
+        }
 
         static void Toggle(object target)
         {
