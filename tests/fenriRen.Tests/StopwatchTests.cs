@@ -10,7 +10,7 @@ namespace fenriRen.Tests
         public async Task StopwatchIsStartedOnTheServerAndStoppedIntoAServiceEditor()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + "tap 2\ntap 135\nwait\ntap 1\nwait\ntype 13 Montage Heizung\ntap 5\nwait\ntap 4\n"
+            var output = await phone.Run(Phone.Login + "tap 2\ntap 135\nwait\ntap 1\nwait\ntype 14 Montage Heizung\ntap 5\nwait\ntap 4\n"
                 + "tap 1\nwait\ntap 2\nanswer Ja\nwait\n");
 
             Assert.Contains("[4] mmuster", Phone.After(output, "tap 4"));
