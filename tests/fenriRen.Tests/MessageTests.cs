@@ -60,5 +60,24 @@ namespace fenriRen.Tests
             Assert.Contains("Von: anna.schulz@beispiel.example", reply);
             Assert.Contains("anbei unser Angebot für den Wartungsvertrag.", reply);
         }
+
+        [Fact]
+        public async Task ForwardingWithAttachmentsStoresTheOriginalAttachmentAndTextOnTheServer()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + Inbox + "type 7 Wartungsvertrag\nwait\ntap 8\nwait\ntap 1\nanswer Weiterleiten\nwait\n" +
+                "answer Übernehmen\nwait\ntype 3 peter@schmidt-soehne.example\ntap 1\nwait\n");
+
+            Assert.Contains("Eingabe : WG: Angebot Wartungsvertrag", Phone.After(output, "answer Übernehmen"));
+            var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
+            var sent = data.RootElement.GetProperty("Records").GetProperty("e79c8ad2-25fd-43b6-bc34-b9180fe394ad").EnumerateArray()
+                .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("0ab5538a-360c-4e8b-a2c1-9d90e5d8a66f").GetString() == "WG: Angebot Wartungsvertrag");
+            var mime = Encoding.UTF8.GetString(Convert.FromBase64String(sent.GetProperty("3b278c41-aca5-4542-866e-ee72c706806f").GetString()));
+            Assert.Contains("To: peter@schmidt-soehne.example", mime);
+            Assert.Contains("Betreff: Angebot Wartungsvertrag<br>Datum: 10.12.2026 08:15:00<br>Von: anna.schulz@beispiel.example", mime);
+            Assert.Contains("filename=Angebot.txt", mime);
+            Assert.Contains("V2FydHVuZ3N2ZXJ0cmFnOiAxMiBNb25hdGUsIDQ4MCwwMCBFVVIgbmV0dG8uDQo=", mime);
+            Assert.Equal("2", sent.GetProperty("8d856f8e-c24c-4199-bd04-86c56c59a050").GetString());
+        }
     }
 }
