@@ -15,11 +15,12 @@ namespace fenriRen.Tests
         public async Task LinkedDocumentsOpenByTheirType()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + LinkedRecords + "tap 5\nwait\ntap 25\nwait\nback\nwait\ntap 22\nwait\nback\nwait\ntap 16\nwait\ntap 4\nwait\n");
+            var output = await phone.Run(Phone.Login + LinkedRecords + "tap 5\nwait\ntap 7\nwait\nback\nwait\ntap 28\nwait\nback\nwait\ntap 25\nwait\nback\nwait\ntap 19\nwait\ntap 4\nwait\n");
 
-            Assert.Contains("Pruefbericht Drucker T-1001: Walze getauscht", Phone.After(output, "tap 25"));
-            Assert.Contains("Webansicht: Angebot Wartungsvertrag Monatlich 49,00 EUR", Phone.After(output, "tap 22"));
-            Assert.Contains("drucker.png", Phone.After(output, "tap 16"));
+            Assert.Contains("[5] anna.schulz@beispiel.example\n[6] An:\n[7] max.muster@muster.example\n[8] Wartungstermin Drucker\n[9] 10.12.2026\n[10] Der Techniker kommt am Montag um 9 Uhr.", Phone.After(output, "tap 7"));
+            Assert.Contains("Pruefbericht Drucker T-1001: Walze getauscht", Phone.After(output, "tap 28"));
+            Assert.Contains("Webansicht: Angebot Wartungsvertrag Monatlich 49,00 EUR", Phone.After(output, "tap 25"));
+            Assert.Contains("drucker.png", Phone.After(output, "tap 19"));
             Assert.Contains("Drucker im 2. OG, Walze verschlissen", Phone.After(output, "tap 4"));
         }
 
@@ -27,9 +28,9 @@ namespace fenriRen.Tests
         public async Task SavedPictureLandsInTheGallery()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + LinkedRecords + "tap 5\nwait\ntap 13\nwait\ntap 4\nwait\nanswer OK\n");
+            var output = await phone.Run(Phone.Login + LinkedRecords + "tap 5\nwait\ntap 16\nwait\ntap 4\nwait\nanswer OK\n");
 
-            Assert.Contains("Bild (zoombar)", Phone.After(output, "tap 13"));
+            Assert.Contains("Bild (zoombar)", Phone.After(output, "tap 16"));
             Assert.Contains("Bild erfolgreich gespeichert", Phone.After(output, "tap 4"));
             var saved = Directory.GetFiles(Path.Combine(phone.Folder, "DCIM"), "calvoLinImage*.jpg").Single();
             Assert.Equal(0x89, File.ReadAllBytes(saved)[0]);
