@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -19,11 +20,15 @@ namespace fenriRen.Tests
                 $"[{{\"calendar_id\": \"7\", \"title\": \"Zahnarzt\", \"description\": \"\", \"dtstart\": \"{start}\", \"dtend\": \"{start + 5400000}\", \"eventLocation\": \"\"}}]");
             if (settings != null) await File.WriteAllTextAsync(Path.Combine(phone.Folder, "settings.json"), settings);
             await phone.Run(Phone.Login + "tap 2\nwait\ntap 13\nwait\ntoggle 9\ntap 1\nanswer OK\n");
+            return await phone.Run(Phone.Login + "tap 14\nwait\n" + ToSeedWeek() + "wait\n" + then);
+        }
 
+        /// <summary>The calendar's moves from this week to the week of the seeded appointments.</summary>
+        static string ToSeedWeek()
+        {
             static DateTime Monday(DateTime d) => d.Date.AddDays(-(((int)d.DayOfWeek + 6) % 7));
             var weeks = (Monday(new DateTime(2026, 12, 14)) - Monday(DateTime.Today)).Days / 7;
-            var moves = string.Concat(Enumerable.Repeat(weeks > 0 ? "tap 6\n" : "tap 4\n", Math.Abs(weeks)));
-            return await phone.Run(Phone.Login + "tap 14\nwait\n" + moves + "wait\n" + then);
+            return string.Concat(Enumerable.Repeat(weeks > 0 ? "tap 6\n" : "tap 4\n", Math.Abs(weeks)));
         }
 
         [Fact]
@@ -49,6 +54,25 @@ namespace fenriRen.Tests
             Assert.Contains("Wartung Beispiel AG", week);
             Assert.DoesNotContain("Zahnarzt", week);
             Assert.DoesNotContain("Meldung", week);
+        }
+
+        [Fact]
+        public async Task ParticipantsAreSwitchedOnForTheCalendarAndAddedAndRemovedInANewAppointment()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 14\nwait\n" + ToSeedWeek() + "wait\ntap 24\ntap 26\nwait\ntoggle 3\ntap 1\nwait\n" +
+                "tap 14\nwait\ntype 4 Abstimmung Wartung\ntap 31\nwait\ntap 6\nwait\ntap 77\nwait\ntap 2\nwait\ntap 78\nwait\ntap 5\nwait\n" +
+                "tap 83\nanswer Entfernen\nanswer Ja\nwait\ntap 1\nwait\n");
+
+            Assert.Contains("[3] Zeile: Erika Berger ein\n    [4] Zeile: Max Muster ein", Phone.After(output, "toggle 3"));
+            Assert.Contains("[82] Max Muster*\n[83] (Fläche)\n  [84] Teilnehmer\n  [85] Jonas Becker", Phone.After(output, "answer Ja"));
+            Assert.Contains("07:00-08:00 Abstimmung Wartung", Phone.After(output, "tap 1"));
+            Assert.Contains("Max Muster | Erika Berger", output);
+            var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
+            var saved = data.RootElement.GetProperty("Records").GetProperty("e9884ea3-b87e-408c-bcbe-9bbdaffe20ae").EnumerateArray()
+                .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("162a201a-3a11-4333-bbd6-2d6e8f3fb796").GetString() == "Abstimmung Wartung");
+            Assert.Equal("00000000-0000-4000-a000-000000001701;00000000-0000-4000-a000-000000001103", saved.GetProperty("9d64092f-f554-4e3a-9583-063ffccf87db").GetString());
+            Assert.Equal("00000000-0000-4000-a000-000000001701:2;00000000-0000-4000-a000-000000001103:1", saved.GetProperty("8a63669d-f4b8-4a96-988e-26f2f52b79e9").GetString());
         }
 
         [Fact]

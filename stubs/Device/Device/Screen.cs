@@ -176,7 +176,7 @@ namespace StandIn
                 for (int i = 0; i < cells.Count; i++)
                 {
                     var cell = cells[i];
-                    Line(depth + 1, new Row(list, i, cell), "Zeile" + (cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
+                    Line(depth + 1, new Row(list, i, cell), "Zeile" + CellText(cell));
                     if (cell is ViewCell vc) Walk(vc.View, depth + 2);
                 }
                 return;
@@ -188,7 +188,7 @@ namespace StandIn
                     sb.Append(new string(' ', (depth + 1) * 2)).AppendLine("Abschnitt: " + section.Title);
                     foreach (var cell in section)
                     {
-                        Line(depth + 2, new TableRow(table, cell), "Zeile" + (cell is TextCell tc ? ": " + tc.Text + " " + tc.Detail : ""));
+                        Line(depth + 2, new TableRow(table, cell), "Zeile" + CellText(cell));
                         if (cell is ViewCell vc) Walk(vc.View, depth + 3);
                     }
                 }
@@ -199,6 +199,13 @@ namespace StandIn
             foreach (var child in ((IElementController)e).LogicalChildren)
                 if (!(child is Page)) Walk(child, text != null ? depth + 1 : depth);
         }
+
+        static string CellText(Cell cell) => cell switch
+        {
+            TextCell tc => ": " + tc.Text + " " + tc.Detail,
+            SwitchCell sc => ": " + sc.Text + " " + (sc.On ? "ein" : "aus"),
+            _ => "",
+        };
 
         static string Describe(Element e) => e switch
         {
@@ -328,6 +335,8 @@ namespace StandIn
             {
                 case Switch s: s.IsToggled = !s.IsToggled; break;
                 case CheckBox c: c.IsChecked = !c.IsChecked; break;
+                case Row { Cell: SwitchCell sc }: sc.On = !sc.On; break;
+                case TableRow { Cell: SwitchCell sc }: sc.On = !sc.On; break;
                 default: throw new InvalidOperationException("Hier gibt es nichts umzuschalten.");
             }
         }
