@@ -158,7 +158,9 @@ public static class StubServer
                 return null;
             case "LoadRecord":
                 var one = st.Find(oid, P("recordId"));
-                return new XElement(B + "FieldValues", fieldIds.Select(f => new XElement(B + "FieldValue", E("Field", f), E("Value", st.Get(oid, one, f)))));
+                // Temporary attributes ("__cvApp...": the client's service time settings) come with every record.
+                return new XElement(B + "FieldValues", fieldIds.Select(f => new XElement(B + "FieldValue", E("Field", f),
+                    E("Value", f.StartsWith("__cvApp") ? Defaults().GetValueOrDefault(f, "") : st.Get(oid, one, f)))));
             case "LoadRecords":
                 IEnumerable<Rec> rows = st.Query(oid, filters, P("archiveFilterType"), P("readStateFilterType"), user);
                 IOrderedEnumerable<Rec> sorted = null;

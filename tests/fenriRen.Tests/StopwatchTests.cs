@@ -35,9 +35,10 @@ namespace fenriRen.Tests
             await using var phone = new Phone();
             var output = await phone.Run(Phone.Login + OfflineStopped + "tap 9\nwait\ntype 2 Heizung gewartet\ntap 1\nwait\n"
                 + "tap 12\nwait\ntype 5 Anna Schulz\ndraw 4 10,10 50,40 90,10\ntap 1\nwait\ntap 1\nwait\n"
-                + "net on\ntap 2\nwait\ntap 5\nwait\ntap 6\nwait\ntap 14\nwait\ntap 2\nwait\ntap 8\nwait\ntap 3\nwait\nanswer Ok\ntap 1\nwait\n");
+                + "net on\ntap 2\nwait\ntap 5\nwait\ntap 6\nwait\ntap 14\nwait\ntap 2\nwait\ntap 8\nwait\ntap 3\nwait\ntap 1\nwait\n");
 
-            var editor = Phone.After(output, "answer Ok");
+            var editor = Phone.After(output, "tap 3");
+            Assert.DoesNotContain("Systemfehler", output); // the service type's operations read the server's time settings
             Assert.Contains("Textfeld : Heizung gewartet", editor);
             Assert.Contains("[14] Beispiel AG", editor);
             Assert.Contains("Anna Schulz", editor);
