@@ -265,6 +265,7 @@ namespace StandIn
                 switch (parts[0])
                 {
                     case "tap": MainThread.Post(() => Tap(target)); break;
+                    case "doubletap": MainThread.Post(() => DoubleTap(target)); break;
                     case "type": MainThread.Post(() => Type(target, rest)); break;
                     case "pick": MainThread.Post(() => Pick(target, rest)); break;
                     case "toggle": MainThread.Post(() => Toggle(target)); break;
@@ -309,6 +310,17 @@ namespace StandIn
                     return;
                 }
             throw new InvalidOperationException("Hier ist nichts zum Tippen.");
+        }
+
+        static void DoubleTap(object target)
+        {
+            for (var e = target as Element; e != null; e = e.Parent)
+                if (e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(g => g.NumberOfTapsRequired == 2) is TapGestureRecognizer tap)
+                {
+                    tap.SendTapped(v);
+                    return;
+                }
+            throw new InvalidOperationException("Hier ist nichts zum Doppeltippen.");
         }
 
         static void Type(object target, string text)

@@ -270,7 +270,15 @@ namespace fenriRen.Views.DefaultEditor
             if (!(value is string key) || key == "" || !fieldInfos.TryGetValue(fieldId, out ModuleFieldInfo info)) return value;
             if (info.DataType == FieldDataType.Lookup && LookupCaptionFields.TryGetValue(info.LookupModule, out string[] captionFields))
             {
-                return string.Join(" - ", await ServiceHelper.LookupFieldValue3(BusinessObjectHelper.GetObjectOidByModule(info.LookupModule), captionFields, key));
+                try
+                {
+                    return string.Join(" - ", await ServiceHelper.LookupFieldValue3(BusinessObjectHelper.GetObjectOidByModule(info.LookupModule), captionFields, key));
+                }
+                catch (Exception)
+                {
+                    // A value that is no record of that module (e.g. a postal code) shows as it is.
+                    return value;
+                }
             }
             if (info.DataType == FieldDataType.SelectionList && (info.SelectionListModule != fenriRen.Enums.SelectionListModule.Priority || info.Caption == "Priorität"))
             {
