@@ -44,7 +44,7 @@ public class Store
     public Rec Find(string objectId, string id) => Of(objectId).FirstOrDefault(r => r.Id == id)
         ?? throw new SoapFault($"Der Datensatz '{id}' wurde nicht gefunden.");
 
-    /// <summary>A field's value; "a.b" reads field a (the id of a linked record) and then field b of that record.</summary>
+    /// <summary>A field's value; "a.b" reads field a (the id of a linked record, or several joined by ";") and then field b of that record.</summary>
     public string Get(string objectId, Rec r, string field)
     {
         var parts = field.Split('.');
@@ -52,6 +52,7 @@ public class Store
         {
             var v = D.IdFields.GetValueOrDefault(objectId) == parts[i] ? r.Id : r.Values.GetValueOrDefault(parts[i], "");
             if (i == parts.Length - 1) return v ?? "";
+            if (v?.Contains(';') == true) return string.Join(",", v.Split(';').Select(id => Find(id) is (var o, Rec x) && x != null ? Get(o, x, string.Join('.', parts[(i + 1)..])) : ""));
             (objectId, r) = Find(v ?? "");
             if (r == null) return "";
         }

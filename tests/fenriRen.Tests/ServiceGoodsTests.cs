@@ -1,0 +1,31 @@
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace fenriRen.Tests
+{
+    public class ServiceGoodsTests
+    {
+        [Fact]
+        public async Task GoodWithSerialNumbersIsSavedAndARemovedGoodDeleted()
+        {
+            await using var phone = new Phone();
+            // "Leistungserstellung mit Waren" on; after the restart: Beispiel AG → Zusatzübersichten → Tickets → T-1001 → Leistungen → its service → Waren.
+            await phone.Run(Phone.Login + "tap 2\ntap 13\nwait\ntoggle 24\ntap 1\nanswer OK\n");
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 3\nwait\ntap 8\nwait\ntap 7\nwait\ntap 2\nwait\ntap 11\nwait\ntap 2\nwait\n"
+                + "type 6 Router\nwait\ntap 9\ntype 6 Netzwerkkabel\nwait\ntap 9\ntap 9\nanswer 2\nswipe 9 right\ntap 10\nwait\ntap 3\ntap 6\ntap 1\nwait\n"
+                + "tap 5\nwait\nanswer Ok\nswipe 14 left\ntap 18\ntap 5\nwait\nanswer Ok\n");
+
+            Assert.Contains("[12] 2,000\n  [13] SN: SN-0001,SN-0002\n[14] (Fläche)\n  [15] Netzwerkkabel 5 m", Phone.After(output, "tap 1"));
+            var goods = Phone.After(output, "answer Ok");
+            Assert.Contains("SN: SN-0001,SN-0002", goods);
+            Assert.DoesNotContain("Netzwerkkabel", goods);
+            var good = JsonNode.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")))["Records"]["31e4e532-ced6-4ecc-bf56-e909fc5136b5"].AsArray().Single()["Values"];
+            Assert.Equal("00000000-0000-4000-a000-000000000120", (string)good["e55e366f-b00b-458c-b5a4-01eea7692753"]);
+            Assert.Equal("2.0", (string)good["5b2a9861-ed4e-49d6-8744-e4c8a45aa369"]);
+            Assert.Equal("00000000-0000-4000-a000-000000001703;00000000-0000-4000-a000-000000001704", (string)good["2d6a9836-a4f7-4267-a474-478e34d959eb"]);
+        }
+    }
+}
