@@ -108,10 +108,10 @@ namespace fenriRen.Tests
         }
 
         [Fact]
-        public async Task ANewAbsenceRequestGetsTheUsersEmployeeAndIsSaved()
+        public async Task ADoubleTappedDayOpensANewAbsenceRequestThatGetsTheUsersEmployeeAndIsSaved()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + YearAccounts + "tap 2\nwait\ntap 1\nwait\ntap 10\nwait\ntap 2\nwait\ntap 17\nwait\ntap 1\nwait\ntap 20\npick 22 2026-12-28\nwait\ntap 1\nwait\n");
+            var output = await phone.Run(Phone.Login + YearAccounts + "tap 2\nwait\ndoubletap 66\nwait\ntap 10\nwait\ntap 2\nwait\ntap 17\nwait\ntap 1\nwait\ntap 20\npick 22 2026-12-28\nwait\ntap 1\nwait\n");
 
             Assert.Contains("10001 - Max Muster", Phone.After(output, "pick 22 2026-12-28"));
             Assert.Contains("28.12.26 - 29.12.26 Urlaub", Phone.After(output, "wait"));
