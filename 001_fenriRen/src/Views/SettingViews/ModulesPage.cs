@@ -72,8 +72,8 @@ namespace fenriRen.Views.SettingViews
             this.currentNavigationCateogories = currentNavigationCateogories;
             this.editTileMenu = editTileMenu;
             this.permissionGroupItems = permissionGroupItems;
-            // Setting 1 holds the collapsed groups and the UseTalraraView flag; it is written back
-            // in OnDisappearing.
+            // Setting 1 holds the collapsed groups and the UseTalraraView flag; the collapsed groups
+            // are stored in OnDisappearing.
             setting = sqlHelper.GetSetting(1);
             BackButtonIconImageSource = "menu_blue.png";
             Title = "Alle Module";
@@ -644,8 +644,10 @@ namespace fenriRen.Views.SettingViews
                 }
             }
 
-            setting.CollapsedGroups = FunctionHelper.GetValuesAsString(collapsedGroups.ToArray(), ';');
-            sqlHelper.SaveSetting(setting);
+            // The setting as it stands now: the settings page may have saved it meanwhile.
+            var currentSetting = sqlHelper.GetSetting(1);
+            currentSetting.CollapsedGroups = FunctionHelper.GetValuesAsString(collapsedGroups.ToArray(), ';');
+            sqlHelper.SaveSetting(currentSetting);
         }
     }
 }
