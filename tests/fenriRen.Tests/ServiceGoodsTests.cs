@@ -17,13 +17,15 @@ namespace fenriRen.Tests
             await phone.Run(Phone.Login + "tap 2\ntap 13\nwait\ntoggle 24\ntap 1\nanswer OK\n");
             var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 3\nwait\ntap 8\nwait\ntap 7\nwait\ntap 2\nwait\ntap 11\nwait\ntap 2\nwait\n"
                 + "tap 7\nwait\ntype 6 Netzwerkkabel\nwait\ntap 9\ntap 9\nanswer 2\nswipe 9 right\ntap 10\nwait\ntap 3\ntap 6\ntap 1\nwait\n"
-                + "tap 5\nwait\nanswer Ok\nswipe 14 left\ntap 18\ntap 5\nwait\nanswer Ok\n");
+                + "tap 5\nwait\nanswer Ok\nswipe 14 left\ntap 18\ntap 5\nwait\nanswer Ok\n"
+                + "type 6 Netzwerkkabel\nwait\ntap 9\nswipe 14 left\ntap 18\ntap 5\nwait\nanswer Ok\n"); // a good removed before it was ever saved
 
             Assert.Contains("[10] Router X1", Phone.After(output, "tap 7")); // scanned
             Assert.Contains("[12] 2,000\n  [13] SN: SN-0001,SN-0002\n[14] (Fläche)\n  [15] Netzwerkkabel 5 m", Phone.After(output, "tap 1"));
             var goods = Phone.After(output, "answer Ok");
             Assert.Contains("SN: SN-0001,SN-0002", goods);
             Assert.DoesNotContain("Netzwerkkabel", goods);
+            Assert.DoesNotContain("Systemfehler", output); // the unsaved good is not sent for deletion
             var good = JsonNode.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")))["Records"]["31e4e532-ced6-4ecc-bf56-e909fc5136b5"].AsArray().Single()["Values"];
             Assert.Equal("00000000-0000-4000-a000-000000000120", (string)good["e55e366f-b00b-458c-b5a4-01eea7692753"]);
             Assert.Equal("2.0", (string)good["5b2a9861-ed4e-49d6-8744-e4c8a45aa369"]);

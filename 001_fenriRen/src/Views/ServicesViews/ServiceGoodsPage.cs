@@ -104,8 +104,7 @@ namespace fenriRen.Views.ServicesViews
         private readonly string serviceId;
 
         /// <summary>
-        /// Ids are added when a row is deleted, so a TEMP_ id can land here as well and is passed
-        /// to DeleteRecord on save.
+        /// Ids of deleted rows the server has, passed to DeleteRecord on save.
         /// </summary>
         private readonly List<string> removedItems;
 
@@ -538,9 +537,9 @@ namespace fenriRen.Views.ServicesViews
                 {
                     if (swipeItem != null)
                     {
-                        // With no serviceId there is nothing on the server, so the row is only
-                        // removed locally.
-                        if (string.IsNullOrEmpty(serviceId))
+                        // With no serviceId, or a TEMP_ row, there is nothing on the server, so the row
+                        // is only removed locally.
+                        if (string.IsNullOrEmpty(serviceId) || swipeItem.Id.Contains("TEMP_"))
                         {
                             ServicesGoods.Remove(swipeItem);
                             listView.ItemsSource = ServicesGoods;
