@@ -10,7 +10,7 @@ namespace fenriRen.Tests
 {
     public class MessageTests
     {
-        const string Inbox = "tap 4\nwait\ntap 4\nwait\n";
+        const string Inbox = "tap 4\nwait\ntap 5\nwait\n";
 
         [Fact]
         public async Task ReadingASeededMessageShowsItsMimeContentAndAttachment()
@@ -68,7 +68,9 @@ namespace fenriRen.Tests
             var output = await phone.Run(Phone.Login + Inbox + "type 7 Wartungsvertrag\nwait\ntap 8\nwait\ntap 1\nanswer Weiterleiten\nwait\n" +
                 "answer Übernehmen\nwait\ntype 3 peter@schmidt-soehne.example\ntap 1\nwait\n");
 
-            Assert.Contains("Eingabe : WG: Angebot Wartungsvertrag", Phone.After(output, "answer Übernehmen"));
+            var editor = Phone.After(output, "answer Übernehmen");
+            Assert.Contains("Eingabe : WG: Angebot Wartungsvertrag", editor);
+            Assert.Contains("1 Anhang", editor); // the original attachment is counted
             var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
             var sent = data.RootElement.GetProperty("Records").GetProperty("e79c8ad2-25fd-43b6-bc34-b9180fe394ad").EnumerateArray()
                 .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("0ab5538a-360c-4e8b-a2c1-9d90e5d8a66f").GetString() == "WG: Angebot Wartungsvertrag");

@@ -538,14 +538,15 @@ namespace fenriRen.Views.MessageViews
         private void SetAttachmentCount()
         {
             // Exactly one attachment uses the singular label. Zero and any higher count use
-            // "Anhänge".
-            if (attachments.Count == 1)
+            // "Anhänge". Forwarded MIME attachments are kept in attachments2 and count as well.
+            var count = attachments.Count + attachments2.Count;
+            if (count == 1)
             {
                 AttachmentCountLabel.Text = "1 Anhang";
                 return;
             }
 
-            AttachmentCountLabel.Text = attachments.Count + " Anhänge";
+            AttachmentCountLabel.Text = count + " Anhänge";
         }
 
         private void SetAttachmentSize()
