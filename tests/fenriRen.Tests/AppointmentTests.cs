@@ -48,12 +48,15 @@ namespace fenriRen.Tests
         public async Task WithoutCalendarPermissionThePhonesEventsStayOut()
         {
             await using var phone = new Phone();
-            var output = await CalendarWeekOfSeed(phone, "{\"revoked\": [\"android.permission.READ_CALENDAR\"]}");
+            var output = await CalendarWeekOfSeed(phone, "{\"revoked\": [\"android.permission.READ_CALENDAR\"]}", "tap 2\ntap 16\nback\n");
 
             var week = Phone.After(output, "wait");
             Assert.Contains("Wartung Beispiel AG", week);
             Assert.DoesNotContain("Zahnarzt", week);
             Assert.DoesNotContain("Meldung", week);
+            var list = Phone.After(output, "back");
+            Assert.Contains("[4] Termine\n[5] 2\n", list);
+            Assert.Equal(2, list.Split("Wartung Beispiel AG").Length);
         }
 
         [Fact]
@@ -62,15 +65,20 @@ namespace fenriRen.Tests
             await using var phone = new Phone();
             var output = await phone.Run(Phone.Login + "tap 14\nwait\n" + ToSeedWeek() + "wait\ntap 24\ntap 26\nwait\ntoggle 3\ntap 1\nwait\n" +
                 "tap 14\nwait\ntype 4 Abstimmung Wartung\ntap 31\nwait\ntap 6\nwait\ntap 77\nwait\ntap 2\nwait\ntap 78\nwait\ntap 5\nwait\n" +
-                "tap 83\nanswer Entfernen\nanswer Ja\nwait\ntap 1\nwait\n");
+                "tap 83\nanswer Entfernen\nanswer Ja\nwait\ntap 1\nwait\ntap 15\ntype 6 Abstimmung Wartung 2\ntap 3\nwait\n");
 
             Assert.Contains("[3] Zeile: Erika Berger ein\n    [4] Zeile: Max Muster ein", Phone.After(output, "toggle 3"));
             Assert.Contains("[82] Max Muster*\n[83] (Fläche)\n  [84] Teilnehmer\n  [85] Jonas Becker", Phone.After(output, "answer Ja"));
             Assert.Contains("07:00-08:00 Abstimmung Wartung", Phone.After(output, "tap 1"));
             Assert.Contains("Max Muster | Erika Berger", output);
+            var opened = Phone.After(output, "tap 15");
+            Assert.DoesNotContain("Meldung", opened);
+            Assert.Contains("[35] Teilnahmestatus\n  [36] 2\n", opened);
+            Assert.Contains("[83] Teilnehmer\n  [84] Max Muster*\n[85] (Fläche)\n  [86] Teilnehmer\n  [87] Jonas Becker", opened);
+            Assert.Contains("[3] Leiste: Speichern", opened);
             var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
             var saved = data.RootElement.GetProperty("Records").GetProperty("e9884ea3-b87e-408c-bcbe-9bbdaffe20ae").EnumerateArray()
-                .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("162a201a-3a11-4333-bbd6-2d6e8f3fb796").GetString() == "Abstimmung Wartung");
+                .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("162a201a-3a11-4333-bbd6-2d6e8f3fb796").GetString() == "Abstimmung Wartung 2");
             Assert.Equal("00000000-0000-4000-a000-000000001801;00000000-0000-4000-a000-000000001103", saved.GetProperty("9d64092f-f554-4e3a-9583-063ffccf87db").GetString());
             Assert.Equal("00000000-0000-4000-a000-000000001801:2;00000000-0000-4000-a000-000000001103:1", saved.GetProperty("8a63669d-f4b8-4a96-988e-26f2f52b79e9").GetString());
         }
@@ -79,7 +87,7 @@ namespace fenriRen.Tests
         public async Task YearAccountShowsTheBalanceOfTheChosenYear()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + YearAccounts + "tap 6\npick 21 2025\n");
+            var output = await phone.Run(Phone.Login + YearAccounts + "tap 6\npick 21 2025\ntap 1\n");
 
             var year = Phone.After(output, "wait");
             Assert.Contains("Max Muster", year);
@@ -89,6 +97,10 @@ namespace fenriRen.Tests
             var earlier = Phone.After(output, "pick 21 2025");
             Assert.Contains("Resturlaub: 2,5", earlier);
             Assert.Contains("2025", earlier);
+            var absences = Phone.After(output, "tap 1");
+            Assert.DoesNotContain("Meldung", absences);
+            Assert.Contains("[12] Max Muster\n      [13] A-1 - Urlaub", absences);
+            Assert.Contains("[19] Max Muster\n      [20] A-2 - Sommerurlaub", absences);
         }
 
         [Fact]

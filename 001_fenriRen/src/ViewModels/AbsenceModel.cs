@@ -19,15 +19,15 @@ namespace fenriRen.ViewModels
         protected override string[] LoadingFieldIds => new[]
         {
             // 0                                                       1                                                       2
-            "47b6bf92-3e18-415f-aa44-27fd06cd343d",//id                "75ac0c15-75cb-413b-8bdc-b2719889ba0f",//absenceNo     "6ebba83a-c3f5-4545-afae-30e09d13dfa1",//absenceName 
+            "47b6bf92-3e18-415f-aa44-27fd06cd343d",/*id*/              "75ac0c15-75cb-413b-8bdc-b2719889ba0f",/*absenceNo*/   "6ebba83a-c3f5-4545-afae-30e09d13dfa1",//absenceName 
             // 3                                                       4
-            "8473740b-2b8f-4d8e-8a39-3c0d9b9b1382",//status        "2b1195d5-b544-4f98-9a09-235c66811025.5800e63b-1348-4a8f-856a-ed44bc6e1dba", //employeeName 
+            "8473740b-2b8f-4d8e-8a39-3c0d9b9b1382",/*status*/      "2b1195d5-b544-4f98-9a09-235c66811025.5800e63b-1348-4a8f-856a-ed44bc6e1dba", //employeeName 
             //5                                                      6                                                        7
-            "12a764ee-19dc-4f96-a22d-126c39335b7a.6b96ba3c-df61-4dfa-ad24-629bb3399048", //category color     "12a764ee-19dc-4f96-a22d-126c39335b7a.98d09723-c963-4a22-94f8-7417e1c866bb", //categoryName        "039e8130-0907-4224-933e-19b4658497e4", //absenceTypeName                               
+            "12a764ee-19dc-4f96-a22d-126c39335b7a.6b96ba3c-df61-4dfa-ad24-629bb3399048", /*category color*/   "12a764ee-19dc-4f96-a22d-126c39335b7a.98d09723-c963-4a22-94f8-7417e1c866bb", /*categoryName*/      "039e8130-0907-4224-933e-19b4658497e4", //absenceTypeName                               
             //8                                                       9                                                        10
-            "97893172-b673-498d-a2f1-6189fb8a8cdd", //begin         "a05bb361-3743-401c-955e-55e2ea16d9af", //end            "e494c67b-073b-4204-a70e-4889c5f7d470", //absenceDays 
+            "97893172-b673-498d-a2f1-6189fb8a8cdd", /*begin*/       "a05bb361-3743-401c-955e-55e2ea16d9af", /*end*/          "e494c67b-073b-4204-a70e-4889c5f7d470", //absenceDays 
             //11                                                      12                                                       13
-            "0b926680-0f27-4fca-932c-6e52416e0019", //timeframeType "a16d51d4-6a5c-45ee-b161-c66a3c32d13c", //Description  
+            "0b926680-0f27-4fca-932c-6e52416e0019", /*timeframeType*/ "a16d51d4-6a5c-45ee-b161-c66a3c32d13c", //Description  
             "5ca9f537-3e21-48af-bac1-bad3c4b3a2aa", //createdOn
         };
 

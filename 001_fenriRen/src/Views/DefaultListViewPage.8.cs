@@ -519,7 +519,7 @@ namespace fenriRen.Views
                         };
 
                         // Absences always, and appointments unless the default layout is used, are
-                        // shown as groups; these modules fill GroupingItems instead of records.
+                        // shown as groups; these modules fill GroupingItems, which sets records too.
                         if (modul == Module.Absence || (modul == Module.Appointment && !defaultAppointments))
                         {
                             ChangeDefaultListToGroupingList(await GetItems());

@@ -264,8 +264,10 @@ namespace fenriRen.Views
                         }
                     }
 
+                    // The grouped rows are the page's records too, so OnAppearing sees them loaded.
                     // The count is updated only when the list has items. For an empty or null
                     // list, countLabel keeps its previous value.
+                    records = list;
                     countLabel.Text = list.Count.ToString();
                 }
             }

@@ -394,10 +394,11 @@ namespace fenriRen.Views
                         CurrentPage = AddDefaultEditorPage(module, recordId, EditorViewType.Edit, myExtendedListControl);
                         break;
 
+                    case Module.Appointment:
                     case Module.TimeTrackingEntry:
 
-                        // Only time-tracking entries and services use the caller's viewType for
-                        // their editor; the other modules fix it to Edit or View.
+                        // Only appointments, time-tracking entries and services use the caller's
+                        // viewType for their editor; the other modules fix it to Edit or View.
                         AddDefaultEditorPage(module, recordId, viewType, myExtendedListControl);
 
                         break;

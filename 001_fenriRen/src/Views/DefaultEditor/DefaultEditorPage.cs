@@ -58,6 +58,15 @@ namespace fenriRen.Views.DefaultEditor
         };
 
         /// <summary>
+        /// The selection lists DefaultSelectionListPage has no case for; their values show as they are.
+        /// </summary>
+        private static readonly fenriRen.Enums.SelectionListModule[] UnlistedSelectionLists =
+        {
+            fenriRen.Enums.SelectionListModule.ParticipationStatus, fenriRen.Enums.SelectionListModule.AppointmentRecurrence,
+            fenriRen.Enums.SelectionListModule.GroupAppointmentType, fenriRen.Enums.SelectionListModule.CalendarRequestAnswer
+        };
+
+        /// <summary>
         /// Keeps the stopwatch running; once false the timer callback ends.
         /// </summary>
         public bool tick;
@@ -242,6 +251,16 @@ namespace fenriRen.Views.DefaultEditor
                 fields[i].EditField.UpdateField(await GetDisplayValue(fields[i].FieldId, value));
                 fields[i].Value = value;
             }
+            // An appointment's stored participants are listed with their status, the owner (Termin von) marked.
+            if (module == Module.Appointment && editorView.GetEditViewField("8a63669d-f4b8-4a96-988e-26f2f52b79e9").Value is string statuses)
+            {
+                string owner = await ServiceHelper.LookupFieldValue("5aefb3b2-90bb-4d6e-af84-f02cab0f20f9", "2d33b297-7ed8-4a99-98c1-0b5c17cac6ff", editorView.GetEditViewField("5902176b-c6ba-4f2a-a23f-1112c7e40717").Value as string);
+                foreach (string[] participant in statuses.Split(';').Select(s => s.Split(':')))
+                {
+                    string name = await ServiceHelper.LookupFieldValue("302ea54b-9286-4972-bc89-9821fdd70a1f", "390e7cd0-3976-4017-acc6-48998c249ca9", participant[0]);
+                    editorView.AddDetailDataField(participant[0], name, participant[0] == owner, onlyAddToView: true, status: participant[1]);
+                }
+            }
         }
 
         /// <summary>
@@ -263,7 +282,8 @@ namespace fenriRen.Views.DefaultEditor
 
         /// <summary>
         /// A lookup shows its record's name and a selection list its entry's name, as when chosen.
-        /// Selection lists without a list of their own carry the first list (Priority); they show the value.
+        /// Selection lists without a list of their own carry the first list (Priority) or have no case in
+        /// DefaultSelectionListPage; they show the value.
         /// </summary>
         private async Task<object> GetDisplayValue(string fieldId, object value)
         {
@@ -280,7 +300,8 @@ namespace fenriRen.Views.DefaultEditor
                     return value;
                 }
             }
-            if (info.DataType == FieldDataType.SelectionList && (info.SelectionListModule != fenriRen.Enums.SelectionListModule.Priority || info.Caption == "Priorität"))
+            if (info.DataType == FieldDataType.SelectionList && !UnlistedSelectionLists.Contains(info.SelectionListModule)
+                && (info.SelectionListModule != fenriRen.Enums.SelectionListModule.Priority || info.Caption == "Priorität"))
             {
                 var list = (TableView)new DefaultSelectionListPage(null, info.SelectionListModule, null).Content;
                 return list.Root[0].OfType<SelectionListViewCell>().FirstOrDefault(c => c.Value == key)?.Name ?? value;
