@@ -12,18 +12,28 @@ namespace fenriRen.Tests
         public async Task StopwatchIsStartedOnTheServerAndStoppedIntoAServiceEditor()
         {
             await using var phone = new Phone();
+            // For ticket T-1002; the service gets employee, type and a signature with another name, and is saved.
             var output = await phone.Run(Phone.Login + "tap 2\ntap 135\nwait\ntap 1\nwait\ntype 14 Montage Heizung\ntap 5\nwait\ntap 4\n"
-                + "tap 1\nwait\ntap 2\nanswer Ja\nwait\n");
+                + "tap 8\nwait\ntap 2\ntap 1\nwait\ntap 2\nanswer Ja\nwait\n"
+                + "tap 5\ntap 6\ntap 8\ntap 3\ntap 92\ntype 5 Karl Schmidt\ndraw 4 10,10 50,40 90,10\ntap 1\ntap 1\nwait\n");
 
             Assert.Contains("[4] mmuster", Phone.After(output, "tap 4"));
             Assert.Contains("Zeile", Phone.After(output, "tap 2"));
             Assert.Contains("Stoppuhr beenden?", Phone.After(output, "tap 2"));
-            Assert.Contains("Montage Heizung", File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
 
             var service = Phone.After(output, "answer Ja");
             Assert.Contains("==== Leistung ====", service);
             Assert.Contains("Textfeld : Montage Heizung", service);
             Assert.Contains("Beginn", service);
+            Assert.DoesNotContain("Ein Wert für", output);
+            var records = JsonNode.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")))["Records"];
+            var saved = records["45135b63-ba41-4db0-bfe8-c8bfc7bd35e3"].AsArray().Single(r => (string)r["Values"]["d51e25e2-a332-4893-8b4e-fc792e625695"] == "Montage Heizung")["Values"];
+            Assert.Equal("00000000-0000-4000-a000-000000000013", (string)saved["e2c6a93a-21bf-4378-a7cb-cb54d28cb674"]); // the ticket's customer
+            Assert.Equal("00000000-0000-4000-a000-000000000102", (string)saved["afe2941b-163f-4fc4-8b39-d8bf0fad6a23"]); // and contact
+            Assert.Equal("Karl Schmidt", (string)saved["fcafd7d6-4942-4f1a-b652-9730de7b0fed"]);
+            // The stopwatch that became the service is gone: its time record on the server and its row in the list.
+            Assert.Empty(records["e858ddfa-8b54-4b4b-82c5-bd0a475edb89"].AsArray());
+            Assert.DoesNotContain("Zeile", Phone.After(output, "wait"));
         }
 
         // Offline: two stopwatches started on the phone, the first stopped into the stopwatch page.
@@ -46,9 +56,10 @@ namespace fenriRen.Tests
             var service = records["45135b63-ba41-4db0-bfe8-c8bfc7bd35e3"].AsArray().Single(r => (string)r["Values"]["d51e25e2-a332-4893-8b4e-fc792e625695"] == "Heizung gewartet")["Values"];
             Assert.StartsWith("iVBOR", (string)service["f938f12e-f17a-4e3b-a0ba-c5fcb7bb012d"]);
             Assert.Equal("00000000-0000-4000-a000-000000000012", (string)service["e2c6a93a-21bf-4378-a7cb-cb54d28cb674"]);
-            // Online, the running offline stopwatch went to the server as a time record; the stopped one stayed on the phone.
+            // Online, the running offline stopwatch went to the server as a time record; the stopped one, saved as the service, left the list.
             Assert.Equal("Zweite Uhr", (string)records["e858ddfa-8b54-4b4b-82c5-bd0a475edb89"].AsArray().Single()["Values"]["19d823cf-2ef4-48a6-b35a-a9ca6709b09e"]);
-            Assert.Contains("[4] Zeile", Phone.After(output, "tap 1"));
+            Assert.Contains("[2] Zeile", Phone.After(output, "tap 1"));
+            Assert.DoesNotContain("[4] Zeile", Phone.After(output, "tap 1"));
         }
 
         [Fact]

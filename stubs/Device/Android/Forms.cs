@@ -88,6 +88,8 @@ namespace Xamarin.Forms.Platform.Android
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         public static Thread Thread { get; private set; }
         public static Action<Exception> Error = e => Console.WriteLine("Fehler: " + e);
+        /// <summary>The ticks of page timers (Device.StartTimer): they run, but do not keep the thread from being idle.</summary>
+        public static readonly ConcurrentDictionary<Action, bool> Ticks = new ConcurrentDictionary<Action, bool>();
 
         /// <summary>Makes the calling thread the main thread (awaits there continue on it).</summary>
         public static void Enter()
@@ -98,13 +100,15 @@ namespace Xamarin.Forms.Platform.Android
 
         public static void Post(Action action) => queue.Add(action);
 
-        /// <summary>Runs queued work until none has come for <paramref name="idle"/>.</summary>
+        /// <summary>Runs queued work until none but timer ticks has come for <paramref name="idle"/>.</summary>
         public static void RunUntilIdle(TimeSpan idle)
         {
-            while (queue.TryTake(out var action, idle))
+            var quiet = DateTime.Now + idle;
+            while (queue.TryTake(out var action, quiet > DateTime.Now ? quiet - DateTime.Now : TimeSpan.Zero))
             {
                 try { action(); }
                 catch (Exception e) { Error(e); }
+                if (!Ticks.ContainsKey(action)) quiet = DateTime.Now + idle;
             }
         }
 
@@ -148,7 +152,9 @@ namespace Xamarin.Forms.Platform.Android
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
             Timer timer = null;
-            timer = new Timer(_ => MainThread.Post(() => { if (!callback()) timer.Dispose(); }), null, interval, interval);
+            Action tick = () => { if (!callback()) timer.Dispose(); };
+            MainThread.Ticks[tick] = true;
+            timer = new Timer(_ => MainThread.Post(tick), null, interval, interval);
         }
 
         /// <summary>Animation frames every 16 ms on the main thread.</summary>

@@ -69,6 +69,7 @@ namespace fenriRen.Views.DefaultEditor
         private readonly EditorView editorView;
         private readonly Dictionary<string, ModuleFieldInfo> fieldInfos;
         private readonly TimerField timerField;
+        private readonly StoppwatchItem stoppwatchItem;
         private readonly Page previousPage;
         private readonly IRecordHelper iRecordHelper;
         private readonly Dictionary<string, string> presetValues = new Dictionary<string, string>();
@@ -84,6 +85,7 @@ namespace fenriRen.Views.DefaultEditor
             this.recordId = recordId;
             this.previousPage = previousPage;
             this.iRecordHelper = iRecordHelper;
+            this.stoppwatchItem = stoppwatchItem;
             Title = BusinessObjectHelper.GetSingularModuleNameByModule(module);
 
             ModuleInfo moduleInfo = GetModuleInfo(module);
@@ -214,12 +216,13 @@ namespace fenriRen.Views.DefaultEditor
 
         /// <summary>
         /// Fields of these types are stored in the record; the others only act in the editor.
+        /// The service's signer (a label set by the signature page) is stored as text.
         /// </summary>
         private static bool IsStored(EditViewField field)
         {
             switch (field.FieldDataType)
             {
-                case FieldDataType.Label:
+                case FieldDataType.Label when field.FieldId != "fcafd7d6-4942-4f1a-b652-9730de7b0fed":
                 case FieldDataType.DetailData:
                 case FieldDataType.DetailDataFunction:
                 case FieldDataType.ImageList:
@@ -354,6 +357,12 @@ namespace fenriRen.Views.DefaultEditor
             {
                 recordId = await client.CreateRecord(objectId, fieldValues.ToArray());
                 iRecordHelper?.SetNewRecordId(recordId);
+                // The stopwatch that became this service goes, as when deleted from the stopwatch list.
+                if (stoppwatchItem != null)
+                {
+                    if (!string.IsNullOrEmpty(stoppwatchItem.TicketTimerId)) await client.DeleteRecord("e858ddfa-8b54-4b4b-82c5-bd0a475edb89", stoppwatchItem.TicketTimerId);
+                    sqlHelper.DeleteStoppwatchItem(stoppwatchItem.Id);
+                }
             }
             else
             {
