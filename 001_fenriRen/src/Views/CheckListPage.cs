@@ -259,11 +259,20 @@ namespace fenriRen.Views
             buttonGrid.PreviousButton.IsVisible = false;
             buttonGrid.InitializeView();
 
-            // Without the overlay there is no save or add button, so service lists are read-only
+            // Save and add are toolbar items for tickets only, so service lists are read-only
             // here.
             if (module == Module.Service) // Nicht benötigt bei der Bearbeitung von Checklisten aus Services
             {
                 buttonGrid.IsVisible = false; 
+            }
+            else
+            {
+                var addToolbarItem = new ToolbarItem { IconImageSource = ImageHelper.AddButtonIcon };
+                addToolbarItem.Clicked += AddButton_Clicked;
+                ToolbarItems.Add(addToolbarItem);
+                var saveToolbarItem = new ToolbarItem { Text = "Speichern", IconImageSource = ImageHelper.SaveButtonIcon };
+                saveToolbarItem.Clicked += SaveButton_Clicked;
+                ToolbarItems.Add(saveToolbarItem);
             }
 
             Grid contentGrid = new Grid

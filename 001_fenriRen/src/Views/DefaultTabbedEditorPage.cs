@@ -410,6 +410,15 @@ namespace fenriRen.Views
                         break;
                 }
 
+                // The checklist runs its own stopwatch from the moment it is made, so it is
+                // made only when the toolbar item is tapped.
+                if (module == Module.Ticket || module == Module.Service)
+                {
+                    var checkListToolbarItem = new ToolbarItem { Text = "Checkliste" };
+                    checkListToolbarItem.Clicked += (sender, e) => Navigation.PushAsync(new CheckListPage(recordId, module));
+                    ToolbarItems.Add(checkListToolbarItem);
+                }
+
                 // Every module that finishes the switch without an exception gets the extra
                 // overviews as its last tab, keyed by the object id and record id.
                 var detailViewsPage = new DetailViewsPage(new RecordUid
