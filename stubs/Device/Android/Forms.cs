@@ -98,13 +98,20 @@ namespace Xamarin.Forms.Platform.Android
 
         public static void Post(Action action) => queue.Add(action);
 
-        /// <summary>Runs queued work until none has come for <paramref name="idle"/>.</summary>
+        /// <summary>A timer's tick: runs like other work, but a ticking clock alone leaves the phone idle.</summary>
+        public static void PostTick(Action action) => queue.Add(new Tick(action).Run);
+
+        sealed class Tick(Action action) { public void Run() => action(); }
+
+        /// <summary>Runs queued work until none but timer ticks has come for <paramref name="idle"/>.</summary>
         public static void RunUntilIdle(TimeSpan idle)
         {
-            while (queue.TryTake(out var action, idle))
+            var until = DateTime.UtcNow + idle;
+            while (queue.TryTake(out var action, TimeSpan.FromTicks(Math.Max(0, (until - DateTime.UtcNow).Ticks))))
             {
                 try { action(); }
                 catch (Exception e) { Error(e); }
+                if (action.Target is not Tick) until = DateTime.UtcNow + idle;
             }
         }
 
@@ -148,7 +155,7 @@ namespace Xamarin.Forms.Platform.Android
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
             Timer timer = null;
-            timer = new Timer(_ => MainThread.Post(() => { if (!callback()) timer.Dispose(); }), null, interval, interval);
+            timer = new Timer(_ => MainThread.PostTick(() => { if (!callback()) timer.Dispose(); }), null, interval, interval);
         }
 
         /// <summary>Animation frames every 16 ms on the main thread.</summary>

@@ -225,6 +225,7 @@ namespace StandIn
             DatePicker d => "Datum: " + d.Date.ToString("d"),
             TimePicker t => "Uhrzeit: " + t.Time.ToString(@"hh\:mm"),
             Slider sl => $"Regler: {sl.Value:0}/{sl.Maximum:0}",
+            ProgressBar pb => $"Fortschritt: {pb.Progress * 100:0} %",
             Switch sw => "Schalter: " + (sw.IsToggled ? "ein" : "aus"),
             CheckBox c => "Häkchen: " + (c.IsChecked ? "[x]" : "[ ]"),
             SignaturePad.Forms.SignaturePadView pad => "Unterschriftfeld: " + (!pad.IsBlank ? "gezeichnet" : pad.BackgroundImage != null ? "frühere Unterschrift" : "leer"),
