@@ -42,7 +42,7 @@ namespace fenriRen.Tests
             await using var phone = new Phone();
             Directory.CreateDirectory(Path.Combine(phone.Folder, "Camera"));
             File.WriteAllBytes(Path.Combine(phone.Folder, "Camera", "foto.png"), System.Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGM4IScHAAK2AQU0pnWqAAAAAElFTkSuQmCC"));
-            var output = await phone.Run(Phone.Login + LinkedRecords + "tap 8\nwait\ntap 7\nwait\ntap 3\nwait\ntap 5\nwait\ntap 6\nanswer Kamera\nwait\ntype 3 Foto Drucker\ntap 1\nwait\n");
+            var output = await phone.Run(Phone.Login + LinkedRecords + "tap 8\nwait\ntap 7\nwait\ntap 4\nwait\ntap 6\nwait\ntap 6\nanswer Kamera\nwait\ntype 3 Foto Drucker\ntap 1\nwait\n");
 
             Assert.Contains("Textfeld : imageFromFenriRen.png", Phone.After(output, "answer Kamera"));
             var list = Phone.After(output, "tap 1");

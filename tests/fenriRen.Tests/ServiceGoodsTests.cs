@@ -15,12 +15,12 @@ namespace fenriRen.Tests
             ScannerTests.PutRouterEanBeforeTheCamera(phone);
             // "Leistungserstellung mit Waren" on; after the restart: Beispiel AG → Zusatzübersichten → Tickets → T-1001 → Leistungen → its service → Waren.
             await phone.Run(Phone.Login + "tap 2\ntap 13\nwait\ntoggle 24\ntap 1\nanswer OK\n");
-            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 3\nwait\ntap 8\nwait\ntap 7\nwait\ntap 2\nwait\ntap 11\nwait\ntap 2\nwait\n"
-                + "tap 7\nwait\ntype 6 Netzwerkkabel\nwait\ntap 9\ntap 9\nanswer 2\nswipe 9 right\ntap 10\nwait\ntap 3\ntap 6\ntap 1\nwait\n"
-                + "tap 5\nwait\nanswer Ok\nswipe 14 left\ntap 18\ntap 5\nwait\nanswer Ok\n");
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 3\nwait\ntap 8\nwait\ntap 7\nwait\ntap 3\nwait\ntap 12\nwait\ntap 3\nwait\n"
+                + "tap 8\nwait\ntype 7 Netzwerkkabel\nwait\ntap 10\ntap 10\nanswer 2\nswipe 10 right\ntap 11\nwait\ntap 3\ntap 6\ntap 1\nwait\n"
+                + "tap 6\nwait\nanswer Ok\nswipe 15 left\ntap 19\ntap 6\nwait\nanswer Ok\n");
 
-            Assert.Contains("[10] Router X1", Phone.After(output, "tap 7")); // scanned
-            Assert.Contains("[12] 2,000\n  [13] SN: SN-0001,SN-0002\n[14] (Fläche)\n  [15] Netzwerkkabel 5 m", Phone.After(output, "tap 1"));
+            Assert.Contains("[11] Router X1", Phone.After(output, "tap 8")); // scanned
+            Assert.Contains("[13] 2,000\n  [14] SN: SN-0001,SN-0002\n[15] (Fläche)\n  [16] Netzwerkkabel 5 m", Phone.After(output, "tap 1"));
             var goods = Phone.After(output, "answer Ok");
             Assert.Contains("SN: SN-0001,SN-0002", goods);
             Assert.DoesNotContain("Netzwerkkabel", goods);

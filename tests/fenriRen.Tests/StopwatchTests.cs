@@ -26,6 +26,27 @@ namespace fenriRen.Tests
             Assert.Contains("Beginn", service);
         }
 
+        [Fact]
+        public async Task TicketChecklistIsTickedSavedAndStoppedIntoAServiceEditor()
+        {
+            await using var phone = new Phone();
+            // Beispiel AG → Zusatzübersichten → Tickets → T-1001 → Checkliste; tick "Testseite gedruckt", add an empty and a named position.
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 3\nwait\ntap 8\nwait\ntap 7\nwait\ntap 1\nwait\n"
+                + "toggle 21\ntap 1\nanswer\ntap 1\nanswer Kabel geprüft\ntype 24 Seite sauber\ntap 2\nanswer Ja\nwait\n");
+
+            Assert.Contains("[9] Fortschritt: 33 %", output);
+            Assert.Contains("[9] Fortschritt: 66 %", Phone.After(output, "answer")); // the empty name added nothing
+            Assert.Contains("[21] Häkchen: [x]\n  [22] Häkchen: [ ]\n  [23] Testseite gedruckt\n  [24] Textfeld : \n[25] Knopf", Phone.After(output, "answer"));
+            var positions = JsonNode.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")))["Records"]["553aa82d-bb32-43f7-bc7a-cf1c1b004795"].AsArray().Select(r => r["Values"]).ToList();
+            Assert.Equal(new[] { "Druckerwarteschlange geleert", "Druckertreiber geprüft", "Testseite gedruckt", "Kabel geprüft" }, positions.Select(v => (string)v["c3c3f825-d1f9-4fa6-bfb3-a1d157c482bc"]));
+            Assert.Equal("True", (string)positions[2]["dc930979-e2c6-4ebe-aa7b-8341e59118e6"]);
+            Assert.Equal("Seite sauber", (string)positions[2]["dd28dd9a-ecb2-4bef-9f67-9069656ac221"]);
+            var service = Phone.After(output, "answer Ja");
+            Assert.Contains("==== Leistung ====", service);
+            Assert.Contains("Textfeld : Testseite gedruckt", service);
+            Assert.Contains("T-1001", service);
+        }
+
         // Offline: two stopwatches started on the phone, the first stopped into the stopwatch page.
         const string OfflineStopped = "tap 2\ntap 135\nwait\nnet off\ntap 1\nanswer Wartung Heizung\nwait\ntap 1\nanswer Zweite Uhr\nwait\ntap 2\nanswer Ja\nwait\n";
 
