@@ -42,7 +42,8 @@ namespace fenriRen.Tests
             await using var phone = new Phone();
             // Beispiel AG → Zusatzübersichten → Tickets → T-1001 → Checkliste; tick "Testseite gedruckt", add an empty and a named position.
             var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 3\nwait\ntap 8\nwait\ntap 7\nwait\ntap 1\nwait\n"
-                + "toggle 21\ntap 1\nanswer\ntap 1\nanswer Kabel geprüft\ntype 24 Seite sauber\ntap 2\nanswer Ja\nwait\n");
+                + "toggle 21\ntap 1\nanswer\ntap 1\nanswer Kabel geprüft\ntype 24 Seite sauber\ntap 2\nanswer Ja\nwait\n"
+                + "tap 5\nwait\ntap 6\ntap 8\nwait\ntap 3\ntap 1\nwait\n"); // Bearbeiter, Leistungstyp, Speichern
 
             Assert.Contains("[9] Fortschritt: 33 %", output);
             Assert.Contains("[9] Fortschritt: 66 %", Phone.After(output, "answer")); // the empty name added nothing
@@ -55,6 +56,9 @@ namespace fenriRen.Tests
             Assert.Contains("==== Leistung ====", service);
             Assert.Contains("Textfeld : Testseite gedruckt", service);
             Assert.Contains("T-1001", service);
+            var saved = JsonNode.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")))["Records"]["45135b63-ba41-4db0-bfe8-c8bfc7bd35e3"].AsArray().Last()["Values"];
+            Assert.StartsWith("Testseite gedruckt", (string)saved["d51e25e2-a332-4893-8b4e-fc792e625695"]);
+            Assert.Equal("00000000-0000-4000-a000-000000000101", (string)saved["afe2941b-163f-4fc4-8b39-d8bf0fad6a23"]); // the ticket's contact
         }
 
         // Offline: two stopwatches started on the phone, the first stopped into the stopwatch page.
