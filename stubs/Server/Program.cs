@@ -147,6 +147,8 @@ public static class StubServer
             case "CreateRecord":
                 var rec = new Rec { Id = Guid.NewGuid().ToString(), Values = Defaults() };
                 foreach (var kv in Values()) rec.Values[kv.Key] = kv.Value;
+                if (d.NumberFields.TryGetValue(oid, out var numberField) && rec.Values.GetValueOrDefault(numberField, "") == "")
+                    rec.Values[numberField] = st.NextNumber(oid, numberField);
                 st.Of(oid).Add(rec);
                 return rec.Id;
             case "UpdateRecord":

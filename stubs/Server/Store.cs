@@ -3,6 +3,7 @@
 // start copies from seed.json. Filters, sorting, paging and linked (dotted) field ids are applied here.
 using System.Globalization;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 
 public class Rec { public string Id; public bool Archived; public Dictionary<string, string> Values = new(); public List<string> ReadBy = new(); }
 public class UserEntry { public string Id, Name, Password, FirstName, LastName, EmployeeId, MessageInboxFolderId, CustomerId, CustomerContactId, GroupId, GroupName; public bool IsCustomer; }
@@ -17,6 +18,7 @@ public class Data
     public List<UserEntry> Users = new();
     public List<ObjPerm> ObjectPermissions = new();
     public Dictionary<string, string> IdFields = new();
+    public Dictionary<string, string> NumberFields = new(); // object id -> the field the server numbers ("A-2" -> "A-3")
     public Dictionary<string, Dictionary<string, string>> Defaults = new();
     public Dictionary<string, List<Rec>> Records = new();
     public Dictionary<string, SessionEntry> Sessions = new();
@@ -38,6 +40,13 @@ public class Store
     public void Save() => File.WriteAllText(file, JsonSerializer.Serialize(D, Json));
 
     public List<Rec> Of(string objectId) => D.Records.TryGetValue(objectId, out var l) ? l : D.Records[objectId] = new();
+
+    /// <summary>The number after the highest one of the object's records in that field, with its prefix and digit count.</summary>
+    public string NextNumber(string objectId, string field)
+    {
+        var last = Of(objectId).Select(r => Regex.Match(r.Values.GetValueOrDefault(field, ""), @"^(.*?)(\d+)$")).Where(m => m.Success).MaxBy(m => long.Parse(m.Groups[2].Value));
+        return last == null ? "1" : last.Groups[1].Value + (long.Parse(last.Groups[2].Value) + 1).ToString(new string('0', last.Groups[2].Length));
+    }
 
     public (string, Rec) Find(string id) => D.Records.SelectMany(p => p.Value.Select(r => (p.Key, r))).FirstOrDefault(x => id != "" && x.r.Id == id);
 

@@ -73,7 +73,8 @@ namespace fenriRen.Tests
             Assert.Contains("Max Muster | Erika Berger", output);
             var opened = Phone.After(output, "tap 15");
             Assert.DoesNotContain("Meldung", opened);
-            Assert.Contains("[35] Teilnahmestatus\n  [36] 2\n", opened);
+            Assert.Contains("[35] Teilnahmestatus\n  [36] Angenommen\n", opened);
+            Assert.Contains("Gruppentermintyp\n  [59] Haupttermin\n", opened);
             Assert.Contains("[83] Teilnehmer\n  [84] Max Muster*\n[85] (Fläche)\n  [86] Teilnehmer\n  [87] Jonas Becker", opened);
             Assert.Contains("[3] Leiste: Speichern", opened);
             var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
@@ -131,6 +132,7 @@ namespace fenriRen.Tests
             var absence = data.RootElement.GetProperty("Records").GetProperty("4186d7b4-ade5-42f5-b0d7-b4a33d6fc272").EnumerateArray()
                 .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("97893172-b673-498d-a2f1-6189fb8a8cdd").GetString() == "2026-12-28");
             Assert.Equal("00000000-0000-4000-a000-000000000010", absence.GetProperty("2b1195d5-b544-4f98-9a09-235c66811025").GetString());
+            Assert.Equal("A-3", absence.GetProperty("75ac0c15-75cb-413b-8bdc-b2719889ba0f").GetString()); // the server numbers it after A-2
         }
     }
 }

@@ -54,7 +54,7 @@ namespace fenriRen.Tests
         public async Task WavAttachmentPlaysToItsEnd()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + "tap 4\nwait\ntap 5\nwait\ntype 7 Sprachnachricht\nwait\ntap 8\nwait\ntap 8\nwait\ntap 2\nwait\nwait\n");
+            var output = await phone.Run(Phone.Login + "tap 4\nwait\ntap 4\nwait\ntype 7 Sprachnachricht\nwait\ntap 8\nwait\ntap 8\nwait\ntap 2\nwait\nwait\n");
 
             var player = Phone.After(output, "tap 8");
             Assert.Contains("Regler: 0/100", player);

@@ -10,7 +10,7 @@ namespace fenriRen.Tests
 {
     public class MessageTests
     {
-        const string Inbox = "tap 4\nwait\ntap 5\nwait\n";
+        const string Inbox = "tap 4\nwait\ntap 4\nwait\n";
 
         [Fact]
         public async Task ReadingASeededMessageShowsItsMimeContentAndAttachment()

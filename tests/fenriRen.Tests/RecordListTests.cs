@@ -74,7 +74,7 @@ namespace fenriRen.Tests
         public async Task ReadStateFilterHidesTheMessageJustRead()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + "tap 4\nwait\ntap 5\nwait\ntap 8\nwait\nback\nwait\ntap 23\ntap 26\nwait\n");
+            var output = await phone.Run(Phone.Login + "tap 4\nwait\ntap 4\nwait\ntap 8\nwait\nback\nwait\ntap 23\ntap 26\nwait\n");
 
             var unread = Phone.After(output, "wait");
             Assert.Contains("activeReadState.png", unread);

@@ -12,9 +12,9 @@ namespace fenriRen.Tests
         public async Task StopwatchIsStartedOnTheServerAndStoppedIntoAServiceEditor()
         {
             await using var phone = new Phone();
-            // For ticket T-1002; the service gets employee, type and a signature with another name, and is saved.
+            // For ticket T-1001; the service gets employee, type and a signature with another name, and is saved.
             var output = await phone.Run(Phone.Login + "tap 2\ntap 135\nwait\ntap 1\nwait\ntype 14 Montage Heizung\ntap 5\nwait\ntap 4\n"
-                + "tap 8\nwait\ntap 2\ntap 1\nwait\ntap 2\nanswer Ja\nwait\n"
+                + "tap 8\nwait\ntap 9\ntap 1\nwait\ntap 2\nanswer Ja\nwait\n"
                 + "tap 5\ntap 6\ntap 8\ntap 3\ntap 92\ntype 5 Karl Schmidt\ndraw 4 10,10 50,40 90,10\ntap 1\ntap 1\nwait\n");
 
             Assert.Contains("[4] mmuster", Phone.After(output, "tap 4"));
@@ -28,12 +28,20 @@ namespace fenriRen.Tests
             Assert.DoesNotContain("Ein Wert für", output);
             var records = JsonNode.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")))["Records"];
             var saved = records["45135b63-ba41-4db0-bfe8-c8bfc7bd35e3"].AsArray().Single(r => (string)r["Values"]["d51e25e2-a332-4893-8b4e-fc792e625695"] == "Montage Heizung")["Values"];
-            Assert.Equal("00000000-0000-4000-a000-000000000013", (string)saved["e2c6a93a-21bf-4378-a7cb-cb54d28cb674"]); // the ticket's customer
-            Assert.Equal("00000000-0000-4000-a000-000000000102", (string)saved["afe2941b-163f-4fc4-8b39-d8bf0fad6a23"]); // and contact
+            Assert.Equal("00000000-0000-4000-a000-000000000012", (string)saved["e2c6a93a-21bf-4378-a7cb-cb54d28cb674"]); // the ticket's customer
+            Assert.Equal("00000000-0000-4000-a000-000000000101", (string)saved["afe2941b-163f-4fc4-8b39-d8bf0fad6a23"]); // and contact
             Assert.Equal("Karl Schmidt", (string)saved["fcafd7d6-4942-4f1a-b652-9730de7b0fed"]);
             // The stopwatch that became the service is gone: its time record on the server and its row in the list.
             Assert.Empty(records["e858ddfa-8b54-4b4b-82c5-bd0a475edb89"].AsArray());
             Assert.DoesNotContain("Zeile", Phone.After(output, "wait"));
+
+            // Reopened from Beispiel AG → Zusatzübersichten → Tickets → T-1001 → Leistungen: its times, signer and signature load.
+            output = await phone.Run(Phone.Login + ServiceGoodsTests.TicketServices + "tap 12\nwait\ntap 96\nwait\n");
+            var reopened = Phone.After(output.Substring(0, output.IndexOf("> tap 96")), "wait");
+            Assert.DoesNotContain("Meldung", output);
+            Assert.Matches(@"Gestoppte Zeit\n +\[\d+\] \d\d:\d\d\n", reopened);
+            Assert.Contains("Unterschreiber/in\n  [98] Karl Schmidt", reopened);
+            Assert.Contains("Unterschriftfeld: frühere Unterschrift", Phone.After(output, "tap 96"));
         }
 
         [Fact]
@@ -43,7 +51,7 @@ namespace fenriRen.Tests
             // Beispiel AG → Zusatzübersichten → Tickets → T-1001 → Checkliste; tick "Testseite gedruckt", add an empty and a named position.
             var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 3\nwait\ntap 8\nwait\ntap 7\nwait\ntap 1\nwait\n"
                 + "toggle 21\ntap 1\nanswer\ntap 1\nanswer Kabel geprüft\ntype 24 Seite sauber\ntap 2\nanswer Ja\nwait\n"
-                + "tap 5\nwait\ntap 6\ntap 8\nwait\ntap 3\ntap 1\nwait\n"); // Bearbeiter, Leistungstyp, Speichern
+                + "tap 5\nwait\ntap 6\ntap 8\nwait\ntap 3\ntap 1\nwait\nback\nwait\ntap 3\nwait\ntap 12\nwait\n"); // Bearbeiter, Leistungstyp, Speichern
 
             Assert.Contains("[9] Fortschritt: 33 %", output);
             Assert.Contains("[9] Fortschritt: 66 %", Phone.After(output, "answer")); // the empty name added nothing
@@ -59,6 +67,11 @@ namespace fenriRen.Tests
             var saved = JsonNode.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")))["Records"]["45135b63-ba41-4db0-bfe8-c8bfc7bd35e3"].AsArray().Last()["Values"];
             Assert.StartsWith("Testseite gedruckt", (string)saved["d51e25e2-a332-4893-8b4e-fc792e625695"]);
             Assert.Equal("00000000-0000-4000-a000-000000000101", (string)saved["afe2941b-163f-4fc4-8b39-d8bf0fad6a23"]); // the ticket's contact
+            Assert.Equal("S-5002", (string)saved["8b072f7d-447f-464e-bcd0-228783ef847e"]); // numbered by the server after S-5001
+            // back to the ticket, Leistungen: the new service (first row) reopens with its times
+            var reopened = Phone.After(output, "wait");
+            Assert.DoesNotContain("Meldung", reopened);
+            Assert.Matches(@"Erfasste Zeit\n +\[\d+\] \d\d:\d\d\n", reopened);
         }
 
         // Offline: two stopwatches started on the phone, the first stopped into the stopwatch page.

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using fenriRen.BaseElements;
+using fenriRen.BusinessObjects;
 using fenriRen.Helper;
 using fenriRen.Models;
 using fenriRen.Schnittstellen;
@@ -58,12 +59,14 @@ namespace fenriRen.Views.DefaultEditor
         };
 
         /// <summary>
-        /// The selection lists DefaultSelectionListPage has no case for; their values show as they are.
+        /// The selection lists DefaultSelectionListPage has no case for; AppointmentsBo names their values.
         /// </summary>
-        private static readonly fenriRen.Enums.SelectionListModule[] UnlistedSelectionLists =
+        private static readonly Dictionary<fenriRen.Enums.SelectionListModule, Func<string, string>> UnlistedSelectionLists = new Dictionary<fenriRen.Enums.SelectionListModule, Func<string, string>>
         {
-            fenriRen.Enums.SelectionListModule.ParticipationStatus, fenriRen.Enums.SelectionListModule.AppointmentRecurrence,
-            fenriRen.Enums.SelectionListModule.GroupAppointmentType, fenriRen.Enums.SelectionListModule.CalendarRequestAnswer
+            [fenriRen.Enums.SelectionListModule.ParticipationStatus] = AppointmentsBo.GetParticipationStatus,
+            [fenriRen.Enums.SelectionListModule.AppointmentRecurrence] = AppointmentsBo.GetRecurrence,
+            [fenriRen.Enums.SelectionListModule.GroupAppointmentType] = AppointmentsBo.GetGroupAppointmentType,
+            [fenriRen.Enums.SelectionListModule.CalendarRequestAnswer] = AppointmentsBo.GetCalendarRequestAnswer,
         };
 
         /// <summary>
@@ -285,8 +288,7 @@ namespace fenriRen.Views.DefaultEditor
 
         /// <summary>
         /// A lookup shows its record's name and a selection list its entry's name, as when chosen.
-        /// Selection lists without a list of their own carry the first list (Priority) or have no case in
-        /// DefaultSelectionListPage; they show the value.
+        /// Selection lists without a list of their own carry the first list (Priority); they show the value.
         /// </summary>
         private async Task<object> GetDisplayValue(string fieldId, object value)
         {
@@ -303,7 +305,11 @@ namespace fenriRen.Views.DefaultEditor
                     return value;
                 }
             }
-            if (info.DataType == FieldDataType.SelectionList && !UnlistedSelectionLists.Contains(info.SelectionListModule)
+            if (info.DataType == FieldDataType.SelectionList && UnlistedSelectionLists.TryGetValue(info.SelectionListModule, out Func<string, string> name))
+            {
+                return name(key);
+            }
+            if (info.DataType == FieldDataType.SelectionList
                 && (info.SelectionListModule != fenriRen.Enums.SelectionListModule.Priority || info.Caption == "Priorität"))
             {
                 var list = (TableView)new DefaultSelectionListPage(null, info.SelectionListModule, null).Content;
@@ -349,6 +355,8 @@ namespace fenriRen.Views.DefaultEditor
                     return f.ToString(CultureInfo.InvariantCulture);
                 case double d:
                     return d.ToString(CultureInfo.InvariantCulture);
+                case TimeSpan time:
+                    return time.ToString(time.Days == 0 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss", CultureInfo.InvariantCulture);
                 default:
                     return value.ToString();
             }

@@ -12,7 +12,7 @@ using Xamarin.Forms;
 namespace fenriRen.Views.MessageViews
 {
     /// <summary>
-    /// Lists the message folders. With message ids the tapped folder becomes their new folder;
+    /// Lists the logged-in user's message folders. With message ids the tapped folder becomes their new folder;
     /// otherwise it is remembered in local setting 1 and its message list is shown, in the
     /// calling list page when one is given, else in a new one.
     /// </summary>
@@ -20,6 +20,7 @@ namespace fenriRen.Views.MessageViews
     {
         private const string MessageObjectId = "e79c8ad2-25fd-43b6-bc34-b9180fe394ad";
         private const string FolderFieldId = "36fed755-821a-41df-b6a0-f101cc80315b";
+        private const string OwnerUserFieldId = "9b724f0c-47f0-4fe8-8ed4-6cd8ccd17e0f";
 
         private readonly string[] messageIds;
         private readonly IEditToolbarItems editToolbarItems;
@@ -52,7 +53,7 @@ namespace fenriRen.Views.MessageViews
         {
             try
             {
-                var folders = await new FoldersModel().GetItems();
+                var folders = await new FoldersModel().GetItems(ConnectionHelper.GetFilter(OwnerUserFieldId, FilterComparisonOperator.Equals, PreferenceHelper.GetValue(PreferenceHelper.UserId)));
                 var unread = await new WebServiceClient().GetGroupedUnreadRecordCount(MessageObjectId, FolderFieldId);
                 foreach (var folder in folders)
                 {
