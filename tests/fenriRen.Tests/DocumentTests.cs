@@ -22,6 +22,11 @@ namespace fenriRen.Tests
             Assert.Contains("Webansicht: Angebot Wartungsvertrag Monatlich 49,00 EUR", Phone.After(output, "tap 25"));
             Assert.Contains("drucker.png", Phone.After(output, "tap 19"));
             Assert.Contains("Drucker im 2. OG, Walze verschlissen", Phone.After(output, "tap 4"));
+
+            // Schmidt & Söhne KG → Zusatzübersichten → Tickets (1) → T-1002
+            output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 11\nwait\ntap 3\nwait\ntap 5\nwait\ntap 7\nwait\n");
+            Assert.Contains("[6] Tickets (1)", Phone.After(output, "tap 3"));
+            Assert.Contains("[9] Eingabe : Neuer Arbeitsplatz einrichten", Phone.After(output, "tap 7"));
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace fenriRen.Tests
             await using var phone = new Phone();
             var output = await phone.Run(Phone.Login.Replace("type 7 geheim\ntap 10\n", "type 7 falsch\ntap 10\nanswer Ok\ntype 7 geheim\ntap 10\n")
                 + "tap 11\nanswer Ok\ntap 2\ntap 17\nanswer Ja\nwait\n"
-                + "type 6 eberger\ntype 7 passwort\ntap 10\nwait\ntap 5\nwait\n");
+                + "type 6 eberger\ntype 7 passwort\ntap 10\nwait\ntap 5\nwait\nback\ntap 14\nwait\n");
 
             Assert.Contains("Meldung: Anmeldung fehlgeschlagen: Der Benutzername oder das Kennwort ist falsch.", output);
             Assert.Contains("Meldung: Hinweis: Das Modul Tickets ist nicht verfügbar.", Phone.After(output, "tap 11"));
@@ -26,7 +26,9 @@ namespace fenriRen.Tests
             Assert.DoesNotContain("Meldung", output.Substring(output.IndexOf("> type 6 eberger")));
             Assert.Contains("==== Ordner ====", Phone.After(output, "tap 5"));
             // only her own folders: her inbox and waste basket, none of Max Muster's
-            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(Phone.After(output, "wait"), @"\] Zeile: ").Count);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(Phone.After(output.Substring(0, output.IndexOf("> back")), "wait"), @"\] Zeile: ").Count);
+            // her calendar (the appointments of her employee) opens without an alert
+            Assert.Contains("==== Terminplaner ====", Phone.After(output, "wait"));
         }
     }
 }

@@ -15,11 +15,12 @@ namespace fenriRen.Tests
             // For ticket T-1001; the service gets employee, type and a signature with another name, and is saved.
             var output = await phone.Run(Phone.Login + "tap 2\ntap 135\nwait\ntap 1\nwait\ntype 14 Montage Heizung\ntap 5\nwait\ntap 4\n"
                 + "tap 8\nwait\ntap 9\ntap 1\nwait\ntap 2\nanswer Ja\nwait\n"
-                + "tap 5\ntap 6\ntap 8\ntap 3\ntap 92\ntype 5 Karl Schmidt\ndraw 4 10,10 50,40 90,10\ntap 1\ntap 1\nwait\n");
+                + "tap 5\ntap 6\ntap 8\ntap 3\ntap 92\ntype 5 Karl Schmidt\ndraw 4 10,10 50,40 90,10\ntap 1\ntap 1\nwait\nback\ntap 2\n"); // back refused, the arrow leaves
 
             Assert.Contains("[4] mmuster", Phone.After(output, "tap 4"));
-            Assert.Contains("Zeile", Phone.After(output, "tap 2"));
-            Assert.Contains("Stoppuhr beenden?", Phone.After(output, "tap 2"));
+            var stopped = Phone.After(output.Substring(0, output.IndexOf("> answer Ja")), "tap 2");
+            Assert.Contains("Zeile", stopped);
+            Assert.Contains("Stoppuhr beenden?", stopped);
 
             var service = Phone.After(output, "answer Ja");
             Assert.Contains("==== Leistung ====", service);
@@ -34,6 +35,8 @@ namespace fenriRen.Tests
             // The stopwatch that became the service is gone: its time record on the server and its row in the list.
             Assert.Empty(records["e858ddfa-8b54-4b4b-82c5-bd0a475edb89"].AsArray());
             Assert.DoesNotContain("Zeile", Phone.After(output, "wait"));
+            Assert.Contains("[2] Leiste: ← (Zurück-Pfeil)", Phone.After(output, "back"));
+            Assert.Contains("==== Alle Module ====", Phone.After(output, "tap 2"));
 
             // Reopened from Beispiel AG → Zusatzübersichten → Tickets → T-1001 → Leistungen: its times, signer and signature load.
             output = await phone.Run(Phone.Login + ServiceGoodsTests.TicketServices + "tap 12\nwait\ntap 96\nwait\n");
@@ -72,6 +75,7 @@ namespace fenriRen.Tests
             var reopened = Phone.After(output, "wait");
             Assert.DoesNotContain("Meldung", reopened);
             Assert.Matches(@"Erfasste Zeit\n +\[\d+\] \d\d:\d\d\n", reopened);
+            Assert.Contains("Vertragszuordnung\n  [108] von Ticket", reopened); // stored as "5", which the selection list lacks
         }
 
         // Offline: two stopwatches started on the phone, the first stopped into the stopwatch page.
@@ -105,13 +109,14 @@ namespace fenriRen.Tests
         {
             await using var phone = new Phone();
             var output = await phone.Run(Phone.Login + OfflineStopped + "tap 12\nwait\ntype 5 Anna Schulz\ntap 1\nanswer OK\n"
-                + "draw 4 10,10 50,40\ntap 1\nwait\ntap 12\nwait\n");
+                + "draw 4 10,10 50,40\ntap 1\nwait\ntap 12\nwait\nanswer Nein\ntap 7\n"); // nothing to take over: the arrow leaves
 
             Assert.Contains("!! Meldung: : Unterschrift oder Name der unterschreibenden Person fehlt", output);
             Assert.Contains("Unterschriftfeld: leer", Phone.After(output, "answer OK"));
             var reopened = Phone.After(output, "tap 12");
             Assert.Contains("Unterschriftfeld: frühere Unterschrift", reopened);
             Assert.Contains("Wollen Sie die Unterschrift neu erfassen?", reopened);
+            Assert.Contains("==== Stoppuhr: - ====", Phone.After(output, "tap 7"));
         }
     }
 }

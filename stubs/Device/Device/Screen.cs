@@ -36,6 +36,7 @@ namespace StandIn
         record CarouselTab(CarouselPage Owner, ContentPage Page);
         record Row(ListView List, int Index, Cell Cell, int InGroup = -1);
         record TableRow(TableView Table, Cell Cell);
+        record BackArrow(NavigationPage Navigation);
 
         /// <summary>Boots the phone (German locale, the server's certificate installed, its proxy set) and starts the app.</summary>
         public static void Start()
@@ -133,6 +134,10 @@ namespace StandIn
                         Line(0, new Tab(tabs, child), "Reiter: " + child.Title + (child == tabs.CurrentPage ? " (offen)" : ""));
             }
             if (leaf != null) Walk(leaf, 0);
+            // The navigation bar's back arrow of a page above its NavigationPage's root (numbered last, so the page's numbers stay).
+            foreach (var nav in chain.OfType<NavigationPage>())
+                if (nav.Navigation.NavigationStack.Count > 1 && NavigationPage.GetHasBackButton(nav.CurrentPage))
+                    Line(0, new BackArrow(nav), "Leiste: ← (Zurück-Pfeil)");
             foreach (var dialog in dialogs)
                 sb.AppendLine(dialog switch
                 {
@@ -296,6 +301,7 @@ namespace StandIn
                 case Row row when row.InGroup >= 0: row.List.NotifyRowTapped(row.Index, row.InGroup, row.Cell); return;
                 case Row row: row.List.NotifyRowTapped(row.Index, row.Cell); return;
                 case TableRow row: ((ITableViewController)row.Table).Model.RowSelected(row.Cell); return;
+                case BackArrow arrow: arrow.Navigation.PopAsync(); return; // pops without asking the page, as Android's arrow does
                 case IButtonController button: button.SendClicked(); return;
                 case Switch or CheckBox: Toggle(target); return;
             }

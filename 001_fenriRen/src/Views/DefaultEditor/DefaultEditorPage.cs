@@ -59,7 +59,7 @@ namespace fenriRen.Views.DefaultEditor
         };
 
         /// <summary>
-        /// The selection lists DefaultSelectionListPage has no case for; AppointmentsBo names their values.
+        /// The selection lists DefaultSelectionListPage has no case (or not every code) for; AppointmentsBo and ServiceBo name their values.
         /// </summary>
         private static readonly Dictionary<fenriRen.Enums.SelectionListModule, Func<string, string>> UnlistedSelectionLists = new Dictionary<fenriRen.Enums.SelectionListModule, Func<string, string>>
         {
@@ -67,6 +67,7 @@ namespace fenriRen.Views.DefaultEditor
             [fenriRen.Enums.SelectionListModule.AppointmentRecurrence] = AppointmentsBo.GetRecurrence,
             [fenriRen.Enums.SelectionListModule.GroupAppointmentType] = AppointmentsBo.GetGroupAppointmentType,
             [fenriRen.Enums.SelectionListModule.CalendarRequestAnswer] = AppointmentsBo.GetCalendarRequestAnswer,
+            [fenriRen.Enums.SelectionListModule.ContractAssignment] = ServiceBo.GetContractAssignmentName,
         };
 
         /// <summary>
