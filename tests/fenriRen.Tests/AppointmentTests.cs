@@ -64,7 +64,7 @@ namespace fenriRen.Tests
         {
             await using var phone = new Phone();
             var output = await phone.Run(Phone.Login + "tap 14\nwait\n" + ToSeedWeek() + "wait\ntap 24\ntap 26\nwait\ntoggle 3\ntap 1\nwait\n" +
-                "tap 14\nwait\ntype 4 Abstimmung Wartung\ntap 31\nwait\ntap 6\nwait\ntap 77\nwait\ntap 2\nwait\ntap 78\nwait\ntap 5\nwait\n" +
+                "tap 14\nwait\ntype 4 Abstimmung Wartung\ntap 31\nwait\ntap 6\nwait\ntap 77\nwait\ntap 2\nwait\ntap 78\nwait\ntap 8\nwait\n" +
                 "tap 83\nanswer Entfernen\nanswer Ja\nwait\ntap 1\nwait\ntap 15\ntype 6 Abstimmung Wartung 2\ntap 3\nwait\n");
 
             Assert.Contains("[3] Zeile: Erika Berger ein\n    [4] Zeile: Max Muster ein", Phone.After(output, "toggle 3"));
