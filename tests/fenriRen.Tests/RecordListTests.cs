@@ -49,12 +49,21 @@ namespace fenriRen.Tests
         public async Task AppointmentListIsGroupedByDayAndAGroupedRowOpensItsRecord()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + "tap 2\ntap 131\nwait\ntap 14\nwait\n");
+            // the seeded appointment: a tap on its locked Teilnahmestatus, Peter Schmidt added, saved, opened again
+            var output = await phone.Run(Phone.Login + "tap 2\ntap 131\nwait\ntap 14\nwait\ntap 34\nwait\ntap 79\nwait\ntap 14\nwait\ntap 3\nwait\ntap 14\nwait\n");
 
             var list = Phone.After(output, "tap 131");
             Assert.Matches(@"\[7\] Zeile: \w\w\. \d+\. \w+\.? \d{4} \n    \[8\] Zeile\n", list); // a day's header, its appointment beneath
             Assert.Contains("      [17] Wartung Beispiel AG", list);
-            Assert.Contains("Eingabe : Wartung Beispiel AG", Phone.After(output, "tap 14"));
+            var locked = Phone.After(output, "tap 34");
+            Assert.StartsWith("==== Termin ====", locked);
+            Assert.Contains("[35] Teilnahmestatus\n  [36] Angenommen\n", locked);
+            Assert.Contains("[81] Teilnehmer\n  [82] Max Muster*\n", locked);
+            Assert.DoesNotContain("==== Termin ====", Phone.After(output, "tap 3")); // saved: the list again
+            var reopened = Phone.After(output, "tap 14");
+            Assert.Contains("Eingabe : Wartung Beispiel AG", reopened);
+            Assert.Contains("[82] Teilnehmer\n  [83] Max Muster*\n[84] (Fläche)\n  [85] Teilnehmer\n  [86] Peter Schmidt", reopened);
+            Assert.DoesNotContain("Meldung", output);
         }
 
         [Fact]

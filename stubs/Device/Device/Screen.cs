@@ -291,8 +291,17 @@ namespace StandIn
             return (error != null ? "Fehler: " + error + "\n" : "") + Show();
         }
 
+        /// <summary>A disabled view, or one inside a disabled view, takes no touch on the phone.</summary>
+        static bool Disabled(object target)
+        {
+            for (var e = target is Row row ? row.List : target is TableRow tableRow ? tableRow.Table : target as Element; e != null; e = e.Parent)
+                if (e is VisualElement { IsEnabled: false }) return true;
+            return false;
+        }
+
         static void Tap(object target)
         {
+            if (Disabled(target)) return;
             switch (target)
             {
                 case MenuItem item: ((IMenuItemController)item).Activate(); return;
@@ -321,6 +330,7 @@ namespace StandIn
 
         static void DoubleTap(object target)
         {
+            if (Disabled(target)) return;
             for (var e = target as Element; e != null; e = e.Parent)
                 if (e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(g => g.NumberOfTapsRequired == 2) is TapGestureRecognizer tap)
                 {
@@ -380,6 +390,7 @@ namespace StandIn
         static void Swipe(object target, string direction)
         {
             var swiped = Enum.Parse<SwipeDirection>(direction, true);
+            if (Disabled(target)) return;
             for (var e = target is Row row ? row.List : target as Element; e != null; e = e.Parent)
                 if (e is ListView list && swiped == SwipeDirection.Down && list.IsPullToRefreshEnabled)
                 {
