@@ -107,7 +107,7 @@ namespace fenriRen.BusinessObjects
                 case "3":
                     return "EU ohne USt.-ID";
                 case "4":
-                    return "InSonstiges Auslandland";
+                    return "Sonstiges Ausland";
                 case "5":
                     return "Steuerschuldumkehr";
                 default:
