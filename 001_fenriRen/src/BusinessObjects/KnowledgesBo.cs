@@ -98,7 +98,7 @@ namespace fenriRen.BusinessObjects
         /// <summary>
         /// Name = 'LastModifiedByUser.Name'.
         /// </summary>
-        public const string LastModifiedByUserName = "74871be2-1870-4065-9983-477d70f2e58f.5800e63b-1348-4a8f-856a-ed44bc6e1dba";
+        public const string LastModifiedByUserName = "74871be2-1870-4065-9983-477d70f2e58f.80d56354-9de7-4a73-b7a9-f2c1fa970952";
 
         /// <summary>
         /// Name = 'LastModifiedOn'.
