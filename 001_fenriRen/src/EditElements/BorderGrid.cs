@@ -16,8 +16,8 @@ namespace fenriRen.EditElements
                 new ColumnDefinition() {Width = GridLength.Auto}
             };
             BackgroundColor = Color.Black;
-            HeightRequest = view.HeightRequest+1;
-            WidthRequest = view.WidthRequest+1;
+            HeightRequest = view.HeightRequest < 0 ? -1 : view.HeightRequest+1;
+            WidthRequest = view.WidthRequest < 0 ? -1 : view.WidthRequest+1;
             Children.Add(view, 0, 0);
         }
     }
