@@ -98,6 +98,12 @@ namespace fenriRen.EditElements
                 {
                     childGrid.Children.Remove(TileMenuButton);
                 }
+                // Buttons added by an earlier rebuild are removed too, so each visible button
+                // appears once and in array order.
+                foreach (var overlayButton in buttons)
+                {
+                    childGrid.Children.Remove(overlayButton);
+                }
                 foreach (var overlayButton in buttons)
                 {
                     if (overlayButton.IsVisible)
