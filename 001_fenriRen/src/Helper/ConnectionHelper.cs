@@ -677,11 +677,11 @@ namespace fenriRen.Helper
         }
 
         /// <summary>
-        /// The year is left out, so the value matches the same month and day in any year.
+        /// The year is included, so the value matches only that exact date.
         /// </summary>
         public static string GetCorrectWsValueByDateTimeForDateEqualsFilter(DateTime dateTime)
         {
-            return string.Format("{0:MM-dd} {1}", dateTime.Date, dateTime.TimeOfDay);
+            return string.Format("{0:yyyy-MM-dd} {1}", dateTime.Date, dateTime.TimeOfDay);
         }
 
         public static string GetCorrectWsValueByDateTimeForMonthAndDayEqualsFilter(DateTime dateTime)
