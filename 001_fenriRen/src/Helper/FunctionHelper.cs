@@ -138,7 +138,7 @@ namespace fenriRen.Helper
 
             do
             {
-                if (timeSpan.Minutes < clockMinute)
+                if (timeSpan.Minutes <= clockMinute)
                     return timeSpan + new TimeSpan(0, 0, clockMinute - timeSpan.Minutes, 0, 0);
 
                 clockMinute += clocking.Minutes;
