@@ -567,22 +567,21 @@ namespace fenriRen.Helper
                         ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow.AddDays(1))
                     });
                     break;
-                // Both bounds are shifted one day earlier than for today and use exclusive-lower,
-                // inclusive-upper comparisons. Example: on 10 March this is > 8 March 00:00 and <=
-                // 9 March 00:00.
+                // Half-open range one day back. Example: on 10 March this is >= 9 March 00:00 and
+                // < 10 March 00:00.
                 case FilterComparisonOperator.IsYesterday:
                     filterItems.AddRange(new RecordFilterItem[] {
                         new RecordFilterItem
                         {
                             Field = fieldId,
-                            ComparisonOperator = FilterComparisonOperator.IsGreaterThan,
-                            ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow.AddDays(-2))
+                            ComparisonOperator = FilterComparisonOperator.IsGreaterThanOrEqualTo,
+                            ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow.AddDays(-1))
                         },
                         new RecordFilterItem
                         {
                             Field = fieldId,
-                            ComparisonOperator = FilterComparisonOperator.IsLessThanOrEqualTo,
-                            ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow.AddDays(-1))
+                            ComparisonOperator = FilterComparisonOperator.IsLessThan,
+                            ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow)
                         }
                     });
                     break;
@@ -926,7 +925,7 @@ namespace fenriRen.Helper
                         {
                             Field = fieldId,
                             ComparisonOperator = FilterComparisonOperator.IsGreaterThanOrEqualTo,
-                            ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow.AddHours(Convert.ToInt32(value)))
+                            ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow.AddHours(-Convert.ToInt32(value)))
                         },
                         new RecordFilterItem
                         {
