@@ -70,7 +70,8 @@ namespace fenriRen.Helper
             }
             else
             {
-                return database.Insert(stoppwatchItem);
+                database.Insert(stoppwatchItem);
+                return stoppwatchItem.Id;
             }
         }
 
@@ -94,7 +95,8 @@ namespace fenriRen.Helper
             }
             else
             {
-                return database.Insert(setting);
+                database.Insert(setting);
+                return setting.Id;
             }
         }
 
@@ -111,7 +113,8 @@ namespace fenriRen.Helper
             }
             else
             {
-                return database.Insert(folder);
+                database.Insert(folder);
+                return folder.Id;
             }
         }
 
@@ -129,7 +132,8 @@ namespace fenriRen.Helper
             }
             else
             {
-                return database.Insert(item);
+                database.Insert(item);
+                return item.Id;
             }
         }
 
@@ -147,7 +151,8 @@ namespace fenriRen.Helper
             }
             else
             {
-                return database.Insert(item);
+                database.Insert(item);
+                return item.Id;
             }
         }
 
@@ -165,7 +170,8 @@ namespace fenriRen.Helper
             }
             else
             {
-                return database.Insert(item);
+                database.Insert(item);
+                return item.Id;
             }
         }
 
@@ -193,7 +199,8 @@ namespace fenriRen.Helper
             }
             else
             {
-                return database.Insert(instance);
+                database.Insert(instance);
+                return instance.Id;
             }
         }
 
