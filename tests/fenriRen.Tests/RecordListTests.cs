@@ -9,7 +9,7 @@ namespace fenriRen.Tests
         public async Task AddressListSortsAndSearchesOnTheServer()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 4\npick 15 Adressbezeichnung absteigend\ntype 6 Beispiel\n");
+            var output = await phone.Run(Phone.Login + "tap 6\nwait\ntap 4\npick 15 Adressbezeichnung absteigend\ntype 6 Beispiel\ntype 6 Beispiel Schmidt Söhne\n");
 
             var sorted = Phone.After(output, "pick 15 Adressbezeichnung absteigend");
             Assert.Contains("Sortierung: Adressbezeichnung absteigend ↓", sorted);
@@ -18,6 +18,10 @@ namespace fenriRen.Tests
             var found = Phone.After(output, "type 6 Beispiel");
             Assert.Contains("20001 - Beispiel AG", found);
             Assert.DoesNotContain("Schmidt", found);
+            var none = Phone.After(output, "type 6 Beispiel Schmidt Söhne"); // no address matches every word
+            Assert.Contains("Suche Suche: Beispiel Schmidt Söhne", none);
+            Assert.DoesNotContain("Schmidt & Söhne KG", none);
+            Assert.DoesNotContain("Beispiel AG", none);
         }
 
         [Fact]

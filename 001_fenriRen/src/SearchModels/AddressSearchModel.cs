@@ -20,8 +20,8 @@ namespace fenriRen.SearchModels
     internal class AddressSearchModel
     {
         /// <summary>
-        /// A text with spaces must match every word. Words with no hits or a failed search are
-        /// ignored, and an exception returns null. Searching "a b" costs ten requests.
+        /// A text with spaces must match every word. A word with no hits gives an empty result, a
+        /// failed search or an exception null. Searching "a b" costs ten requests.
         /// </summary>
         public async Task<ObservableCollection<object>> GetItems3(RecordFilter filter, string searchText, LayoutSetting layoutSetting)
         {
@@ -31,21 +31,27 @@ namespace fenriRen.SearchModels
                 {
                     var words = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     var items = new Dictionary<string, object>();
+                    var seeded = false;
 
                     for (int i = 0; i < words.Length; i++)
                     {
                         var _searchText = words[i];
+                        if (string.IsNullOrWhiteSpace(_searchText))
+                        {
+                            continue;
+                        }
 
                         var newItems = await this.BaseSearching(filter, _searchText, layoutSetting);
 
                         if (newItems == null || newItems.Count == 0)
                         {
-                            continue;
+                            return newItems;
                         }
-                        // The first word with hits seeds the set, and later words only intersect
+                        // The first word seeds the set, and later words only intersect
                         // with it.
-                        if (items.Count == 0)
+                        if (!seeded)
                         {
+                            seeded = true;
                             foreach (BaseItem newItem in newItems)
                             {
                                 items.Add(newItem.Id, newItem);
