@@ -38,6 +38,7 @@ namespace fenriRen.SearchModels
                     var words = FunctionHelper.GetValuesAsArray(searchText, ' ');
 
                     var searchDictionary = new Dictionary<string, BillBookEntry>();
+                    var isSeeded = false;
                     foreach (var word in words)
                     {
                         if (!string.IsNullOrEmpty(word))
@@ -45,11 +46,14 @@ namespace fenriRen.SearchModels
                             var items = await GetItems2(limit, recordFilter, word, layoutSetting);
                             if (items.Count == 0)
                             {
+                                searchDictionary.Clear();
+                                isSeeded = true;
                                 continue;
                             }
 
-                            if (searchDictionary.Count == 0)
+                            if (!isSeeded)
                             {
+                                isSeeded = true;
                                 foreach (var item in items)
                                 {
                                     searchDictionary.Add(item.Id, item);
