@@ -39,6 +39,7 @@ namespace fenriRen.SearchModels
                 {
                     string[] values = searchText.GetValuesAsArray(' ');
                     Dictionary<String, ContactNote> searchDictionary = new Dictionary<String, ContactNote>();
+                    bool seeded = false;
                     foreach (String value in values)
                     {
                         // Splitting on runs of spaces can yield empty entries, for example "a  b"
@@ -50,7 +51,7 @@ namespace fenriRen.SearchModels
                             {
                                 // The first word's hits seed the result set; each later word can
                                 // only remove entries, never add them.
-                                if (searchDictionary.Count == 0)
+                                if (!seeded)
                                 {
                                     foreach (ContactNote contact in tempList)
                                     {
@@ -80,6 +81,11 @@ namespace fenriRen.SearchModels
                                     }
                                 }
                             }
+                            else
+                            {
+                                searchDictionary.Clear();
+                            }
+                            seeded = true;
                         }
                     }
 
