@@ -37,6 +37,7 @@ namespace fenriRen.SearchModels
                 {
                     string[] values = searchText.GetValuesAsArray(' ');
                     Dictionary<String, Contract> searchDictionary = new Dictionary<String, Contract>();
+                    bool firstWord = true;
                     foreach (String value in values)
                     {
                         // Consecutive spaces can produce empty words, which are not searched.
@@ -45,10 +46,11 @@ namespace fenriRen.SearchModels
                             List<Contract> tempList = await GetItems2(limit, recordFilter, value, layoutSetting);
                             if (tempList.Count != 0)
                             {
-                                // The first word with hits fills the set; later words only narrow
+                                // The first searched word fills the set; later words only narrow
                                 // it.
-                                if (searchDictionary.Count == 0)
+                                if (firstWord)
                                 {
+                                    firstWord = false;
                                     foreach (Contract contract in tempList)
                                     {
                                         searchDictionary.Add(contract.Id, contract);
@@ -75,6 +77,12 @@ namespace fenriRen.SearchModels
                                         searchDictionary.Remove(id);
                                     }
                                 }
+                            }
+                            else
+                            {
+                                // A word without hits leaves no contract that matches every word.
+                                searchDictionary.Clear();
+                                firstWord = false;
                             }
                         }
                     }
