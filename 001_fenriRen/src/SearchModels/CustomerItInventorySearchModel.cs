@@ -33,6 +33,7 @@ namespace fenriRen.SearchModels
                 {
                     string[] values = searchText.GetValuesAsArray(' ');
                     Dictionary<String, CustomerItInventory> searchDictionary = new Dictionary<String, CustomerItInventory>();
+                    bool seeded = false;
                     foreach (String value in values)
                     {
                         // Repeated spaces give empty entries, for example "pc  room" gives "pc",
@@ -40,12 +41,13 @@ namespace fenriRen.SearchModels
                         if (!string.IsNullOrEmpty(value))
                         {
                             List<CustomerItInventory> tempList = await GetItems2(limit, recordFilter, value, layoutSetting);
-                            if (tempList.Count != 0)
+                            if (tempList.Count != 0 || !seeded || searchDictionary.Count != 0)
                             {
-                                // The first word with results seeds the set; every later word can
+                                // The first word seeds the set; every later word can
                                 // only drop items.
-                                if (searchDictionary.Count == 0)
+                                if (!seeded)
                                 {
+                                    seeded = true;
                                     foreach (CustomerItInventory item in tempList)
                                     {
                                         searchDictionary.Add(item.Id, item);
