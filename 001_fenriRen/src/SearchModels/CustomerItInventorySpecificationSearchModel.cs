@@ -33,17 +33,18 @@ namespace fenriRen.SearchModels
                 {
                     string[] values = searchText.GetValuesAsArray(' ');
                     Dictionary<String, CustomerItInventorySpecification> searchDictionary = new Dictionary<String, CustomerItInventorySpecification>();
+                    bool firstWord = true;
                     foreach (String value in values)
                     {
                         // Empty entries produced by consecutive spaces are not searched.
                         if (!string.IsNullOrEmpty(value))
                         {
                             List<CustomerItInventorySpecification> tempList = await GetItems2(limit, recordFilter, value, layoutSetting);
-                            if (tempList.Count != 0)
+                            if (tempList.Count != 0 || !firstWord)
                             {
-                                // The first word with hits fills the set, and later words narrow
+                                // The first searched word fills the set, and later words narrow
                                 // it by Id.
-                                if (searchDictionary.Count == 0)
+                                if (firstWord)
                                 {
                                     foreach (CustomerItInventorySpecification item in tempList)
                                     {
@@ -71,6 +72,7 @@ namespace fenriRen.SearchModels
                                     }
                                 }
                             }
+                            firstWord = false;
                         }
                     }
 
@@ -115,6 +117,7 @@ namespace fenriRen.SearchModels
                 if (recordFilter != null)
                 {
                     valueFilter = ConnectionHelper.CombineRecordFilter(recordFilter, valueFilter);
+                    specificationNameFilter = ConnectionHelper.CombineRecordFilter(recordFilter, specificationNameFilter);
 
                 }
 
