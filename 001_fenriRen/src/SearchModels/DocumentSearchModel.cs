@@ -33,18 +33,26 @@ namespace fenriRen.SearchModels
                 {
                     var resultSearch = FunctionHelper.GetValuesAsArray(searchText,' ');
                     Dictionary<string, object> items = new Dictionary<string, object>();
+                    bool seeded = false;
                     for (int i = 0; i < resultSearch.Length; i++)
                     {
                         var itemResult = resultSearch[i];
+                        if (string.IsNullOrWhiteSpace(itemResult))
+                            continue;
                         // Each word costs four web service queries, so three words make twelve
                         // round trips.
                         ObservableCollection<object> list = await BaseSearching(filter, itemResult, layoutSetting);
+                        if (list == null)
+                            return null;
+                        if (list.Count == 0)
+                            return new ObservableCollection<object>();
                         if (list != null && list.Count != 0)
                         {
-                            // The first word with hits seeds the set. Later words can only remove
+                            // The first word seeds the set. Later words can only remove
                             // entries, never add them.
-                            if (items.Count == 0)
+                            if (!seeded)
                             {
+                                seeded = true;
                                 foreach (BaseItem item in list)
                                 {
                                     // Add cannot meet a duplicate key, because BaseSearching
