@@ -33,17 +33,23 @@ namespace fenriRen.SearchModels
                 {
                     var resultSearch = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     Dictionary<string, object> items = new Dictionary<string, object>();
+                    bool seeded = false;
                     for (int i = 0; i < resultSearch.Length; i++)
                     {
                         var itemResult = resultSearch[i];
+                        if (string.IsNullOrWhiteSpace(itemResult))
+                            continue;
                         // Each word triggers four web service queries.
                         ObservableCollection<object> list = await BaseSearching(filter, itemResult, layoutSetting);
+                        if (list == null || list.Count == 0)
+                            return new ObservableCollection<object>();
                         if (list != null && list.Count != 0)
                         {
-                            // The first word with hits seeds the set. Later words only remove Ids
+                            // The first word seeds the set. Later words only remove Ids
                             // missing from their own results.
-                            if (items.Count == 0)
+                            if (!seeded)
                             {
+                                seeded = true;
                                 foreach (BaseItem item in list)
                                 {
                                     items.Add(item.Id, item);
