@@ -33,18 +33,26 @@ namespace fenriRen.SearchModels
                 {
                     var resultSearch = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     Dictionary<string, object> items = new Dictionary<string, object>();
+                    bool seeded = false;
                     for (int i = 0; i < resultSearch.Length; i++)
                     {
                         var itemResult = resultSearch[i];
+                        if (string.IsNullOrWhiteSpace(itemResult))
+                            continue;
                         // The same filter and read state apply to each word, so the intersection
                         // compares like with like.
                         ObservableCollection<object> list = await BaseSearching(filter, itemResult, layoutSetting, readStateFilterType);
+                        if (list == null)
+                            return null;
+                        if (list.Count == 0)
+                            return new ObservableCollection<object>();
                         if (list != null && list.Count != 0)
                         {
-                            // The first non-empty word result seeds the set. Later ones narrow it
+                            // The first word's result seeds the set. Later ones narrow it
                             // down.
-                            if (items.Count == 0)
+                            if (!seeded)
                             {
+                                seeded = true;
                                 foreach (BaseItem item in list)
                                 {
                                     items.Add(item.Id, item);
