@@ -39,6 +39,7 @@ namespace fenriRen.SearchModels
                 {
                     var resultSearch = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     Dictionary<string, Password> searchDictionary = new Dictionary<string, Password>();
+                    bool seeded = false;
                     foreach (var item in resultSearch)
                     {
                         // Empty entries from the split, such as from doubled spaces, are skipped
@@ -48,10 +49,11 @@ namespace fenriRen.SearchModels
                             var result = await GetItems2(limit, recordFilter, item, layoutSetting);
                             if (result.Count != 0)
                             {
-                                // The first word with hits seeds the set. Later words keep only
+                                // The first word seeds the set. Later words keep only
                                 // Ids also in their own result.
-                                if (searchDictionary.Count == 0)
+                                if (!seeded)
                                 {
+                                    seeded = true;
                                     foreach (var newItem in result)
                                     {
                                         searchDictionary.Add(newItem.Id, newItem);
@@ -78,6 +80,11 @@ namespace fenriRen.SearchModels
                                         searchDictionary.Remove(id);
                                     }
                                 }
+                            }
+                            else
+                            {
+                                searchDictionary.Clear();
+                                seeded = true;
                             }
                         }
                     }
