@@ -35,20 +35,26 @@ namespace fenriRen.SearchModels
                     // Keyed by Id, so a product found by several words or fields appears only
                     // once.
                     Dictionary<string, object> items = new Dictionary<string, object>();
+                    bool seeded = false;
 
                     for (int i = 0; i < words.Length; i++)
                     {
                         string word = words[i];
-                        // A null result (a failed search) or an empty one is skipped, so the set
-                        // kept from the earlier words stays as it is.
+                        if (string.IsNullOrWhiteSpace(word))
+                            continue;
+                        // A null result (a failed search) or an empty one is returned at once, as
+                        // no product then matches every word.
                         ObservableCollection<object> list = await BaseSearching(filter, word, layoutSetting);
+                        if (list == null || list.Count == 0)
+                            return list;
                         if (list != null && list.Count > 0)
                         {
-                            // The first word with hits seeds the set. Each later word then removes
+                            // The first word seeds the set. Each later word then removes
                             // every Id it did not also find. For "red bolt", the result holds only
                             // products that match both words.
-                            if (items.Count == 0)
+                            if (!seeded)
                             {
+                                seeded = true;
                                 foreach (BaseItem item in list)
                                     items.Add(item.Id, item);
                             }
