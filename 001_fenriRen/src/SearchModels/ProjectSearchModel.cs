@@ -38,6 +38,7 @@ namespace fenriRen.SearchModels
                 {
                     string[] words = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     Dictionary<string, Project> searchDictionary = new Dictionary<string, Project>();
+                    bool searchStarted = false;
 
                     foreach (var word in words)
                     {
@@ -50,10 +51,11 @@ namespace fenriRen.SearchModels
                             // here. The outer catch then turns the whole search into null.
                             if (dictionaryListOfValues.Count > 0)
                             {
-                                // The first word with hits fills the set. Each later word removes
+                                // The first word fills the set. Each later word removes
                                 // the Ids that it did not return.
-                                if (searchDictionary.Count == 0)
+                                if (!searchStarted)
                                 {
+                                    searchStarted = true;
                                     foreach (Project value in dictionaryListOfValues)
                                     {
                                         searchDictionary.Add(value.Id, value);
@@ -77,6 +79,11 @@ namespace fenriRen.SearchModels
                                         searchDictionary.Remove(indice);
                                     }
                                 }
+                            }
+                            else
+                            {
+                                searchDictionary.Clear();
+                                searchStarted = true;
                             }
                         }
                     }
