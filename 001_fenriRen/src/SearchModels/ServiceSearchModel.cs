@@ -33,19 +33,25 @@ namespace fenriRen.SearchModels
                 {
                     string[] words = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     Dictionary<string, object> items = new Dictionary<string, object>();
+                    bool seeded = false;
 
                     for (int i = 0; i < words.Length; i++)
                     {
                         string word = words[i];
+                        if (string.IsNullOrWhiteSpace(word))
+                            continue;
                         ObservableCollection<object> list = await BaseSearching(filter, word, layoutSetting);
-                        // A null result (a failed search) or an empty list leaves the current set
-                        // untouched.
+                        // A null result (a failed search) or an empty list is returned at once, as
+                        // no service then matches every word.
+                        if (list == null || list.Count == 0)
+                            return list;
                         if (list != null && list.Count > 0)
                         {
-                            // The first word with hits fills the set. Each later word removes the
+                            // The first word fills the set. Each later word removes the
                             // Ids that it did not find.
-                            if (items.Count == 0)
+                            if (!seeded)
                             {
+                                seeded = true;
                                 foreach (BaseItem item in list)
                                     items.Add(item.Id, item);
                             }
