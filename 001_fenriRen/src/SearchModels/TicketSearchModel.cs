@@ -30,20 +30,23 @@ namespace fenriRen.SearchModels
                 {
                     var words = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     var items = new Dictionary<string, object>();
+                    var seeded = false;
                     // Each word is searched on its own, and the running set is narrowed to Ids
                     // found for that word as well.
                     for (int i = 0; i < words.Length; i++)
                     {
-                        var searchItems = await BaseSearching(filter, words[i], layoutSetting);
-                        // A word with no hits, or whose search failed and returned null, is
-                        // skipped and leaves the set unchanged.
-                        if (searchItems == null || searchItems.Count == 0)                        
+                        if (string.IsNullOrWhiteSpace(words[i]))
                             continue;
+                        var searchItems = await BaseSearching(filter, words[i], layoutSetting);
+                        // A word with no hits leaves no ticket matching every word, so the empty
+                        // result is returned. A failed search returns null.
+                        if (searchItems == null || searchItems.Count == 0)                        
+                            return searchItems;
                         
-                        // The first word with hits seeds the set. If the set becomes empty, the
-                        // next word with hits seeds it again.
-                        if (items.Count == 0)
+                        // The first word seeds the set. Later words only narrow it.
+                        if (!seeded)
                         {
+                            seeded = true;
                             foreach (BaseItem item in searchItems)
                             {
                                 items.Add(item.Id, item);
