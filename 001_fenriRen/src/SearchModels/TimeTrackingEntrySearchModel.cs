@@ -29,19 +29,24 @@ namespace fenriRen.SearchModels
                 {
                     var words = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     var items = new Dictionary<string, object>();
+                    var seeded = false;
                     // Each word is searched separately, and the set keeps only Ids found for every
-                    // word that had hits.
+                    // word.
                     for (int i = 0; i < words.Length; i++)
                     {
-                        var searchItems = await BaseSearching(filter, words[i], layoutSetting);
-                        // Null or empty results for a word are skipped and leave the set as it is.
-                        if (searchItems == null || searchItems.Count == 0)
+                        if (string.IsNullOrWhiteSpace(words[i]))
                             continue;
+                        var searchItems = await BaseSearching(filter, words[i], layoutSetting);
+                        // A failed search returns null, and a word without hits empties the result.
+                        if (searchItems == null)
+                            return null;
+                        if (searchItems.Count == 0)
+                            return new ObservableCollection<object>();
 
-                        // The first word with hits seeds the set. An emptied set is seeded again
-                        // by the next word that has hits.
-                        if (items.Count == 0)
+                        // The first word seeds the set.
+                        if (!seeded)
                         {
+                            seeded = true;
                             foreach (BaseItem item in searchItems)
                             {
                                 items.Add(item.Id, item);
