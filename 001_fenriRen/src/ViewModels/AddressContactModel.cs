@@ -59,8 +59,8 @@ namespace fenriRen.ViewModels
                 PositionName = GetRecordValue(record, "70619163-d3c5-42aa-ae42-c9b1f7a5a2cc.5126f402-bcb5-4f7f-9a8a-42d8d5398394"),
                 DepartmentName = GetRecordValue(record, "e5eb4cdd-0834-4269-9ee9-1869834242c5.47293e01-d454-4c53-887b-b2a968a829cd"),
                 AddressContactIcon = "addresscontact.png",
-                DepartmentIsntEmpty = string.IsNullOrEmpty(GetRecordValue(record, "e5eb4cdd-0834-4269-9ee9-1869834242c5.47293e01-d454-4c53-887b-b2a968a829cd")),
-                PositiontIsntEmpty = string.IsNullOrEmpty(GetRecordValue(record, "70619163-d3c5-42aa-ae42-c9b1f7a5a2cc.5126f402-bcb5-4f7f-9a8a-42d8d5398394")),
+                DepartmentIsntEmpty = !string.IsNullOrEmpty(GetRecordValue(record, "e5eb4cdd-0834-4269-9ee9-1869834242c5.47293e01-d454-4c53-887b-b2a968a829cd")),
+                PositiontIsntEmpty = !string.IsNullOrEmpty(GetRecordValue(record, "70619163-d3c5-42aa-ae42-c9b1f7a5a2cc.5126f402-bcb5-4f7f-9a8a-42d8d5398394")),
                 NameAdditionFirstName = GetRecordValue(record, "ac0180fe-feae-4ce6-9745-8b08e3acc063"),
                 CompanyLastName = GetRecordValue(record, "db415c5b-e9d9-4e00-bd40-a01b4c98fef7"),
                 CreatedOn = GetRecordValue(record, "0e1ec80f-a059-4747-aaa3-f6f2fe85f560")
