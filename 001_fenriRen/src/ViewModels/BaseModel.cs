@@ -188,10 +188,9 @@ namespace fenriRen.ViewModels
                 }
                 else
                 {
-                    // The dot is swapped to a comma and parsed with the current culture, so this
-                    // only yields a decimal under a comma-decimal culture such as de-DE; "12.5"
-                    // gives 12.5 there.
-                    newValue = (float.TryParse(value.Replace('.', ','), out float result)) ? result : 0;
+                    // A comma is swapped to a dot and parsed with the invariant culture, so this
+                    // yields a decimal under any device culture; "12.5" and "12,5" give 12.5.
+                    newValue = (float.TryParse(value.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float result)) ? result : 0;
                 }
             }
             else
