@@ -51,11 +51,11 @@ namespace fenriRen.ViewModels
         {
             if (value.Contains("-"))
             {
-                float result = (float.TryParse(value.Replace('-', ' ').Replace('.', ','), out var floatBuffer)) ? floatBuffer : 0;
+                float result = (float.TryParse(value.Replace('-', ' ').Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var floatBuffer)) ? floatBuffer : 0;
                 return -result;
             }
 
-            return (float.TryParse(value.Replace('.', ','), out var floatBuffer2)) ? floatBuffer2 : 0;
+            return (float.TryParse(value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var floatBuffer2)) ? floatBuffer2 : 0;
         }
 
         /// <summary>
