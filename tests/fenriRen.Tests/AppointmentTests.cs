@@ -118,8 +118,8 @@ namespace fenriRen.Tests
 
             var scheduler = Phone.After(output, "wait");
             Assert.Contains("==== Urlaubsplaner ====", scheduler);
-            Assert.Contains("07.12.26 - 10.12.26 Sommerurlaub", scheduler);
-            Assert.Contains("21.12.26 - 24.12.26 Urlaub", scheduler);
+            Assert.Contains("07.12.26 - 09.12.26 Sommerurlaub", scheduler);
+            Assert.Contains("21.12.26 - 23.12.26 Urlaub", scheduler);
             Assert.DoesNotContain("Meldung", scheduler);
             var editor = Phone.After(output, "tap 1");
             Assert.Contains("==== Abwesenheit ====", editor);
@@ -133,7 +133,7 @@ namespace fenriRen.Tests
             var output = await phone.Run(Phone.Login + YearAccounts + "tap 2\nwait\ndoubletap 66\nwait\ntap 10\nwait\ntap 2\nwait\ntap 17\nwait\ntap 1\nwait\ntap 20\npick 22 2026-12-28\nwait\ntap 1\nwait\n");
 
             Assert.Contains("10001 - Max Muster", Phone.After(output, "pick 22 2026-12-28"));
-            Assert.Contains("28.12.26 - 29.12.26 Urlaub", Phone.After(output, "wait"));
+            Assert.Contains("28.12.26 - 28.12.26 Urlaub", Phone.After(output, "wait"));
             using var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
             var absence = data.RootElement.GetProperty("Records").GetProperty("4186d7b4-ade5-42f5-b0d7-b4a33d6fc272").EnumerateArray()
                 .Select(r => r.GetProperty("Values")).Single(v => v.GetProperty("97893172-b673-498d-a2f1-6189fb8a8cdd").GetString() == "2026-12-28");

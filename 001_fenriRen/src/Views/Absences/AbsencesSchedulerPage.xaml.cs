@@ -153,9 +153,9 @@ namespace fenriRen.Views.Absences
         {
             try
             {
-                // The first visible date decides the year. A month view whose leading days fall in
-                // the previous year reloads that year.
-                var date = e.visibleDates[0];
+                // The middle visible date decides the year, so leading or trailing days of a month
+                // view that fall in another year do not switch the loaded year.
+                var date = e.visibleDates[e.visibleDates.Count / 2];
 
                 if (date.Year.ToString() != year)
                 {
@@ -290,7 +290,7 @@ namespace fenriRen.Views.Absences
             {
                 VerticalOptions = LayoutOptions.StartAndExpand,
                 HorizontalOptions = LayoutOptions.Center,
-                Text = appointment.StartTime.ToString("dd.MM.yy") + " - " + appointment.EndTime.ToString("dd.MM.yy") + " " + appointment.Subject,
+                Text = appointment.StartTime.ToString("dd.MM.yy") + " - " + appointment.EndTime.AddDays(-1).ToString("dd.MM.yy") + " " + appointment.Subject,
                 Margin = new Thickness(5)
             };
 
