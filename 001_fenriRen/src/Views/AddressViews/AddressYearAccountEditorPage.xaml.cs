@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Threading.Tasks;
 using fenriRen.BaseElements;
 using fenriRen.Helper;
@@ -111,8 +112,8 @@ namespace fenriRen.Views.AddressViews
                 // remaining leave is Green.
                 var doughnutItems = new ObservableCollection<DoughnutItem>
                 {
-                    new DoughnutItem("Genehmigter Urlaub", Convert.ToDouble(GetDoughnutDisplayValue(yearAccount.TakenLeave))),
-                    new DoughnutItem("Resturlaub", Convert.ToDouble(GetDoughnutDisplayValue(yearAccount.RemainingLeave)))
+                    new DoughnutItem("Genehmigter Urlaub", Convert.ToDouble(GetDoughnutDisplayValue(yearAccount.TakenLeave), new CultureInfo("de-DE"))),
+                    new DoughnutItem("Resturlaub", Convert.ToDouble(GetDoughnutDisplayValue(yearAccount.RemainingLeave), new CultureInfo("de-DE")))
                 };
 
                 Chart.ItemsSource = doughnutItems;
