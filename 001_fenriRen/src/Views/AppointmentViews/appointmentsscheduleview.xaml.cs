@@ -156,7 +156,7 @@ namespace fenriRen.Views.AppointmentViews
                         // Url stored under its Location.
                         if (string.IsNullOrEmpty(appointment.Notes))
                         {
-                            dictionary.TryGetValue(appointment.Location, out var url);
+                            dictionary.TryGetValue(appointment.Location + appointment.StartTime.ToString("o"), out var url);
 
                             DependencyService.Get<IDeviceService>().OpenAppointment(url);
                         }
@@ -239,14 +239,14 @@ namespace fenriRen.Views.AppointmentViews
                     if (appointments.Count != 0)
                     {
                         // The first non-empty result replaces the list; later results are appended
-                        // to it.
+                        // to it, skipping entries it already holds.
                         if (appointmentsList.Count == 0)
                         {
                             appointmentsList = appointments;
                         }
                         else
                         {
-                            appointmentsList.AddRange(appointments);
+                            appointmentsList.AddRange(appointments.Where(a => string.IsNullOrEmpty(a.Id) || !appointmentsList.Any(x => x.Id == a.Id)).ToList());
                         }
                     }
 
@@ -279,11 +279,12 @@ namespace fenriRen.Views.AppointmentViews
                             Notes = appointment.Id,
                             Location = appointment.DisplayValue
                         };
-                        // The first Url stored for a DisplayValue is kept. The cell-tap handler
-                        // looks it up through the entry's Location when the entry has no Id.
-                        if (!dictionary.ContainsKey(appointment.DisplayValue))
+                        // The Url is stored per DisplayValue and start time. The cell-tap handler
+                        // looks it up through the entry's Location and start when the entry has no Id.
+                        var urlKey = appointment.DisplayValue + appointment.Begin.ToString("o");
+                        if (!dictionary.ContainsKey(urlKey))
                         {
-                            dictionary.Add(appointment.DisplayValue, appointment.Url);
+                            dictionary.Add(urlKey, appointment.Url);
                         }
 
                         appointmentCollection.Add(scheduleAppointment);
@@ -511,10 +512,11 @@ namespace fenriRen.Views.AppointmentViews
                 }
                 else if (view == AppointmentScheduleView.MonthView)
                 {
-                    // The month is taken from the constructor date, not from the month currently
-                    // shown. For March this gives the 1st to the 31st.
-                    day = new DateTime(date.Year, date.Month, 1);
-                    lastDay = new DateTime(date.Year, date.Month, 1).AddMonths(1).AddDays(-1);
+                    // The month is taken from the middle of the visible range, which lies in the
+                    // month currently shown. For March this gives the 1st to the 31st.
+                    var shown = day.AddDays((lastDay - day).Days / 2);
+                    day = new DateTime(shown.Year, shown.Month, 1);
+                    lastDay = new DateTime(shown.Year, shown.Month, 1).AddMonths(1).AddDays(-1);
                 }
 
                 appointmentsList = await GetAppointments(day, lastDay);
