@@ -114,8 +114,8 @@ namespace fenriRen.Views.CSViews.ListViewCells
             // cell changes the circle's color itself.
             categorycircle.SetBinding(VisualElement.BackgroundColorProperty, "StatusColor", BindingMode.TwoWay);
             checkBox.SetBinding(CheckBox.IsCheckedProperty, "IsSelected", BindingMode.TwoWay);
-            // The selection box is used only in the default layout; in the scaled layout it is
-            // never added to the view, so multi-select shows no box there.
+            // The selection box is used in both layouts and is shown only while multi-select is
+            // active.
             checkBox.SetBinding(VisualElement.IsVisibleProperty, "ShowMultiSelect", BindingMode.TwoWay);
 
             // Default layout with fixed pixel rows sized for the built-in font sizes.
@@ -338,7 +338,19 @@ namespace fenriRen.Views.CSViews.ListViewCells
                 cellContent.Children.Add(dot, 0, 0);
                 cellContent.Children.Add(valueH, 1, 0);
 
-                View = cellContent;
+                Grid multiselectCell = new Grid
+                {
+                    ColumnDefinitions =
+                        {
+                            new ColumnDefinition { Width = GridLength.Auto },
+                            new ColumnDefinition { Width = GridLength.Star },
+                        }
+                };
+
+                multiselectCell.Children.Add(checkBox, 0, 0);
+                multiselectCell.Children.Add(cellContent, 1, 0);
+
+                View = multiselectCell;
 
             }
 
