@@ -62,6 +62,11 @@ namespace fenriRen.Views
         private ObservableCollection<object> records { get; set; }
 
         /// <summary>
+        /// Ids of the ticket positions that were already done when the list was loaded.
+        /// </summary>
+        private readonly HashSet<string> loadedDonePositionIds = new HashSet<string>();
+
+        /// <summary>
         /// Initialisiert eine neue Instanz der <see cref="CheckListPage"/>-Klasse.
         /// </summary>
         /// <param name="recordId">Datensatz ID</param>
@@ -111,8 +116,8 @@ namespace fenriRen.Views
 
                 BaseCheckBox doneCheckBox = new BaseCheckBox { Color = Color.Green, VerticalOptions = LayoutOptions.Center, IsEnabled = module == Module.Ticket };
                 // Fires for every change of IsChecked, including when the two-way binding sets it
-                // from loaded data. Already done positions are therefore added to checkedPositions
-                // too, and an item may be added twice if its cell is bound again.
+                // from loaded data. Positions already done when loaded and positions already
+                // listed are not added to checkedPositions.
                 doneCheckBox.CheckedChanged += (sender, e) => 
                 { 
                     try 
@@ -122,13 +127,21 @@ namespace fenriRen.Views
                         // records, not checkedPositions, so this order does not change the result.
                         SetPercentage();
 
+                        if (!(doneCheckBox.BindingContext is TicketsCheckListPosition position))
+                        {
+                            return;
+                        }
+
                         if (e.Value == true)
                         {
-                            checkedPositions.Add(captionLabel.Text);
+                            if (!loadedDonePositionIds.Contains(position.Id) && !checkedPositions.Contains(position.Description))
+                            {
+                                checkedPositions.Add(position.Description);
+                            }
                         }
-                        else if (checkedPositions.Contains(captionLabel.Text))
+                        else if (checkedPositions.Contains(position.Description))
                         {
-                            checkedPositions.Remove(captionLabel.Text);
+                            checkedPositions.Remove(position.Description);
                         }
                     }
                     catch 
@@ -304,6 +317,10 @@ namespace fenriRen.Views
 
                     var tickets = await GetTicketsCheckListPositions();
                     records = new ObservableCollection<object>(tickets);
+                    foreach (var ticket in tickets.Where(t => t.Done))
+                    {
+                        loadedDonePositionIds.Add(ticket.Id);
+                    }
                 }
                 else
                 {
