@@ -21,10 +21,9 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            // The "?." applies only to the field lookup. A field that exists with
-                            // a null Value throws at ToString. Any type other than "1", including
-                            // a missing field, hides the field.
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            // The "?." applies to the field lookup and to its Value. Any type other
+                            // than "1", including a missing field or a null Value, hides the field.
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 },
@@ -36,7 +35,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 },
@@ -48,7 +47,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 },
@@ -60,7 +59,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 },
@@ -72,7 +71,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 },
@@ -84,7 +83,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 },
@@ -97,7 +96,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                         Condition = () =>
                         {
                             // Software-only fields are hidden for any type other than "2".
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "2";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "2";
                         }
                     }
                 },
@@ -109,7 +108,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "2";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "2";
                         }
                     }
                 },
@@ -121,7 +120,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "2";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "2";
                         }
                     }
                 },
@@ -133,7 +132,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "2";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "2";
                         }
                     }
                 },
@@ -145,7 +144,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "2";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "2";
                         }
                     }
                 },
@@ -157,7 +156,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "2";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "2";
                         }
                     }
                 },
@@ -169,7 +168,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 },
@@ -181,7 +180,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 },
@@ -194,7 +193,7 @@ namespace fenriRen.Views.DefaultEditor.HidingRules
                     Restriction = new Restriction{
                         Condition = () =>
                         {
-                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value.ToString() != "1";
+                            return editView.GetEditViewField("b6bee642-0ec6-4aae-ba25-d94495cca2cd")?.Value?.ToString() != "1";
                         }
                     }
                 }
