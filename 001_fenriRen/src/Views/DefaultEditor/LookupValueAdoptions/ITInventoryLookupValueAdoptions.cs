@@ -14,7 +14,7 @@ namespace fenriRen.Views.DefaultEditor.LookupValueAdoptions
         {
             switch (fieldId)
             {
-                // The exception refers to adoption 214da335, an oid that differs from the reverse
+                // The exception refers to the reverse
                 // adoption 529c1345 defined below.
                 case "bb9d290b-ae04-4c29-b6fc-963ddb9c7a0a":
                     return new LookupValueAdoption[]
@@ -39,7 +39,7 @@ namespace fenriRen.Views.DefaultEditor.LookupValueAdoptions
                                     ExceptionCondition = ExceptionCondition.If,
                                     ActionKind = ActionKind.ValueEnteredBy,
                                     ActionTrigger = ActionTrigger.LookupValueAdoption,
-                                    ActionFieldLookupValueAdoptionOid = "214da335-11e9-4a8f-bb16-5d5dac71ecd3",
+                                    ActionFieldLookupValueAdoptionOid = "529c1345-6bd4-4f64-bdfc-7a4f69142c3f",
                                 }
                             }
                         }
