@@ -88,7 +88,7 @@ namespace fenriRen.Tests
         public async Task YearAccountShowsTheBalanceOfTheChosenYear()
         {
             await using var phone = new Phone();
-            var output = await phone.Run(Phone.Login + YearAccounts + "tap 6\npick 21 2025\ntap 1\ntap 8\nwait\ntype 6 Weihnachten\ntap 3\nwait\n");
+            var output = await phone.Run(Phone.Login + YearAccounts + "tap 6\npick 21 2025\ntap 1\ntap 8\nwait\ntype 6 Weihnachten\ntap 22\npick 25 2026-12-22\nwait\ntap 3\nwait\n");
 
             var year = Phone.After(output.Substring(0, output.IndexOf("> tap 6\n")), "wait");
             Assert.Contains("Max Muster", year);
@@ -103,11 +103,16 @@ namespace fenriRen.Tests
             Assert.Contains("[12] Max Muster\n      [13] A-1 - Urlaub", absences);
             Assert.Contains("[19] Max Muster\n      [20] A-2 - Sommerurlaub", absences);
             Assert.Contains("[16] 3 Tage - Mo 07.12.26 bis Mi 09.12.26", absences);
+            var moved = Phone.After(output, "pick 25 2026-12-22"); // a later Beginn keeps the full-day absence's Ende
+            Assert.Contains("[24] 22.12.2026", moved);
+            Assert.Contains("[27] 23.12.2026", moved);
+            Assert.Contains("Eingabe : 2,0", moved);
             Assert.DoesNotContain("==== Abwesenheit ====", Phone.After(output, "tap 3")); // A-1 saved with its new name
             Assert.DoesNotContain("Meldung", output);
             using var data = JsonDocument.Parse(File.ReadAllText(Path.Combine(phone.DataDir, "data.json")));
             Assert.Contains(data.RootElement.GetProperty("Records").GetProperty("4186d7b4-ade5-42f5-b0d7-b4a33d6fc272").EnumerateArray(),
-                r => r.GetProperty("Values").GetProperty("6ebba83a-c3f5-4545-afae-30e09d13dfa1").GetString() == "Weihnachten");
+                r => r.GetProperty("Values").GetProperty("6ebba83a-c3f5-4545-afae-30e09d13dfa1").GetString() == "Weihnachten"
+                    && r.GetProperty("Values").GetProperty("a05bb361-3743-401c-955e-55e2ea16d9af").GetString().StartsWith("2026-12-23"));
         }
 
         [Fact]

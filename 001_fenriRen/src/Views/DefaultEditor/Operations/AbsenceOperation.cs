@@ -98,6 +98,12 @@ namespace fenriRen.Views.DefaultEditor.Operations
                 {
                     Condition = () =>
                     {
+                        // An empty End, or one before Start, is set to Start for a full day too.
+                        var end = editView.GetEditViewField("a05bb361-3743-401c-955e-55e2ea16d9af").Value; //End
+                        if (!(end is DateTime endDate) || (editView.GetEditViewField("97893172-b673-498d-a2f1-6189fb8a8cdd").Value is DateTime startDate && endDate < startDate))
+                        {
+                            return true;
+                        }
                         String showDurationProperty = editView.GetEditViewField("0b926680-0f27-4fca-932c-6e52416e0019").Value as String; //Absence Start Half Day
                         // Runs only when the half-day flag is not "1", i.e. for half-day starts
                         // End is pinned to Start so the range covers one day.
@@ -203,21 +209,21 @@ namespace fenriRen.Views.DefaultEditor.Operations
             {
                 case "0b926680-0f27-4fca-932c-6e52416e0019": //Absence Start Half Day
                     return new ValueChangeAssignedOperation[] {
-                        new ValueChangeAssignedOperation() { Name = "CorrectEndIfHalfDayEntry", Oid="8367f1f2-a03a-4ac3-b7e7-273d0c2bbc09", ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, CorrectEndIfHalfDayEntry(editView, "8367f1f2-a03a-4ac3-b7e7-273d0c2bbc09").OperationAction) },
+                        new ValueChangeAssignedOperation() { Name = "CorrectEndIfHalfDayEntry", Oid="8367f1f2-a03a-4ac3-b7e7-273d0c2bbc09", ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, () => { var operation = CorrectEndIfHalfDayEntry(editView, "8367f1f2-a03a-4ac3-b7e7-273d0c2bbc09"); if (operation.Restriction.Condition()) operation.OperationAction(); }) },
                         new ValueChangeAssignedOperation() { Name = "CalcAbsence", Oid="b0875fb7-19ca-4225-8774-9ae4604dd1d7",ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, CalcAbsence(editView, "b0875fb7-19ca-4225-8774-9ae4604dd1d7").OperationAction) }
                     };
                 case "97893172-b673-498d-a2f1-6189fb8a8cdd": //Start
                     // On Start change, End is aligned first so that DetermineAbsenceDatesByRange
                     // sees the corrected range; SetYear runs before the dates are generated.
                     return new ValueChangeAssignedOperation[] {
-                        new ValueChangeAssignedOperation() { Name = "CorrectEndIfHalfDayEntry", Oid="61592697-313c-4719-b8da-30f5b7d378e2",ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, CorrectEndIfHalfDayEntry(editView, "61592697-313c-4719-b8da-30f5b7d378e2").OperationAction) },
+                        new ValueChangeAssignedOperation() { Name = "CorrectEndIfHalfDayEntry", Oid="61592697-313c-4719-b8da-30f5b7d378e2",ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, () => { var operation = CorrectEndIfHalfDayEntry(editView, "61592697-313c-4719-b8da-30f5b7d378e2"); if (operation.Restriction.Condition()) operation.OperationAction(); }) },
                         new ValueChangeAssignedOperation() { Name = "SetYear", Oid="2ea6f4d6-6490-4ea4-b6e0-825bb14f7b69",ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, SetYear(editView, "2ea6f4d6-6490-4ea4-b6e0-825bb14f7b69").OperationAction) },
-                        new ValueChangeAssignedOperation() { Name = "DetermineAbsenceDatesByRange", Oid="4ca8cfdb-e51e-4975-80ae-d241a51a476d",ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, DetermineAbsenceDatesByRange(editView, "4ca8cfdb-e51e-4975-80ae-d241a51a476d").AsyncOperation) }
+                        new ValueChangeAssignedOperation() { Name = "DetermineAbsenceDatesByRange", Oid="4ca8cfdb-e51e-4975-80ae-d241a51a476d",ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, async () => { var operation = DetermineAbsenceDatesByRange(editView, "4ca8cfdb-e51e-4975-80ae-d241a51a476d"); if (operation.Restriction.Condition()) await operation.AsyncOperation(); }) }
 
                     };
                 case "a05bb361-3743-401c-955e-55e2ea16d9af": //End
                     return new ValueChangeAssignedOperation[] {
-                        new ValueChangeAssignedOperation() { Name = "DetermineAbsenceDatesByRange", Oid="44b4b2aa-a42e-4c37-8bd6-41d56babbca1",ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, DetermineAbsenceDatesByRange(editView, "44b4b2aa-a42e-4c37-8bd6-41d56babbca1").AsyncOperation) }
+                        new ValueChangeAssignedOperation() { Name = "DetermineAbsenceDatesByRange", Oid="44b4b2aa-a42e-4c37-8bd6-41d56babbca1",ExtendedProperties=new OperationExtendedProperties( ExecutionEvent.ValueChangedOfAnyKind, async () => { var operation = DetermineAbsenceDatesByRange(editView, "44b4b2aa-a42e-4c37-8bd6-41d56babbca1"); if (operation.Restriction.Condition()) await operation.AsyncOperation(); }) }
                     };
                 case "ca40bfc3-fbe0-4f1e-a1a4-9af6ba103534": //Dates
                     return new ValueChangeAssignedOperation[] {
