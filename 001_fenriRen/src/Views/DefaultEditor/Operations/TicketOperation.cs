@@ -50,12 +50,15 @@ namespace fenriRen.Views.DefaultEditor.Operations
                     // field throws here. Null or empty counts as unset.
                     string employeeInChargeField1 = (string)editView.GetEditViewField("9f90441f-c982-4089-86f0-ebc3a814cce6").Value;
                     string employeeInChargeField2 = (string)editView.GetEditViewField("0a85107f-20a2-42db-98a9-384c9c96555f").Value;
-                    // Only the second field is set, so it is copied alone. When only the first
-                    // field is set, or neither, nothing is written and the merged field keeps its
-                    // old value.
+                    // When only one field is set, it is copied alone. When neither is set,
+                    // nothing is written and the merged field keeps its old value.
                     if (string.IsNullOrEmpty(employeeInChargeField1) && !string.IsNullOrEmpty(employeeInChargeField2))
                     {
                         editView.UpdateEditViewField("4f1c74d7-6534-424e-a4a4-e83fd06f0b08", employeeInChargeField2, "", ActionTrigger.Operation, fieldOperationOid + ":a2aed3da-1bec-47a5-87bd-b3fac194e468");
+                    }
+                    else if (!string.IsNullOrEmpty(employeeInChargeField1) && string.IsNullOrEmpty(employeeInChargeField2))
+                    {
+                        editView.UpdateEditViewField("4f1c74d7-6534-424e-a4a4-e83fd06f0b08", employeeInChargeField1, "", ActionTrigger.Operation, fieldOperationOid + ":a2aed3da-1bec-47a5-87bd-b3fac194e468");
                     }
                     else if (!string.IsNullOrEmpty(employeeInChargeField1) && !string.IsNullOrEmpty(employeeInChargeField2))
                     {
@@ -254,7 +257,7 @@ namespace fenriRen.Views.DefaultEditor.Operations
                     // fails on it, so the else branch clears the date. Only a value whose text
                     // parses as "True" (any casing) sets it. Unchecking also clears the date, so
                     // it is reset on every toggle.
-                    if (bool.TryParse((editView.GetEditViewField("82ef9093-1065-43d1-a59d-f20cce27a438")?.Value).ToString(), out bool result) == true && result)
+                    if (bool.TryParse(Convert.ToString(editView.GetEditViewField("82ef9093-1065-43d1-a59d-f20cce27a438")?.Value), out bool result) == true && result)
                     {
                         // DateTime.Now is read twice, so value and display text can differ by a
                         // tick; both are local time.
