@@ -439,12 +439,13 @@ namespace fenriRen.Views
                             case Module.Message:
 
                                 Messages messages = (Messages)e.RowData;
+                                bool isUnread = !messages.IsRead;
                                 // The read state is toggled only when the message is unread. The
                                 // page gets the unread flag read before that call, because the
                                 // toggle may change it.
-                                if (!messages.IsRead) ChangeReadState(messages.Id);
+                                if (isUnread) ChangeReadState(messages.Id);
 
-                                await Navigation.PushAsync(new MessageViews.ShowMessagePage(item.Id, !messages.IsRead, myExtendedListControl));
+                                await Navigation.PushAsync(new MessageViews.ShowMessagePage(item.Id, isUnread, myExtendedListControl));
 
                                 return;
                             case Module.TicketAttachment:
