@@ -31,7 +31,7 @@ namespace fenriRen.Views
         {
             // Only the last entry of AddedItems is read, so the most recently added sort column
             // becomes the saved default; earlier entries in the same change are not persisted.
-            var addedSortColdDescription = e.AddedItems[e.AddedItems.Count - 1];
+            var addedSortColdDescription = e.AddedItems.Count > 0 ? e.AddedItems[e.AddedItems.Count - 1] : null;
 
             if (addedSortColdDescription != null)
             {
@@ -177,6 +177,7 @@ namespace fenriRen.Views
                         if (currentVersion >= VersionHelper.NewTimeTrackingVersion)
                         {
                             await Navigation.PushAsync(new DefaultTabbedEditorPage(objectOid, currentItem.Id, null, null, myExtendedListControl2, EditorViewType.View, recordParameter));
+                            return;
                         }
 
                         break;
