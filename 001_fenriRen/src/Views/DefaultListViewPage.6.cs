@@ -31,7 +31,7 @@ namespace fenriRen.Views
             try
             {
                 // The popup stays open while the items are reloaded and is closed at the end. If
-                // an exception is thrown, the close call is skipped.
+                // an exception is thrown, it is closed in the catch block.
                 await Navigation.PushPopupAsync(new EditPopupPage(), true);
                 sortingPicker.IsVisible = false;
                 // Resetting the offset makes GetItems start again from the first page under the
@@ -68,6 +68,7 @@ namespace fenriRen.Views
             }
             catch (Exception exception)
             {
+                await Navigation.PopPopupAsync(true);
                 ExceptionHelper.ThrowException(exception, "Systemfehler");
             }
 
@@ -423,7 +424,7 @@ namespace fenriRen.Views
             {
                 if (filter.ArchiveFilterType == layoutSetting.DefaultArchiveFilterType)
                 {
-                    archiveFilterPicker.SelectedItem = Enumerable.Count(archiveFilters) - 1;
+                    archiveFilterPicker.SelectedItem = filter;
                 }
             }
             switch (modul)
@@ -542,9 +543,9 @@ namespace fenriRen.Views
             if (!isSearching)
             {
                 items = await GetItems();
-                // This checks the records already loaded, not the new page, so loading only stops
-                // once the total loaded is still below one page.
-                if (records.Count < limit)
+                // This checks the new page, so loading stops once a page comes back shorter than
+                // the limit.
+                if (items.Count < limit)
                 {
                     canLoadMore = false;
                 }
@@ -569,7 +570,7 @@ namespace fenriRen.Views
             if (!isSearching)
             {
                 items = await GetItems();
-                if (records.Count < limit)
+                if (items.Count < limit)
                 {
                     canLoadMore = false;
                 }
