@@ -207,16 +207,15 @@ namespace fenriRen.Views
 
             // When nothing is stored for this navigation category, the default layout for it is
             // taken and persisted at once, so later opens read it from the database. If there is
-            // no default either, null is passed to the save and the later access to
-            // ListViewFieldSettings dereferences null.
+            // no default either, nothing is saved and the module's default field list is used.
             if (layoutSetting == null)
             {
                 LayoutSetting defaultLayoutSetting = LayoutSettingList.GetDefaultLayoutSettings.FirstOrDefault(x => x.NavigationCategoryItemOid == navigationCategoryOid);
                 if (defaultLayoutSetting != null) //Dann eine der über den MenuItem verwalteten Kategorien (Termine, Maildaten, etc.)
                 {
                     layoutSetting = defaultLayoutSetting;
+                    sqlHelper.SaveLayoutSetting(layoutSetting);
                 }
-                sqlHelper.SaveLayoutSetting(layoutSetting);
             }
             // The grid is built only after the layout setting is resolved, because the columns and
             // grouping below come from it. Load-more is enabled but its view is hidden, so paging
@@ -257,7 +256,7 @@ namespace fenriRen.Views
             // With no stored field settings, the default field list for the module is used and
             // nothing is grouped. Otherwise the stored settings are Base64-decoded and
             // deserialized; if that yields null, the grid starts with no columns.
-            if (string.IsNullOrEmpty(layoutSetting.ListViewFieldSettings))
+            if (string.IsNullOrEmpty(layoutSetting?.ListViewFieldSettings))
             {
                 listViewFieldSettings = new ListViewFieldsHelper(modul, true).ListViewFields.ToList();
             }
