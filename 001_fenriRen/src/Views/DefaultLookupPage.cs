@@ -47,8 +47,8 @@ namespace fenriRen.Views
         /// </summary>
         private int offset;
         /// <summary>
-        /// Becomes false once a browse page comes back shorter than limit. Only clearing the search
-        /// text sets it back to true.
+        /// Becomes false once a browse page comes back shorter than limit. Clearing the search
+        /// text or a pull-to-refresh sets it back to true.
         /// </summary>
         private bool canLoadMore;
         /// <summary>
@@ -694,6 +694,7 @@ namespace fenriRen.Views
                 // Search mode is kept, so a refresh during a search reruns the search.
                 listView.IsRefreshing = true;
                 offset = 0;
+                canLoadMore = true;
                 List.Clear();
                 List.AddRange(await GetItemsAndSetPageTitle());
                 listView.ItemsSource = List;
@@ -756,7 +757,7 @@ namespace fenriRen.Views
             try
             {
                 // Only one trailing space is removed, so "abc  " becomes "abc ".
-                if (searchBar.Text[searchBar.Text.Length - 1].ToString() == " ")
+                if (!string.IsNullOrEmpty(searchBar.Text) && searchBar.Text[searchBar.Text.Length - 1].ToString() == " ")
                 {
                     var text = searchBar.Text.Remove(searchBar.Text.Length - 1);
                     // Setting Text raises TextChanged. That handler acts only when the new text is
