@@ -164,7 +164,10 @@ namespace fenriRen.Views
                                 withBottomContent: false,
                                 iRefreshPage: null,
                                 withoutSearch: false,
-                                myExtendedListControl: myExtendedListControl,
+                                myExtendedListControl: myExtendedListControl == null ? null : new MyExtendedListControl(myExtendedListControl.CurrentId, myExtendedListControl.Ids)
+                                {
+                                    FilterFieldOid = "e55e366f-b00b-458c-b5a4-01eea7692753"
+                                },
                                 iRecordHelper: this);
 
 
