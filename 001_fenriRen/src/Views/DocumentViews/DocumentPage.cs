@@ -53,8 +53,8 @@ namespace fenriRen.Views.DocumentViews
                 return new ZipListViewPage(file) { Title = "Dokument" };
             }
 
-            // The last argument is true only for a "msg" extension, in any case.
-            return new DocumentViewPage(file, fileType, myExtendedListControl, recordHelper, recordId, (!string.IsNullOrEmpty(fileExtension) && fileExtension.ToLower() == "msg")) { Title = "Dokument"};
+            // The last argument is true only for a "msg" extension or a file name ending in ".msg", in any case.
+            return new DocumentViewPage(file, fileType, myExtendedListControl, recordHelper, recordId, (!string.IsNullOrEmpty(fileExtension) && (fileExtension.ToLower() == "msg" || fileExtension.ToLower().EndsWith(".msg")))) { Title = "Dokument"};
         }
     }
 }
