@@ -209,6 +209,8 @@ namespace fenriRen.Views.DocumentViews
         {
             try
             {
+                foreach (ToolbarItem oldSave in ToolbarItems.Where(t => t.Text == "Speichern").ToList())
+                    ToolbarItems.Remove(oldSave);
                 switch (viewType)
                 {
                     case FileType.Image:
