@@ -59,6 +59,8 @@ namespace fenriRen.Views.DocumentViews
             byte[] extractedBytes = null;
             FileType fileType = FileType.Unknown;
 
+            try
+            {
             using (var ms = new MemoryStream(this.bytes))
             {
                 using (var zipfile = ZipFile.Read(ms))
@@ -80,6 +82,12 @@ namespace fenriRen.Views.DocumentViews
                         }
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                DisplayAlert("Error", ex.Message, "OK");
+                return;
             }
 
             Navigation.PushAsync(new DocumentViewPage(extractedBytes, fileType));
