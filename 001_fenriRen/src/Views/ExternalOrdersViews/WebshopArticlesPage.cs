@@ -458,9 +458,9 @@ namespace fenriRen.Views.ExternalOrdersViews
             ObservableCollection<Product> nameList = await GetItems(true, ConnectionHelper.GetFilter("de3879c7-9049-4d23-8871-64b716563a26", FilterComparisonOperator.Contains, searchBar.Text), isScanned);
             List<ProductEANCode> eanFilteredList = await new ProductEANCodeModel().GetItems(ConnectionHelper.GetFilter("8baf65a3-e00e-4e30-9fb4-ec0dbbe2696c", FilterComparisonOperator.Contains, searchBar.Text), null, -1, 0, ArchiveFilterType2.OnlyCurrent, ReadStateFilterType.All, false);
             // The EAN lookup yields product ids, which are joined with ';' into an IsAnyOf filter
-            // on the product id field. This call does not pass isScanned, so group filters stay
-            // active for barcode matches even after a scan.
-            ObservableCollection<Product> eanCodeList = await GetItems(true, ConnectionHelper.GetFilter("27113448-4a6e-4597-aa09-aaa6ea5abed2", FilterComparisonOperator.IsAnyOf, FunctionHelper.GetValuesAsString(eanFilteredList.Select(x => x.ProductId).ToArray(), ';')));
+            // on the product id field. This call passes isScanned, so group filters are skipped
+            // for barcode matches after a scan.
+            ObservableCollection<Product> eanCodeList = await GetItems(true, ConnectionHelper.GetFilter("27113448-4a6e-4597-aa09-aaa6ea5abed2", FilterComparisonOperator.IsAnyOf, FunctionHelper.GetValuesAsString(eanFilteredList.Select(x => x.ProductId).ToArray(), ';')), isScanned);
 
             // joinedList is the same instance as numberList, so adding to it also grows
             // numberList; the first loop therefore also drops duplicates inside nameList.
@@ -512,9 +512,8 @@ namespace fenriRen.Views.ExternalOrdersViews
                 else
                     maxCountPerToYear = true;
 
-                // The offset grows by one per page while the page size is 100; together with the
-                // IsNoneOf exclusion the offset skips positions of not yet collected products.
-                currentOffset += 1;
+                // The offset stays at 0, since the IsNoneOf exclusion already removes positions
+                // of collected products from each following page.
             } while (!maxCountPerToYear && lastItemIds.Count <= 30);
 
             // With no ids collected the IsAnyOf value is built from an empty list.
