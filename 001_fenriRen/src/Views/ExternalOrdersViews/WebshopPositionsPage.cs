@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using fenriRen.BaseElements;
@@ -368,7 +369,7 @@ namespace fenriRen.Views.ExternalOrdersViews
                 quantityUnitValueFloat = 0;
             }
             else
-                quantityUnitValueFloat = float.TryParse(quantityUnitValue.Replace('.', ','), out float val) ? val : 0;
+                quantityUnitValueFloat = float.TryParse(quantityUnitValue.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out float val) ? val : 0;
             
             float quantityValue = quantity * quantityUnitValueFloat;
             float totalPrice = quantityValue * unitPrice;
