@@ -171,7 +171,8 @@ namespace fenriRen.Views.FilterViews
                         {
                             BusinessObjectField field = SolutionHelper.GetField(objectOid, newItem.Field);
                             FilterField filterField = GetFilterItemViewElement(newItem, field);
-                            filterFields.Add(newItem.Field,filterField);
+                            if (filterField != null)
+                                filterFields.Add(newItem.Field,filterField);
                         }
                     }
                 }
@@ -206,8 +207,8 @@ namespace fenriRen.Views.FilterViews
         }
 
         /// <summary>
-        /// Yields null when the object has no matching field; that null is still stored in the
-        /// dictionary under the field id.
+        /// Yields null when the object has no matching field; that id is then left out of the
+        /// dictionary.
         /// </summary>
         private FilterField GetFilterItemViewElement(RecordFilterItem filterItem, BusinessObjectField field)
         {
@@ -290,6 +291,8 @@ namespace fenriRen.Views.FilterViews
                 // The id came from the constructor, so the stored filter is reloaded here and only
                 // its Data is replaced.
                 ViewFilter viewFilter = sqlHelper.GetViewFilter(viewFilterId);
+                if (viewFilter == null)
+                    return;
                 viewFilter.Data = SerializationHelper.SerializeObject(typeof(RecordFilter), recordFilter);
                 sqlHelper.SaveViewFilter(viewFilter);
                 await navigationUsage.Navi(viewFilter);
