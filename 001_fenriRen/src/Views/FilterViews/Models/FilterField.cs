@@ -104,7 +104,8 @@ namespace fenriRen.Views.FilterViews.Models
             FilterOperatorViewModel filterOperatorCollection = new FilterOperatorViewModel(SolutionHelper.ConvertFilterComparisonOperatorToFilterOperatorList(filterComparions));
 
             // This runs before fieldBorder is assigned further down, so on this first call the
-            // border's visibility is left alone and stays hidden as created. viewChanger must
+            // border's visibility is left alone and is set from the entry state when the border
+            // is created. viewChanger must
             // already be set, because this method calls it.
             SetCorrectValueFieldControl();
 
@@ -155,7 +156,7 @@ namespace fenriRen.Views.FilterViews.Models
                 BorderColor = theme == Xamarin.Essentials.AppTheme.Dark ? Color.White : Color.Black,
                 Margin = new Thickness(5, 5, 0, 5),
                 BorderWidth = 0.5,
-                IsVisible = false,
+                IsVisible = valueField.IsEnabled,
                 HeightRequest = Device.RuntimePlatform == Device.iOS ? 30 : 40
             };
 
@@ -227,6 +228,10 @@ namespace fenriRen.Views.FilterViews.Models
                 //Numbers
                 case FilterComparisonOperator.Equals:
                 case FilterComparisonOperator.EqualsNot:
+                case FilterComparisonOperator.IsGreaterThan:
+                case FilterComparisonOperator.IsGreaterThanOrEqualTo:
+                case FilterComparisonOperator.IsLessThan:
+                case FilterComparisonOperator.IsLessThanOrEqualTo:
                 //Strings
                 case FilterComparisonOperator.Contains:
                 case FilterComparisonOperator.ContainsNot:
