@@ -43,16 +43,20 @@ namespace fenriRen.Views.FilterViews
             this.refreshView = refreshView;
             layoutSetting = sqlHelper.GetLayoutSetting(navigationCategoryOid);
             // When nothing is stored for this category, fall back to the built-in default for it
-            // and persist it. If no default matches either, null is saved and layoutSetting stays
-            // null, which the archive combo box below dereferences.
+            // and persist it. If no default matches either, a new setting for the category is
+            // created and saved.
             if (layoutSetting == null)
             {
-                // This local shadows the field, so the field is only overwritten when a default
-                // was found.
+                // This local shadows the field; the field takes the default when one was found,
+                // else a new setting.
                 var layoutSetting = LayoutSettingList.GetDefaultLayoutSettings.FirstOrDefault(x => x.NavigationCategoryItemOid == navigationCategoryOid);
                 if (layoutSetting != null)
                 {
                     this.layoutSetting = layoutSetting;
+                }
+                else
+                {
+                    this.layoutSetting = new LayoutSetting { NavigationCategoryItemOid = navigationCategoryOid };
                 }
                 sqlHelper.SaveLayoutSetting(this.layoutSetting);
             }
@@ -68,9 +72,7 @@ namespace fenriRen.Views.FilterViews
             {
                 foreach (var filter in filters)
                 {
-                    // Marks the filter the stored setting points at. It runs against the field,
-                    // which is still null when no setting or default exists, hence the
-                    // null-conditional.
+                    // Marks the filter the stored setting points at. It runs against the field.
                     if (layoutSetting?.CurrentFilterId == filter.Id)
                     {
                         filter.IsActive = true;
@@ -350,6 +352,7 @@ namespace fenriRen.Views.FilterViews
         public async Task Navi(ViewFilter viewFilter)
         {
             layoutSetting.CurrentFilterId = viewFilter.Id;
+            layoutSetting.CurrentDefaultFilterId = null;
             sqlHelper.SaveLayoutSetting(layoutSetting);
 
             var viewFilters = sqlHelper.GetViewFiltersByNavigationCategoryOid(navigationCategoryOid);
@@ -448,8 +451,7 @@ namespace fenriRen.Views.FilterViews
             {
                 firstTime = false;
                 // The setting is re-read here rather than taken from the field. The constructor
-                // has already stored a setting, but if no default existed it stored null, and this
-                // read is dereferenced at once.
+                // has already stored a setting, so this read is dereferenced at once.
                 var layoutSetting = sqlHelper.GetLayoutSetting(navigationCategoryOid);
                 var defaultFilters = DefaultFilterHelper.GetDefaultFilters(BusinessObjectHelper.GetModuleByObjectId(objectOid));
                 if (layoutSetting.CurrentFilterId <= 0 && (string.IsNullOrEmpty(layoutSetting.CurrentDefaultFilterId)))
