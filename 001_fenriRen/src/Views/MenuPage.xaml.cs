@@ -41,6 +41,7 @@ namespace fenriRen.Views
         {
             BindingContext = this;
             InitializeComponent();
+            Detail = new BaseNavigationPage().GetBaseNavigationPage(new StoppwatchesPage());
             // AsyncConstructor runs as async void, so the constructor returns before loading
             // finishes. Any failure is reported by its own catch, never thrown to the caller.
             AsyncConstructor();
