@@ -19,7 +19,7 @@ namespace fenriRen.Views.MenuViews
 
         public string IconImageSource { get; set; }
 
-        public string FavoriteImageSource { get => favoriteImageSource; set => favoriteImageSource = value; }
+        public string FavoriteImageSource { get => favoriteImageSource; set { favoriteImageSource = value; OnPropertyChanged(); } }
 
         public int FontSize { get; set; }
 
