@@ -50,6 +50,8 @@ namespace fenriRen.Views.MessageViews
 		private bool removeDropDown;
 
 		private bool isPressed;
+
+		private string signatureAccountId;
 		
 		public CreateMessagePage(string to = null, string recordId = null)
 		{
@@ -172,6 +174,7 @@ namespace fenriRen.Views.MessageViews
 				if (standardEMailAccount != null && standardEMailAccount.Length > 0 && !string.IsNullOrEmpty(standardEMailAccount[0]))
 				{
 					emailAccountId = standardEMailAccount[0];
+					signatureAccountId = emailAccountId;
 					FromLabel.Text = standardEMailAccount[1];
 
 
@@ -1104,10 +1107,10 @@ namespace fenriRen.Views.MessageViews
 						}
 					}
 
-					// The date part uses the clock plus one hour while the time part uses the
-					// unshifted clock, so between 23:00 and midnight the date is already the next
-					// day. The same string is written to the Datum, Gesendet and Empfangen fields.
-					string dateTime = $"{DateTime.Now.AddHours(1):yyyy-MM-dd}" + " " + DateTime.Now.TimeOfDay.ToString();
+					// The date and time parts come from the same clock reading. The same string is
+					// written to the Datum, Gesendet and Empfangen fields.
+					DateTime now = DateTime.Now;
+					string dateTime = $"{now:yyyy-MM-dd}" + " " + now.TimeOfDay.ToString();
 
 					// The whole MIME message goes to the server as Base64 in the content field. It
 					// is built after every attachment is added, so mail.Size below includes them.
@@ -1305,19 +1308,33 @@ namespace fenriRen.Views.MessageViews
 		#endregion
 		
 		/// <summary>
-		/// The signature of the current account is added again each time the picker closes, even if
-		/// no account was chosen, so signatures can add up in the body.
+		/// The signature of the current account is added when the picker closes, but only when its
+		/// signature has not been added already.
 		/// </summary>
 		private async void FromPicker_OnUnfocused(object sender, FocusEventArgs e)
 		{
 			FromPicker.IsVisible = false;
-			
-			Version server = new Version((await client.GetServerInfo()).Version);
 
-			if (server >= new Version(20, 24))
+			if (emailAccountId == signatureAccountId)
 			{
-				string htmlString = await ServiceHelper.LookupFieldValue("545bf2f8-e6cd-4edf-99e9-1ed6555e97dd", "b7ea3dc7-6982-4c98-b258-cf868b8fd5ea.92e8eca4-fa2f-4daa-9122-bb56daeaae6f", emailAccountId);
-				ContentEditor.Text += await ReplaceSignatureValues(htmlString);
+				return;
+			}
+
+			try
+			{
+				Version server = new Version((await client.GetServerInfo()).Version);
+
+				if (server >= new Version(20, 24))
+				{
+					string htmlString = await ServiceHelper.LookupFieldValue("545bf2f8-e6cd-4edf-99e9-1ed6555e97dd", "b7ea3dc7-6982-4c98-b258-cf868b8fd5ea.92e8eca4-fa2f-4daa-9122-bb56daeaae6f", emailAccountId);
+					ContentEditor.Text += await ReplaceSignatureValues(htmlString);
+				}
+
+				signatureAccountId = emailAccountId;
+			}
+			catch (Exception exception)
+			{
+				ExceptionHelper.ThrowException(exception, "Systemfehler");
 			}
 		}
 
