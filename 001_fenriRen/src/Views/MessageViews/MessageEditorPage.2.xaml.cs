@@ -290,9 +290,8 @@ namespace fenriRen.Views.MessageViews
 
                 if (xValue.Contains(","))
                 {
-                    // A trailing comma yields an empty last item. It has no "@", so it is resolved
-                    // as a user name like any other item.
-                    var items = xValue.Split(',');
+                    // Empty items, such as after a trailing comma, are skipped and not resolved.
+                    var items = xValue.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     var newEMails = new List<string>();
 
                     foreach (var item in items)
