@@ -48,6 +48,7 @@ namespace fenriRen.Views.MessageViews
                 return;
             }
             
+            var popupShown = false;
             try
             {
                 // A message opened as a draft is always written back into its existing record
@@ -117,11 +118,9 @@ namespace fenriRen.Views.MessageViews
                                 }
                             }
                         }
-                        // The date part comes from the time one hour ahead, but the time of day is
-                        // the current one. Between 23:00 and 23:59 this gives tomorrow's date with
-                        // today's time, for example 23:30 on the 4th becomes the 5th followed by
-                        // 23:30:00 and its fraction of seconds.
-                        var now = string.Format("{0:yyyy-MM-dd}", DateTime.Now.AddHours(1).Date) + " " + DateTime.Now.TimeOfDay.ToString();
+                        // The date part and the time of day both come from the current time,
+                        // followed by the seconds and their fraction.
+                        var now = string.Format("{0:yyyy-MM-dd}", DateTime.Now.Date) + " " + DateTime.Now.TimeOfDay.ToString();
                         var messageString = Convert.ToBase64String(mail.GetMessageRawData());
                         // A To text containing '@' is treated as external and gets kind "2" and
                         // type "99". Otherwise it is internal with "1" and "1". The whole To text
@@ -229,20 +228,26 @@ namespace fenriRen.Views.MessageViews
                                     }
                                     else
                                     {
-                                        // Unlike the draft branch, this path does not check
-                                        // RecordId first. A non-directory attachment is always
-                                        // looked up by its RecordId, even when that is empty.
-                                        var resultEx = await ServiceHelper.LookupFieldValue2("9556e6b5-4140-40fc-9d9e-e1cb5c475b7f", new string[] { "efdc06d0-44ab-469f-b8e4-f6574b70b1cc", "01d62e6c-55b3-4f69-898a-4e73cd4cb994" }, attachment.RecordId);
-                                        if (resultEx != null && resultEx.Any())
+                                        // As in the draft branch, an attachment with a RecordId
+                                        // is loaded from the server. Without one, Source itself
+                                        // is taken as base64 content.
+                                        if (!string.IsNullOrEmpty(attachment.RecordId))
                                         {
-                                            mail.Attachments.Add(Convert.FromBase64String(resultEx[0]), resultEx[1], "", "", null, NewAttachmentOptions.None, MailTransferEncoding.Base64);
+                                            var resultEx = await ServiceHelper.LookupFieldValue2("9556e6b5-4140-40fc-9d9e-e1cb5c475b7f", new string[] { "efdc06d0-44ab-469f-b8e4-f6574b70b1cc", "01d62e6c-55b3-4f69-898a-4e73cd4cb994" }, attachment.RecordId);
+                                            if (resultEx != null && resultEx.Any())
+                                            {
+                                                mail.Attachments.Add(Convert.FromBase64String(resultEx[0]), resultEx[1], "", "", null, NewAttachmentOptions.None, MailTransferEncoding.Base64);
+                                            }
+                                        }
+                                        else
+                                        {
+                                            mail.Attachments.Add(Convert.FromBase64String(attachment.Source), attachment.Name, "", "", null, NewAttachmentOptions.None, MailTransferEncoding.Base64);
                                         }
                                     }
                                 }
                             }
-                            // The date is taken one hour ahead while the time of day is not. At
-                            // 23:15 this yields the next day's date with 23:15 as the time.
-                            var now = string.Format("{0:yyyy-MM-dd}", DateTime.Now.AddHours(1).Date) + " " + DateTime.Now.TimeOfDay.ToString();
+                            // The date and the time of day are both taken from the current time.
+                            var now = string.Format("{0:yyyy-MM-dd}", DateTime.Now.Date) + " " + DateTime.Now.TimeOfDay.ToString();
                             var messageString = Convert.ToBase64String(mail.GetMessageRawData());
                             var _RecipientKind = ToEntry.Text.Contains("@") ? "2" : "1";
                             var _MessageType = ToEntry.Text.Contains("@") ? "99" : "1";
@@ -324,6 +329,7 @@ namespace fenriRen.Views.MessageViews
                         // forward. It shows a popup while it works, so every exit from here on
                         // must pop it first, including the early returns.
                         await Navigation.PushPopupAsync(new EditPopupPage(), true);
+                        popupShown = true;
                         using (MailMessage mail = new MailMessage())
                         {
                             // Replies and forwards always use the non-draft folder key and never
@@ -419,10 +425,9 @@ namespace fenriRen.Views.MessageViews
                                     }
                                 }
                             }
-                            // Same date rule as in the other branches: an hour is added for the
-                            // date only, so just before midnight the stored date is one day ahead
-                            // of the time of day.
-                            var now = string.Format("{0:yyyy-MM-dd}", DateTime.Now.AddHours(1).Date) + " " + DateTime.Now.TimeOfDay.ToString();
+                            // Same date rule as in the other branches: date and time of day both
+                            // come from the current time.
+                            var now = string.Format("{0:yyyy-MM-dd}", DateTime.Now.Date) + " " + DateTime.Now.TimeOfDay.ToString();
                             var messageString = Convert.ToBase64String(mail.GetMessageRawData());
                             var _RecipientKind = ToEntry.Text.Contains("@") ? "2" : "1";
                             var _MessageType = ToEntry.Text.Contains("@") ? "99" : "1";
@@ -460,10 +465,11 @@ namespace fenriRen.Views.MessageViews
                             };
 
                             // The popup is removed before the result is examined, so it closes on
-                            // both success and failure. An exception in the create call skips this
-                            // line, and the catch below does not pop it.
+                            // both success and failure. An exception before this line is handled
+                            // by the catch below, which pops it.
                             var result = await client.CreateRecord("e79c8ad2-25fd-43b6-bc34-b9180fe394ad", wsParameters.ToArray());
                             await Navigation.PopPopupAsync(true);
+                            popupShown = false;
                             if (!string.IsNullOrEmpty(result))
                             {
                                 Navigation.RemovePage(this);
@@ -481,6 +487,10 @@ namespace fenriRen.Views.MessageViews
             {
                 // Any exception in the whole save process ends here. isPressed is reset so the
                 // user can try again.
+                if (popupShown)
+                {
+                    await Navigation.PopPopupAsync(true);
+                }
                 ExceptionHelper.ThrowException(ex, "Systemfehler");
                 isPressed = false;
             }
