@@ -445,6 +445,7 @@ namespace fenriRen.Views.MessageViews
             try
             {
                 await client.SetRecordReadState(MessageEditorModuleId, recordId, newReadState);
+                isRead = newReadState;
             }
             catch (Exception ex)
             {
