@@ -12,6 +12,7 @@ namespace fenriRen.Views.OwnViews
     {
         private ISimpleAudioPlayer player;
         private bool tick;
+        private int timerGeneration;
         private TimeSpan subTime;
         private TimeSpan addTime;
         private int duration;
@@ -44,7 +45,7 @@ namespace fenriRen.Views.OwnViews
             slider.MaximumTrackColor = ColorHelper.GetTalraraColor;
             slider.MinimumTrackColor = ColorHelper.GetTappedColor;
             EnableBackButtonOverride = true;
-            CrossSimpleAudioPlayer.CreateSimpleAudioPlayer();
+            player = CrossSimpleAudioPlayer.CreateSimpleAudioPlayer();
             // The stream is disposed right after Load, so the player must have read the audio
             // during Load.
             using (var stream = new MemoryStream(bytes))
@@ -72,15 +73,17 @@ namespace fenriRen.Views.OwnViews
                 if (!player.IsPlaying)
                 {
                     player.Play();
-                    // Each play starts a fresh timer, guarded by IsPlaying; pausing leaves tick
-                    // set, so the running timer keeps counting while paused.
+                    // Each play starts a fresh timer, guarded by IsPlaying; pausing clears tick,
+                    // and an older timer ends once a newer one has been started.
                     tick = true;
-                    Device.StartTimer(new TimeSpan(0, 0, 0, 1), OnTimerTick);
+                    var generation = ++timerGeneration;
+                    Device.StartTimer(new TimeSpan(0, 0, 0, 1), () => generation == timerGeneration && OnTimerTick());
                 }
             };
             pauseBtnTapGestureRecognizer.Tapped += (sender, e) =>
             {
                 player.Pause();
+                tick = false;
             };
             playBtn.GestureRecognizers.Add(playBtnTapGestureRecognizer);
             pauseBtn.GestureRecognizers.Add(pauseBtnTapGestureRecognizer);
