@@ -4,6 +4,7 @@ namespace fenriRen.Views.ScannerViews
 {
     internal class ScannerPage : ZXing.Net.Mobile.Forms.ZXingScannerPage
     {
+        private bool resultHandled;
         public ScannerPage(IScanner scanner)
         {
             //Analyzing and Scanning
@@ -24,10 +25,14 @@ namespace fenriRen.Views.ScannerViews
             //Listen for Scan Results.
             OnScanResult += (result) =>
             {
+                IsAnalyzing = false;
                 // Scan results arrive off the UI thread, so removing the page and handing over the
                 // text must be marshalled to the main thread.
                 Device.BeginInvokeOnMainThread(() =>
                 {
+                    if (resultHandled)
+                        return;
+                    resultHandled = true;
                     // The page leaves the stack before the value is set, so the caller receives
                     // the text once the scanner is gone.
                     Navigation.RemovePage(this);
