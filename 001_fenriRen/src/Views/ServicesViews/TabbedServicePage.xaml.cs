@@ -104,7 +104,7 @@ namespace fenriRen.Views.ServicesViews
                         // sent.
                         if(!result)
                         {
-                            break;
+                            return false;
                         }
                     }
                 }
