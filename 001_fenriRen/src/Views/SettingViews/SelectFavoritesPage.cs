@@ -374,6 +374,25 @@ namespace fenriRen.Views.SettingViews
                 // oid and stored as both the navigation oid and the object oid.
                 if (selectedItem.MajorOid == "x0xscannToolx0x")
                 {
+                    if (editFavorites != null)
+                    {
+                        if (!newFavorites.ContainsKey(selectedItem.MajorOid))
+                        {
+                            FavoriteNavigationItem scanFavorite = new FavoriteNavigationItem()
+                            {
+                                Name = selectedItem.Name,
+                                NavigationOid = selectedItem.MajorOid,
+                                IconImageSource = selectedItem.IconImageSource,
+                                Position = 999
+                            };
+                            newFavorites.Add(selectedItem.MajorOid, scanFavorite);
+                            var scanButton = GetButton(scanFavorite);
+                            selectedModulesStackLayout.Children.Add(scanButton);
+                            selectedModulesScrollView.ScrollToAsync(scanButton, ScrollToPosition.End, true);
+                        }
+                        selectedItem = null;
+                        return;
+                    }
                     // Only one tile may point at a given category or module. The duplicate is
                     // reported and the page stays open.
                     if (currentNavigationCateogories.Contains(selectedItem.MajorOid))
