@@ -109,14 +109,17 @@ namespace fenriRen.Views.SettingViews
             Preferences.Set("limit", int.TryParse(LimitEntry.Text, out var limit) ? limit : Preferences.Get("limit", 50));
             // The home page chosen in the picker is only written to the setting here on save;
             // without a pick it keeps the loaded value.
-            setting.Pages = page;
+            if (setting != null)
+            {
+                setting.Pages = page;
+            }
             // A stored font size of 0 means "use the default size"; otherwise the slider's rounded
             // value is saved, for example a slider value of 14.6 saved as 15.
             Preferences.Set("fontSize", DefaultViewCheckBox.IsToggled ? 0 : Convert.ToInt32(SliderValueButton.FontSize));
             
             // The design choice is stored as 0, 1 or 2 in preferences as well as in the setting
             // record; any unknown type falls back to 0.
-            switch (setting.DeviceDesignType)
+            switch (setting?.DeviceDesignType)
             {
                 case DeviceDesignType.DefaultFromDevice:
 
@@ -132,14 +135,20 @@ namespace fenriRen.Views.SettingViews
                     Preferences.Set("designType", 0);
                     break;
             }
-            setting.DefaultArticlePriceSettingIgnored = DefaultArticlePriceSettingSwitch.IsToggled;
-            setting.UseExtendedServiceCreation = UseServiceWithServiceGoods.IsToggled;
-            setting.UseCreationTimeAsEndTime = UseCreationTimeAsEndTime.IsToggled;
-            setting.HideWebshopArticlePrices = HideWebshopArticlePrices.IsToggled;
+            if (setting != null)
+            {
+                setting.DefaultArticlePriceSettingIgnored = DefaultArticlePriceSettingSwitch.IsToggled;
+                setting.UseExtendedServiceCreation = UseServiceWithServiceGoods.IsToggled;
+                setting.UseCreationTimeAsEndTime = UseCreationTimeAsEndTime.IsToggled;
+                setting.HideWebshopArticlePrices = HideWebshopArticlePrices.IsToggled;
+            }
 
             // Settings take effect only after a restart, so the user is told to restart after
             // every save.
-            sqlHelper.SaveSetting(setting);
+            if (setting != null)
+            {
+                sqlHelper.SaveSetting(setting);
+            }
             await DisplayAlert("Hinweis","Zur korrekten Verwendung der gewählten Einstellungen starten Sie bitte die fenriRen neu.", "OK");
         }
 
