@@ -57,8 +57,8 @@ namespace fenriRen.Views.SettingViews
             {
                 // App tickets are loaded first and the others appended, so GroupBy, which keeps
                 // first-seen key order, lists the app versions at the top of the tree.
-                items = GetAppItems();
-                items.AddRange(GetItems());
+                items = GetAppItems() ?? new List<VersionTicket>();
+                items.AddRange(GetItems() ?? new List<VersionTicket>());
                 TreeView.ItemsSource = GetViewModel(GetFilteredItems(true, false)).Versions;
             }
             catch (Exception ex)
