@@ -99,6 +99,7 @@ namespace fenriRen.Views.Signature
             // removes drawn strokes.
             PadView.BackgroundImage = null;
             PadView.Clear();
+            PadView.IsEnabled = true;
         }
 
         private void CustomerContactLookupButton_OnClicked(object sender, EventArgs e)
