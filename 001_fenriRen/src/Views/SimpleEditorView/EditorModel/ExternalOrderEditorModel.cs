@@ -42,7 +42,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                 return new Models.ExternalOrder();
 
             // OrderNumber2DeliveryDate is parsed from the OrderNumber2 text itself. If that text
-            // is present but not a date, Convert.ToDateTime throws and the whole conversion fails.
+            // is present but not a date, the delivery date is DateTime.MinValue.
             return new Models.ExternalOrder()
             {
                 Id = GetRecordValue(record, TalraraConst.ExternalOrderRecordIdId),
@@ -65,8 +65,8 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
         /// </summary>
         DateTime GetDate(string date) 
         {
-            if (!string.IsNullOrEmpty(date))
-                return Convert.ToDateTime(date);
+            if (!string.IsNullOrEmpty(date) && DateTime.TryParse(date, out DateTime parsed))
+                return parsed;
 
             return DateTime.MinValue;
         }
