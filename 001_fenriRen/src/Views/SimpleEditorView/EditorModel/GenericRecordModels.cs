@@ -59,6 +59,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                 }
 
                 var fieldCount = fieldIds.Length;
+                fieldIdIndexes.Clear();
                 for (var i = 0; i < fieldCount; i++)
                 {
                     // Each field id is mapped to its position in the requested array. The returned
@@ -72,8 +73,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                 var item = ConvertRecordToItem(record);
 
                 // The map is cleared so the next load starts empty. If conversion throws, this
-                // line is skipped. The stale entries then stay, and the next GetItem on this
-                // instance fails on Add for every repeated id, returning default(T). The map is
+                // line is skipped, but the next GetItem clears the map before filling it. The map is
                 // also shared per instance, so overlapping calls on one instance interfere with
                 // each other.
                 fieldIdIndexes.Clear();
@@ -161,11 +161,10 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                 }
                 else
                 {
-                    // The dot is swapped for a comma before a current-culture parse, so the result
-                    // depends on the device culture. Under a culture whose decimal separator is a
-                    // comma, "12.5" becomes "12,5" and parses as 12.5. Any value that fails to
-                    // parse yields 0.
-                    result = float.TryParse(value.Replace('.', ','), out var f) ? f : 0;
+                    // A comma is swapped for a dot before an invariant-culture parse, so the result
+                    // does not depend on the device culture. Both "12.5" and "12,5" parse as 12.5.
+                    // Any value that fails to parse yields 0.
+                    result = float.TryParse(value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var f) ? f : 0;
                 }
             }
             else
