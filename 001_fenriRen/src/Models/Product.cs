@@ -25,6 +25,7 @@ namespace fenriRen.Models
         public float AcquisitionPriceExternalService { get; set; }
         public float AcquisitionPriceMachine { get; set; }
         public float AcquisitionPriceOther { get; set; }
+        public float AcquisitionPriceWage { get; set; }
         public float AcquisitionPriceWageRate { get; set; }
         public bool ActivateStockRating { get; set; }
         public string AdditionalText1 { get; set; }

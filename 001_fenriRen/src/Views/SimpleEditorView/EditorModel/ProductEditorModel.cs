@@ -220,6 +220,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorModel
                 AcquisitionPriceExternalService = GetRecordValue<float>(record, "6e3203ad-f4b0-403a-ae5d-e2c68259badc"),
                 AcquisitionPriceMachine = GetRecordValue<float>(record, "0b2cb111-a6b9-4467-b8f0-0367ea7e6cef"),
                 AcquisitionPriceOther = GetRecordValue<float>(record, "b266a86e-773e-4c1c-9380-a7bd32dd77c1"),
+                AcquisitionPriceWage = GetRecordValue<float>(record, "712baa0e-6964-4de4-9f0d-d2099720e746"),
                 AcquisitionPriceWageRate = GetRecordValue<float>(record, "9753b1ca-a1ca-41bf-9fad-b4bfe1481805"),
                 ActivateStockRating = GetRecordValue<bool>(record, "6fe43133-5bd4-480b-a130-c5f3e27a0a3a"),
                 AdditionalText1 = GetRecordValue(record, "58a26fc6-fe0f-4444-957c-d6ba241e8428"),
