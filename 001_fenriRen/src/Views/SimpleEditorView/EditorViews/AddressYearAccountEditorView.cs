@@ -49,7 +49,7 @@ namespace fenriRen.Views.SimpleEditorView.EditorViews
             }
             else
             {
-                result = value + "0 Tage";
+                result = value.ToString("F2") + " Tage";
             }
 
             // The red colours passed to the headline row are overridden by the tapped colour,
