@@ -28,9 +28,9 @@ namespace fenriRen.Views.StoppwatchViews
             this.start = item.StartTime;
             this.SetStartPicker(start);
 
-            // The end is always proposed as now, even for an entry that was already stopped, so
-            // reopening a saved entry replaces its old end time unless the user changes it.
-            this.end = DateTime.Now;
+            // The end is proposed as now for a running entry; an entry that was already stopped
+            // keeps its saved end time unless the user changes it.
+            this.end = item.IsStopped ? item.EndTime : DateTime.Now;
             this.SetEndPicker(end);
 
             this.CalcStoppedTime();
@@ -40,8 +40,11 @@ namespace fenriRen.Views.StoppwatchViews
                 this.DescriptionEditor.Text = item.Description;
                 this.SignatureLabel.Text = item.SignedPerson;
                 // The stream factory decodes the stored Base64 each time the image loads; an
-                // already stopped entry is expected to carry a signature here.
-                this.SignatureImage.Source = ImageSource.FromStream(() => new MemoryStream(Convert.FromBase64String(item.Signature)));
+                // entry without a signature shows no image.
+                if (!string.IsNullOrEmpty(item.Signature))
+                {
+                    this.SignatureImage.Source = ImageSource.FromStream(() => new MemoryStream(Convert.FromBase64String(item.Signature)));
+                }
             }
 
             // Leaving via back asks first; only "Verwerfen" removes the page, any other choice
