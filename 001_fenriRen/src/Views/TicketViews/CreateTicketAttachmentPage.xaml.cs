@@ -200,6 +200,7 @@ namespace fenriRen.Views.TicketViews
                 return;
             }
 
+            bool popupShown = false;
             try
             {
                 List<WebService.WebServiceModels.WsFieldValue> WFValue = new List<WebService.WebServiceModels.WsFieldValue>();
@@ -224,6 +225,7 @@ namespace fenriRen.Views.TicketViews
                 }
 
                 await Navigation.PushPopupAsync(new EditElements.EditPopupPage());
+                popupShown = true;
 
                 var result = await client.CreateRecord("88fd0b4c-6a29-4d74-b909-6b6b701c7703", WFValue.ToArray());
 
@@ -244,6 +246,8 @@ namespace fenriRen.Views.TicketViews
             }
             catch (Exception ex)
             {
+                if (popupShown)
+                    await Navigation.PopPopupAsync();
                 await DisplayAlert("Systemfehler", ex.Message, "Ok");
             }
         }
