@@ -71,7 +71,10 @@ namespace fenriRen.Views.TileMenu
                     // index 0.
                     toolbarItem.Clicked += (sender, e) =>
                     {
-                        CurrentPage = Children[0];
+                        if (Children.Count > 0)
+                        {
+                            CurrentPage = Children[0];
+                        }
                     };
                     ToolbarItems.Add(toolbarItem);
                 }
