@@ -964,7 +964,7 @@ namespace fenriRen.WebService
 
                     return responseText;
                 }
-                catch (WebException ex)
+                catch (WebException ex) when (ex.Response != null)
                 {
                     // A WebException with a readable error body is turned into an exception that
                     // carries only the SOAP fault text. This is how server-side errors reach the
