@@ -33,25 +33,25 @@ namespace fenriRen.Droid
                 else
                 {
                     // Projection order fixes the column indexes read below: 0 calendar_id, 1
-                    // title, 2 description, 3 dtstart, 4 dtend; eventLocation is fetched but never
+                    // title, 2 description, 3 dtstart, 4 dtend, 6 _id; eventLocation is fetched but never
                     // read.
-                    ICursor cursor = Android.App.Application.Context.ContentResolver.Query(Android.Net.Uri.Parse("content://com.android.calendar/events"), new String[] { "calendar_id", "title", "description", "dtstart", "dtend", "eventLocation" }, null, null, null);
+                    ICursor cursor = Android.App.Application.Context.ContentResolver.Query(Android.Net.Uri.Parse("content://com.android.calendar/events"), new String[] { "calendar_id", "title", "description", "dtstart", "dtend", "eventLocation", "_id" }, null, null, null);
                     cursor.MoveToFirst();
                     // Count drives the loop, so an empty result adds nothing; MoveToFirst's return
                     // value is not checked.
                     for (int i = 0; i < cursor.Count; i++)
                     {
-                        // Any parse failure, such as a null dtend that GetCursortValue passes on,
+                        // A missing dtend falls back to dtstart; any other parse failure
                         // jumps to the catch and returns only the rows added so far.
                         devices.Add(new Appointment()
                             {
                                 IsLocal = true,
                                 Name = GetCursortValue(cursor, 1),
-                                Begin = Convert.ToDateTime(GetDate(Java.Lang.Long.ParseLong(GetCursortValue(cursor, 3)))),
-                                End = Convert.ToDateTime(GetDate(Java.Lang.Long.ParseLong(GetCursortValue(cursor, 4)))),
+                                Begin = DateTime.ParseExact(GetDate(Java.Lang.Long.ParseLong(GetCursortValue(cursor, 3))), "dd/MM/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture),
+                                End = DateTime.ParseExact(GetDate(Java.Lang.Long.ParseLong(string.IsNullOrEmpty(GetCursortValue(cursor, 4)) ? GetCursortValue(cursor, 3) : GetCursortValue(cursor, 4))), "dd/MM/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture),
                                 Description = GetCursortValue(cursor, 2),
-                                DisplayValue = GetCursortValue(cursor, 0),
-                                Url = GetCursortValue(cursor, 0),
+                                DisplayValue = GetCursortValue(cursor, 6),
+                                Url = GetCursortValue(cursor, 6),
                             }
                                 );
                         cursor.MoveToNext();
@@ -89,14 +89,14 @@ namespace fenriRen.Droid
         }
         /// <summary>
         /// Formats epoch milliseconds as day/month/year with a 12-hour clock and AM/PM marker, for
-        /// example "05/03/2021 02:30:00 PM"; Convert.ToDateTime must parse this with the current
+        /// example "05/03/2021 02:30:00 PM"; DateTime.ParseExact parses this with the invariant
         /// culture.
         /// </summary>
         private string GetDate(long milliSeconds)
         {
             try
             {
-                SimpleDateFormat formatter = new SimpleDateFormat("dd/MM/yyyy hh:mm:ss a");
+                SimpleDateFormat formatter = new SimpleDateFormat("dd/MM/yyyy hh:mm:ss a", Java.Util.Locale.Us);
                 Calendar calendar = Calendar.Instance;
                 calendar.TimeInMillis = milliSeconds;
                 return formatter.Format(calendar.Time);

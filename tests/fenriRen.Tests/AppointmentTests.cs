@@ -17,7 +17,7 @@ namespace fenriRen.Tests
         {
             var start = new DateTimeOffset(new DateTime(2026, 12, 16, 10, 0, 0, DateTimeKind.Local)).ToUnixTimeMilliseconds();
             await File.WriteAllTextAsync(Path.Combine(phone.Folder, "calendar.json"),
-                $"[{{\"calendar_id\": \"7\", \"title\": \"Zahnarzt\", \"description\": \"\", \"dtstart\": \"{start}\", \"dtend\": \"{start + 5400000}\", \"eventLocation\": \"\"}}]");
+                $"[{{\"calendar_id\": \"7\", \"_id\": \"42\", \"title\": \"Zahnarzt\", \"description\": \"\", \"dtstart\": \"{start}\", \"dtend\": \"{start + 5400000}\", \"eventLocation\": \"\"}}]");
             if (settings != null) await File.WriteAllTextAsync(Path.Combine(phone.Folder, "settings.json"), settings);
             await phone.Run(Phone.Login + "tap 2\nwait\ntap 13\nwait\ntoggle 9\ntap 1\nanswer OK\n");
             return await phone.Run(Phone.Login + "tap 14\nwait\n" + ToSeedWeek() + "wait\n" + then);
@@ -41,7 +41,7 @@ namespace fenriRen.Tests
             Assert.Contains("09:00-11:00 Wartung Beispiel AG", week);
             Assert.Contains("14:00-15:00 Teambesprechung", week);
             Assert.Contains("[15] 10:00-11:30 Zahnarzt", week);
-            Assert.Contains("Gerät: Aktivität gestartet: android.intent.action.VIEW content://com.android.calendar/events/7", Phone.After(output, "tap 15"));
+            Assert.Contains("Gerät: Aktivität gestartet: android.intent.action.VIEW content://com.android.calendar/events/42", Phone.After(output, "tap 15"));
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-// Stand-in for Android.Icu.Text.SimpleDateFormat, Android.Icu.Util.Calendar and Java.Util.Date:
+// Stand-in for Android.Icu.Text.SimpleDateFormat, Android.Icu.Util.Calendar, Java.Util.Date and Locale:
 // epoch milliseconds shown in the phone's time zone with an ICU date pattern.
 using System;
 using System.Globalization;
@@ -10,6 +10,11 @@ namespace Java.Util
     {
         public Date(long milliseconds) { Time = milliseconds; }
         public long Time { get; }
+    }
+
+    public class Locale
+    {
+        public static Locale Us { get; } = new Locale();
     }
 }
 
@@ -42,6 +47,9 @@ namespace Android.Icu.Text
             }
             format = sb.ToString();
         }
+
+        /// <summary>The pattern's text is always written in the invariant culture, as for Locale.Us.</summary>
+        public SimpleDateFormat(string pattern, Java.Util.Locale locale) : this(pattern) { }
 
         public string Format(Java.Util.Date date) =>
             DateTimeOffset.FromUnixTimeMilliseconds(date.Time).ToLocalTime().DateTime.ToString(format, CultureInfo.InvariantCulture);
