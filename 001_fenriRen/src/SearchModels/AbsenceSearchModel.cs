@@ -21,7 +21,7 @@ namespace fenriRen.SearchModels
     {
         /// <summary>
         /// A search text with spaces keeps only records found for every word; a word that finds
-        /// nothing, or whose search fails, is skipped instead of emptying the result. Any exception
+        /// nothing, or whose search fails, ends the search with that result. Any exception
         /// gives null, and a null searchText ends here as null.
         /// </summary>
         public async Task<ObservableCollection<object>> GetItems3(RecordFilter filter, string searchText, LayoutSetting layoutSetting)
@@ -32,10 +32,15 @@ namespace fenriRen.SearchModels
                 {
                     var words = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     var items = new Dictionary<string, object>();
+                    var seeded = false;
 
                     for (int i = 0; i < words.Length; i++)
                     {
                         var _searchText = words[i];
+                        if (string.IsNullOrWhiteSpace(_searchText))
+                        {
+                            continue;
+                        }
 
                         // Each word triggers a full multi-field search, so a text of three words
                         // costs nine server requests.
@@ -43,12 +48,12 @@ namespace fenriRen.SearchModels
 
                         if (newItems == null || newItems.Count == 0)
                         {
-                            continue;
+                            return newItems;
                         }
-                        // The first word that finds anything seeds the result. If that set is
-                        // later cut down to nothing, the next word with hits seeds it again.
-                        if (items.Count == 0)
+                        // The first word seeds the result; later words only narrow it.
+                        if (!seeded)
                         {
+                            seeded = true;
                             foreach (BaseItem newItem in newItems)
                             {
                                 items.Add(newItem.Id, newItem);

@@ -25,7 +25,7 @@ namespace fenriRen.SearchModels
 
         /// <summary>
         /// With spaces in the text, only contacts found for every non-empty word are kept. A word
-        /// with no hits is skipped, and if every word finds nothing the list is empty, not null.
+        /// with no hits makes the list empty, not null.
         /// </summary>
         public async Task<List<AddressContact>> GetItems(int limit, RecordFilter recordFilter, string searchText, LayoutSetting layoutSetting)
         {
@@ -38,6 +38,7 @@ namespace fenriRen.SearchModels
                     var words = FunctionHelper.GetValuesAsArray(searchText, ' ');
 
                     var searchDictionary = new Dictionary<string, AddressContact>();
+                    var isSeeded = false;
                     foreach (var word in words)
                     {
                         if (!string.IsNullOrEmpty(word))
@@ -47,11 +48,14 @@ namespace fenriRen.SearchModels
                             var items = await GetItems2(limit, recordFilter, word, layoutSetting);
                             if (items.Count == 0)
                             {
+                                searchDictionary.Clear();
+                                isSeeded = true;
                                 continue;
                             }
 
-                            if (searchDictionary.Count == 0)
+                            if (!isSeeded)
                             {
+                                isSeeded = true;
                                 foreach (var item in items)
                                 {
                                     searchDictionary.Add(item.Id, item);

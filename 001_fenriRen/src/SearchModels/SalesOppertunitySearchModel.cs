@@ -32,12 +32,13 @@ namespace fenriRen.SearchModels
             try
             {
                 List<SalesOpportunity> filteredList = new List<SalesOpportunity>();
-                // A space switches to a per-word search in which every word that has hits narrows
+                // A space switches to a per-word search in which every word narrows
                 // the result.
                 if (searchText.Contains(" "))
                 {
                     string[] words = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     Dictionary<string, SalesOpportunity> searchDictionary = new Dictionary<string, SalesOpportunity>();
+                    bool searchStarted = false;
 
                     foreach (var word in words)
                     {
@@ -49,10 +50,11 @@ namespace fenriRen.SearchModels
                             List<SalesOpportunity> dictionaryListOfValues = await GetItems2(limit, recordFilter, word, layoutSetting);
                             if (dictionaryListOfValues.Count > 0)
                             {
-                                // The first word with hits seeds the set. A later word with no
-                                // hits is skipped rather than emptying the set.
-                                if (searchDictionary.Count == 0)
+                                // The first word seeds the set. A later word with no
+                                // hits empties the set.
+                                if (!searchStarted)
                                 {
+                                    searchStarted = true;
                                     foreach (SalesOpportunity value in dictionaryListOfValues)
                                     {
                                         searchDictionary.Add(value.Id, value);
@@ -76,6 +78,11 @@ namespace fenriRen.SearchModels
                                         searchDictionary.Remove(indice);
                                     }
                                 }
+                            }
+                            else
+                            {
+                                searchDictionary.Clear();
+                                searchStarted = true;
                             }
                         }
                     }

@@ -33,6 +33,7 @@ namespace fenriRen.SearchModels
                     //For Gernaral Search
                     var values = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     var searchDictionary = new Dictionary<string, Tasks>();
+                    var seeded = false;
                     foreach (var value in values)
                     {
                         // Consecutive spaces yield empty words; these are skipped so they do not
@@ -40,14 +41,17 @@ namespace fenriRen.SearchModels
                         if (string.IsNullOrEmpty(value))
                             continue;
                         var beList = await GetItems2(limit, recordFilter, value, layoutSetting);
-                        // A word with no hits is skipped instead of emptying the result, so "abc
-                        // zzz" returns the hits for "abc".
+                        // A word with no hits empties the result, so "abc zzz" returns nothing.
                         if (beList.Count == 0)
-                            continue;
-                        // The first word with hits seeds the set. If a later intersection leaves
-                        // the set empty, the next word with hits seeds it again.
-                        if (searchDictionary.Count == 0)
                         {
+                            searchDictionary.Clear();
+                            seeded = true;
+                            continue;
+                        }
+                        // The first word seeds the set; later words only narrow it.
+                        if (!seeded)
+                        {
+                            seeded = true;
                             foreach (var item in beList)
                             {
                                 searchDictionary.Add(item.Id, item);

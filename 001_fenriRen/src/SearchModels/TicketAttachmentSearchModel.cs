@@ -33,20 +33,24 @@ namespace fenriRen.SearchModels
                     //For Gernaral Search
                     var values = FunctionHelper.GetValuesAsArray(searchText, ' ');
                     var searchDictionary = new Dictionary<string, TicketAttachment>();
+                    var seeded = false;
                     foreach (var value in values)
                     {
                         // Empty words from repeated spaces are skipped.
                         if (string.IsNullOrEmpty(value))
                             continue;
                         var beList = await GetItems2(limit, recordFilter, value, layoutSetting);
-                        // A word with no hits is skipped and does not clear what earlier words
-                        // found.
+                        // A word with no hits clears what earlier words found.
                         if (beList.Count == 0)
-                            continue;
-                        // The first word with hits seeds the set. An empty set is seeded again by
-                        // the next word that has hits.
-                        if (searchDictionary.Count == 0)
                         {
+                            searchDictionary.Clear();
+                            seeded = true;
+                            continue;
+                        }
+                        // The first word seeds the set; later words only narrow it.
+                        if (!seeded)
+                        {
+                            seeded = true;
                             foreach (var item in beList)
                             {
                                 searchDictionary.Add(item.Id, item);
