@@ -156,7 +156,7 @@ namespace fenriRen.Helper
         }
 
         /// <summary>
-        /// Dots become commas before parsing with the current culture. Null throws inside the try
+        /// Commas become dots before parsing with the invariant culture. Null throws inside the try
         /// and returns float.MinValue, while unparsable text returns 0.
         /// </summary>
         public static float GetFloatByWsValue(string value)
@@ -164,7 +164,7 @@ namespace fenriRen.Helper
             try
             {
                 float f;
-                if (float.TryParse(value.Replace('.', ','), out f))
+                if (float.TryParse(value.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out f))
                 {
                     return f;
                 }

@@ -935,7 +935,7 @@ namespace fenriRen.Views.DefaultEditor.Operations
                         string routeThere = await LookupFieldValue("632e4bf0-7781-4d92-a9d2-fbb3c8715d0f", "9acf187c-414b-4217-a838-0eba2d0cb853", fieldLocationId);
                         if (routeThere != null && !string.IsNullOrEmpty(routeThere))
                         {
-                            int routeThereIntValue =  Convert.ToInt32( Convert.ToDouble(routeThere.Replace('.', ',')));
+                            int routeThereIntValue =  Convert.ToInt32( Convert.ToDouble(routeThere.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
                             
                             editView.UpdateEditViewField("5618224b-7211-40e8-b035-a92d33f43a12", routeThereIntValue, routeThereIntValue, ActionTrigger.Operation, $"{fieldOperationOid}:1101b01b-59f3-4a8b-b10c-ab987c7622f2");
                             return;
