@@ -1,5 +1,5 @@
 // Stand-in for the talrara business server: its SOAP 1.2 web service at https://127.0.0.1:PORT/WebService, answering
-// the operations that 001_fenriRen/src/WebService/WebServiceClient.cs sends, in the XML shapes that client reads.
+// the operations that fenriRen/src/WebService/WebServiceClient.cs sends, in the XML shapes that client reads.
 // Start: dotnet run --project stubs/Server -- --port 8443 [--data DIR]
 using System.Net;
 using System.Reflection;
