@@ -145,5 +145,14 @@ namespace fenriRen.Tests
             Assert.Equal("00000000-0000-4000-a000-000000000010", absence.GetProperty("2b1195d5-b544-4f98-9a09-235c66811025").GetString());
             Assert.Equal("A-3", absence.GetProperty("75ac0c15-75cb-413b-8bdc-b2719889ba0f").GetString()); // the server numbers it after A-2
         }
+
+        [Fact]
+        public async Task TheCalendarOpensOnTheTabLeftOpenLastTime()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 14\nwait\ntap 2\nwait\nback\ntap 14\nwait\n");
+
+            Assert.Contains("[2] Reiter: Liste (offen)", Phone.After(output, "tap 14"));
+        }
     }
 }

@@ -29,5 +29,15 @@ namespace fenriRen.Tests
             Assert.Equal("Bitte zurückrufen", task.GetProperty("6e82e938-2441-45a4-8644-309d7f249665").GetString()); // from the text editor page
             Assert.Equal("100", task.GetProperty("65df75e0-fb17-441a-83e3-165c8bf53e9d").GetString());
         }
+
+        [Fact]
+        public async Task TicketEditorShowsTheNameOfTheTicketsStatus()
+        {
+            await using var phone = new Phone();
+            // Beispiel AG → Zusatzübersichten → Tickets → T-1001
+            var editor = Phone.After(await phone.Run(Phone.Login + "tap 6\nwait\ntap 7\nwait\ntap 3\nwait\ntap 8\nwait\ntap 7\nwait\n"), "wait");
+
+            Assert.Contains("[56] Status\n[57] In Bearbeitung\n", editor);
+        }
     }
 }

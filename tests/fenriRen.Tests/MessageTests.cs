@@ -81,5 +81,15 @@ namespace fenriRen.Tests
             Assert.Contains("V2FydHVuZ3N2ZXJ0cmFnOiAxMiBNb25hdGUsIDQ4MCwwMCBFVVIgbmV0dG8uDQo=", mime);
             Assert.Equal("2", sent.GetProperty("8d856f8e-c24c-4199-bd04-86c56c59a050").GetString());
         }
+
+        [Fact]
+        public async Task ChoosingTheSenderAgainKeepsOneSignature()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + Inbox + "tap 1\nwait\ntap 5\nwait\ntap 11\nwait\npick 2 max.muster@muster.example\nwait\n" +
+                "tap 6\nwait\npick 2 max.muster@muster.example\nwait\n");
+
+            Assert.Equal(2, Phone.After(output, "wait").Split("Viele Grüße<br>Max Muster").Length);
+        }
     }
 }

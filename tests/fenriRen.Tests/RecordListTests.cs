@@ -114,5 +114,27 @@ namespace fenriRen.Tests
             Assert.Contains("[2] Ausgangsrechnungen\n[3] 2\n", bills);
             Assert.Contains("1.440,50", bills);
         }
+
+        [Fact]
+        public async Task ServicesAreFoundByTheirCustomersName()
+        {
+            await using var phone = new Phone();
+            var found = Phone.After(await phone.Run(Phone.Login + ServiceGoodsTests.TicketServices + "type 11 Beispiel\nwait\n"), "wait");
+
+            Assert.Contains("[8] 1\n", found);
+            Assert.Contains("Druckertreiber neu installiert", found);
+        }
+
+        [Fact]
+        public async Task WithoutConnectionTheListsShowTheErrorInsteadOfHangingOrFailing()
+        {
+            await using var phone = new Phone();
+            var output = await phone.Run(Phone.Login + "tap 4\nwait\ntap 4\nwait\nswipe 8 right\nnet off\ntap 9\nwait\nnet on\n");
+            Assert.Contains("!! Meldung: Systemfehler: Die Verbindung zum talrara Server konnte nicht hergestellt werden.", Phone.After(output, "tap 9")); // the read state
+
+            var list = Phone.After(await phone.Run(Phone.Login + "net off\ntap 6\nwait\nanswer Ok\n"), "answer Ok");
+            Assert.Contains("[1] Geschäftspartner", list);
+            Assert.DoesNotContain("lädt", list); // the loading popup is closed
+        }
     }
 }

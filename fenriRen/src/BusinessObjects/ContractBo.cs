@@ -208,7 +208,7 @@ namespace fenriRen.BusinessObjects
         public const string GrossAmountMonthly = "e6039a2d-9398-4c33-baf5-ceaab62f44fe";
         public const string GrossAmountYearly = "b9cff70a-23d4-4e35-be56-251fdd0611c1";
         public const string Id = "e69cf6f0-4a09-4cef-b8aa-0cec9e1d938a";
-        public const string LastBillCreation = "0c669ddd-cb21-4bc0-bdb0-9fcf938f457";
+        public const string LastBillCreation = "0c669ddd-cb21-4bc0-bdb0-9fcf938f457f";
         public const string LastModifiedByUserId = "9a51ebc9-a644-4ab5-b8fd-2c1e8fb1a297";
         public const string LastModifiedOn = "cfea112e-f127-4d4d-a0d2-35433b5321be";
         public const string Name = "f6e2db01-44ff-44c9-acf1-e5dbf0a30a39";

@@ -936,7 +936,7 @@ namespace fenriRen.Helper
                     return "5dc74d24-80ec-48e4-a803-8404c1d943ab";
 
                 case Module.TicketStatus:
-                    return "6c9ff7c6-de63-4fef-9b53-5bb6519e431d";
+                    return "ed08fdda-33f1-4abd-ac1a-2669a77800ae";
 
                 case Module.ProcessingStack:
                     return "431d5b63-a754-4c92-ba58-167ee0549491";

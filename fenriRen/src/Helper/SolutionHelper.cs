@@ -833,15 +833,15 @@ namespace fenriRen.Helper
                         }
                     });
                     break;
-                // The same day offset is added here without a sign change, so the direction of the
-                // lower bound depends entirely on the sign of the value the caller passes.
+                // The day count is negated, so a positive value reaches back into the past. Example:
+                // on 10 March, value "7" gives 3 March 00:00 through 10 March 00:00 inclusive.
                 case FilterComparisonOperator.IsWithinTheLastDays:
                     filterItems.AddRange(new RecordFilterItem[] {
                         new RecordFilterItem
                         {
                             Field = fieldId,
                             ComparisonOperator = FilterComparisonOperator.IsGreaterThanOrEqualTo,
-                            ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow.AddDays(Convert.ToInt32(value)))
+                            ComparisonValue = ConnectionHelper.ChangeDateTimeToCorrectWsValue(tempTimeNow.AddDays(-Convert.ToInt32(value)))
                         },
                         new RecordFilterItem
                         {

@@ -9,7 +9,8 @@ namespace fenriRen.Models
         private WebService.WebServiceModels.RecordFilterItem item;
 
         /// <summary>
-        /// Write-only; the first setter call creates the item with Equals as operator.
+        /// Write-only; the first setter call creates the item with Equals as operator and makes it
+        /// the filter's only item.
         /// </summary>
         public string LinkedBusinessObjectFieldOid
         {
@@ -25,6 +26,7 @@ namespace fenriRen.Models
                         Field = value,
                         ComparisonOperator = WebService.WebServiceModels.FilterComparisonOperator.Equals
                     };
+                    this.Items = new[] { this.item };
                 }
                 else
                 {
@@ -48,6 +50,7 @@ namespace fenriRen.Models
                         ComparisonValue = value,
                         ComparisonOperator = WebService.WebServiceModels.FilterComparisonOperator.Equals
                     };
+                    this.Items = new[] { this.item };
                 }
                 else
                 {

@@ -110,10 +110,10 @@ namespace fenriRen.SearchModels
               
                 // Each call returns at most 50 messages, so a single term yields at most 200
                 // distinct messages.
-                var result = await new MessageModel(layoutSetting).GetItems(filterResult, sorting, 50, 0, archiveFilter, readStateFilterType, false);
-                var result2 = await new MessageModel(layoutSetting).GetItems(filterResult2, sorting, 50, 0, archiveFilter, readStateFilterType, false);
-                var result3 = await new MessageModel(layoutSetting).GetItems(filterResult3, sorting, 50, 0, archiveFilter, readStateFilterType, false);
-                var result4 = await new MessageModel(layoutSetting).GetItems(filterResult4, sorting, 50, 0, archiveFilter, readStateFilterType, false);
+                var result = await new MessageModel(layoutSetting).GetItems(filterResult, sorting, 50, 0, archiveFilter, readStateFilterType, true);
+                var result2 = await new MessageModel(layoutSetting).GetItems(filterResult2, sorting, 50, 0, archiveFilter, readStateFilterType, true);
+                var result3 = await new MessageModel(layoutSetting).GetItems(filterResult3, sorting, 50, 0, archiveFilter, readStateFilterType, true);
+                var result4 = await new MessageModel(layoutSetting).GetItems(filterResult4, sorting, 50, 0, archiveFilter, readStateFilterType, true);
                 Dictionary<string, object> items = new Dictionary<string, object>();
                 // The first query that contains an Id decides which object represents it.
                 UpdateItems(items, new ObservableCollection<object>(result));

@@ -100,7 +100,7 @@ namespace fenriRen.SearchModels
                 RecordFilter internalNotesFilter = ConnectionHelper.GetFilter("d26b6e03-d6b3-4786-a9af-156efc58f97a", FilterComparisonOperator.Contains, searchText);
                 // This is a dotted path to the customer number on the linked record.
                 RecordFilter customerNumberFilter = ConnectionHelper.GetFilter("e2c6a93a-21bf-4378-a7cb-cb54d28cb674.27136ac1-bed9-41ab-b483-50a2f232c5d5", FilterComparisonOperator.Contains, searchText);
-                RecordFilter customerNameFilter = ConnectionHelper.GetFilter("d26b6e03-d6b3-4786-a9af-156efc58f97a", FilterComparisonOperator.Contains, searchText);
+                RecordFilter customerNameFilter = ConnectionHelper.GetFilter("e2c6a93a-21bf-4378-a7cb-cb54d28cb674.5800e63b-1348-4a8f-856a-ed44bc6e1dba", FilterComparisonOperator.Contains, searchText);
 
                 // When a caller filter is given, it is combined into every field filter.
                 if (filter != null)

@@ -107,12 +107,12 @@ namespace fenriRen.SearchModels
                     customerNameFilter = ConnectionHelper.CombineRecordFilter(filter, customerNameFilter);
                     employeeNameFilter = ConnectionHelper.CombineRecordFilter(filter, employeeNameFilter);
                 }
-                List<Ticket> numberList = await new TicketModel(layoutSetting).GetItems(ticketNumberFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All);
-                List<Ticket> nameList = await new TicketModel(layoutSetting).GetItems(ticketNameFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All);
-                List<Ticket> descriptionList = await new TicketModel(layoutSetting).GetItems(ticketDescriptionFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All);
-                List<Ticket> customerNumberList = await new TicketModel(layoutSetting).GetItems(customerNumberFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All);
-                List<Ticket> customerNameList = await new TicketModel(layoutSetting).GetItems(customerNameFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All);
-                List<Ticket> employeeNameList = await new TicketModel(layoutSetting).GetItems(employeeNameFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All);
+                List<Ticket> numberList = await new TicketModel(layoutSetting).GetItems(ticketNumberFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All, true);
+                List<Ticket> nameList = await new TicketModel(layoutSetting).GetItems(ticketNameFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All, true);
+                List<Ticket> descriptionList = await new TicketModel(layoutSetting).GetItems(ticketDescriptionFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All, true);
+                List<Ticket> customerNumberList = await new TicketModel(layoutSetting).GetItems(customerNumberFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All, true);
+                List<Ticket> customerNameList = await new TicketModel(layoutSetting).GetItems(customerNameFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All, true);
+                List<Ticket> employeeNameList = await new TicketModel(layoutSetting).GetItems(employeeNameFilter, sorting, 50, 0, archiveFilter, ReadStateFilterType.All, true);
                 // A ticket matching several fields appears once. The copy kept is the one from the
                 // earliest list in this order.
                 Dictionary<string, object> tempItems = new Dictionary<string, object>();

@@ -1,6 +1,7 @@
 using Rg.Plugins.Popup.Extensions;
 using fenriRen.Extensions;
 using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
 using Syncfusion.ListView.XForms;
 using Syncfusion.ListView.XForms.Control;
 using Syncfusion.SfDataGrid.XForms;
@@ -230,44 +231,51 @@ namespace fenriRen.Views
 
         async void ChangeReadState(string recordId)
         {
-            switch (modul)
+            try
             {
-                case Module.Ticket:
-                    // Every record is cast to Ticket; records of another type become null entries,
-                    // and the lookup below throws on them.
-                    List<Ticket> ticketList = new List<Ticket>();
-                    foreach (var item in records)
-                    {
-                        ticketList.Add(item as Ticket);
-                    }
-                    Ticket ticket = ticketList.FirstOrDefault(x => x.Id == recordId);
-                    if (ticket != null)
-                    {
-                        // The server is updated first; the local flags are flipped only if that
-                        // call succeeds.
-                        await client.SetRecordReadState("e6f0428d-dcf4-4c96-b346-463909158711", recordId, !ticket.IsRead);
-                        ticket.IsRead = !ticket.IsRead;
-                        ticket.ShowReadState = !ticket.ShowReadState;
-                        UpdateListAndSetCount(new ObservableCollection<object>(ticketList));
-                    }
-                    break;
-                case Module.Message:
-                    foreach (var item in records)
-                    {
-                        Messages message = item as Messages;
-                        if (message != null)
+                switch (modul)
+                {
+                    case Module.Ticket:
+                        // Every record is cast to Ticket; records of another type become null entries,
+                        // and the lookup below throws on them.
+                        List<Ticket> ticketList = new List<Ticket>();
+                        foreach (var item in records)
                         {
-                            if (message.Id == recordId)
+                            ticketList.Add(item as Ticket);
+                        }
+                        Ticket ticket = ticketList.FirstOrDefault(x => x.Id == recordId);
+                        if (ticket != null)
+                        {
+                            // The server is updated first; the local flags are flipped only if that
+                            // call succeeds.
+                            await client.SetRecordReadState("e6f0428d-dcf4-4c96-b346-463909158711", recordId, !ticket.IsRead);
+                            ticket.IsRead = !ticket.IsRead;
+                            ticket.ShowReadState = !ticket.ShowReadState;
+                            UpdateListAndSetCount(new ObservableCollection<object>(ticketList));
+                        }
+                        break;
+                    case Module.Message:
+                        foreach (var item in records)
+                        {
+                            Messages message = item as Messages;
+                            if (message != null)
                             {
-                                // The server gets the inverted read state, and the local flags are
-                                // then flipped to match.
-                                await client.SetRecordReadState("e79c8ad2-25fd-43b6-bc34-b9180fe394ad", recordId, !message.IsRead);
-                                message.IsRead = !message.IsRead;
-                                message.ShowReadState = !message.ShowReadState;
+                                if (message.Id == recordId)
+                                {
+                                    // The server gets the inverted read state, and the local flags are
+                                    // then flipped to match.
+                                    await client.SetRecordReadState("e79c8ad2-25fd-43b6-bc34-b9180fe394ad", recordId, !message.IsRead);
+                                    message.IsRead = !message.IsRead;
+                                    message.ShowReadState = !message.ShowReadState;
+                                }
                             }
                         }
-                    }
-                    break;
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                ExceptionHelper.ThrowException(e, "Systemfehler");
             }
         }
 
@@ -282,8 +290,15 @@ namespace fenriRen.Views
 
         async void TransmissMessage(string recordId)
         {
-            // Forwarding sets the field to "2" on the server; the local row is left unchanged.
-            await client.UpdateRecord("e79c8ad2-25fd-43b6-bc34-b9180fe394ad", recordId, new[] { new WsFieldValue() { Field = "9bbb1059-921c-4920-b184-05b7b56c817f", Value = "2" } });
+            try
+            {
+                // Forwarding sets the field to "2" on the server; the local row is left unchanged.
+                await client.UpdateRecord("e79c8ad2-25fd-43b6-bc34-b9180fe394ad", recordId, new[] { new WsFieldValue() { Field = "9bbb1059-921c-4920-b184-05b7b56c817f", Value = "2" } });
+            }
+            catch (Exception e)
+            {
+                ExceptionHelper.ThrowException(e, "Systemfehler");
+            }
         }
 
         async void StakeHolder(string recordId)
@@ -544,8 +559,7 @@ namespace fenriRen.Views
                         }
 
                         countLabel.Text = records.Count.ToString();
-                        // The popup pushed above is popped only on success; an exception here
-                        // skips the pop and goes to the handler.
+                        // On an exception the handler below pops the loading popup instead.
                         await Navigation.PopPopupAsync();
                     }
                     else
@@ -564,6 +578,7 @@ namespace fenriRen.Views
                 }
                 catch (Exception e)
                 {
+                    if (PopupNavigation.Instance.PopupStack.LastOrDefault() is EditPopupPage) await Navigation.PopPopupAsync();
                     ExceptionHelper.ThrowException(e, "Systemfehler");
                 }
             }
@@ -591,6 +606,7 @@ namespace fenriRen.Views
                 }
                 catch (Exception e)
                 {
+                    if (PopupNavigation.Instance.PopupStack.LastOrDefault() is EditPopupPage) await Navigation.PopPopupAsync();
                     ExceptionHelper.ThrowException(e, "Systemfehler");
                 }
             }

@@ -337,7 +337,7 @@ namespace fenriRen.Views
                     case Enums.Module.Ticket:
                         // Tickets are browsed newest-number-first. The LayoutSetting carries the
                         // same sort field and direction as the sorting argument.
-                        items.AddRange(await new TicketModel(new LayoutSetting { NavigationCategoryItemOid = "6cb19abb-a100-4b97-8632-410cf090bc31", DefaultSortingFieldOid = "f4e5be88-c195-48b2-beb0-89baaec77a2d", DefaultSortingDirection = SortingDirection.Descending, DefaultArchiveFilterType = ArchiveFilterType2.OnlyCurrent, DefaultSortingFieldName = "Number" }).GetItems(defaultRecordFilter, ConnectionHelper.GetSorting("f4e5be88-c195-48b2-beb0-89baaec77a2d", SortingDirection.Descending), limit, offset, ArchiveFilterType2.OnlyCurrent, ReadStateFilterType.All, false));
+                        items.AddRange(await new TicketModel(new LayoutSetting { NavigationCategoryItemOid = "6cb19abb-a100-4b97-8632-410cf090bc31", DefaultSortingFieldOid = "f4e5be88-c195-48b2-beb0-89baaec77a2d", DefaultSortingDirection = SortingDirection.Descending, DefaultArchiveFilterType = ArchiveFilterType2.OnlyCurrent, DefaultSortingFieldName = "Number" }).GetItems(defaultRecordFilter, ConnectionHelper.GetSorting("f4e5be88-c195-48b2-beb0-89baaec77a2d", SortingDirection.Descending), limit, offset, ArchiveFilterType2.OnlyCurrent, ReadStateFilterType.All, true));
                         break;
                     case Enums.Module.Address:
                         items.AddRange(await new AddressModel().GetItems(defaultRecordFilter, ConnectionHelper.GetSorting("5800e63b-1348-4a8f-856a-ed44bc6e1dba", SortingDirection.Ascending), limit, offset, ArchiveFilterType2.OnlyCurrent, ReadStateFilterType.All, false));

@@ -24,6 +24,8 @@ namespace fenriRen.Views.AppointmentViews
 		{
 			this.employeeId = employeeId;
 			this.refreshView = refreshView;
+			// The preselected employees count as chosen even when they are not among the loaded rows.
+			foreach (var id in employeeId?.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries) ?? new string[0]) dictionary[id] = null;
 
 			InitializeComponent();
 
@@ -150,8 +152,8 @@ namespace fenriRen.Views.AppointmentViews
 						}
 					};
 
-					// The handler is attached before On is set, so a preselected employee is added
-					// to the dictionary here; that is what lets SaveSettings return the initial
+					// The handler is attached before On is set; a preselected employee is already in
+					// the dictionary from the constructor, so SaveSettings returns the initial
 					// selection unchanged.
 					tabelViewSwitchCell.On = dictionary.ContainsKey(tabelViewSwitchCell.EmployeeId) ||
 					  (employeeId != null && employeeId.Contains(tabelViewSwitchCell.EmployeeId));

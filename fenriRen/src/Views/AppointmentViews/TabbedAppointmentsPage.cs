@@ -11,9 +11,6 @@ namespace fenriRen.Views.AppointmentViews
     {
         public TabbedAppointmentsPage(string userEmployeeId, string employeeId, AppointmentScheduleView view)
         {
-            // Subscribed before the children are added and CurrentPage is set, so the initial
-            // selection below also fires this handler and writes the preference.
-            CurrentPageChanged += AppointmentEditorPage_CurrentPageChanged;
             AppointmentsSchedulePage schedulePage = new AppointmentsSchedulePage(userEmployeeId, employeeId, view, DateTime.Now);
             if (Device.RuntimePlatform == Device.iOS)
                 schedulePage.IconImageSource = (ImageSource)"Planning";
@@ -38,6 +35,9 @@ namespace fenriRen.Views.AppointmentViews
                 CurrentPage = schedulePage;
             else
                 CurrentPage = appListPage;
+            // Subscribed only after the stored tab is restored, so adding the children does not
+            // overwrite the preference before it is read.
+            CurrentPageChanged += AppointmentEditorPage_CurrentPageChanged;
         }
 
         private void AppointmentEditorPage_CurrentPageChanged(object sender, EventArgs e)

@@ -842,9 +842,8 @@ namespace fenriRen.Views.DefaultEditor
 
             string statusString = await this.GetDefaultEditorPage().DisplayActionSheet("TeilnahmeStatus", "Abbrechen", null, statusOptions.ToArray());
 
-            // Cancelling the sheet leaves newStatus empty, and the entry is still rewritten with
-            // that empty status.
-            string newStatus = "";
+            // Cancelling the sheet keeps the current status, so the entry is rewritten unchanged.
+            string newStatus = currentStatus;
             switch (statusString)
             {
                 case "Antwort ausstehend":

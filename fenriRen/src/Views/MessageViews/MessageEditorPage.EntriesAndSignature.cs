@@ -80,13 +80,22 @@ namespace fenriRen.Views.MessageViews
         /// <summary>
         /// A new message gets the signature appended after the existing text. Every other action
         /// puts it first, followed by a newline, so it sits above the quoted content. This runs
-        /// each time the picker loses focus, so the signature is added again on every unfocus.
+        /// each time the picker loses focus; the signature added before, found by its markers, is
+        /// taken out first, so only the chosen account's signature stays.
         /// </summary>
         private async void FromPicker_OnUnfocused(object sender, FocusEventArgs e)
         {
             FromPicker.IsVisible = false;
             var signature = await GetSignatureText(messageAction, emailAccountId);
             var content = ContentEditor.Text;
+            var begin = content.IndexOf(signatureBegin, StringComparison.Ordinal);
+            var end = content.IndexOf(signatureEnd, StringComparison.Ordinal);
+            if (begin >= 0 && end > begin)
+            {
+                var length = end + signatureEnd.Length - begin;
+                if (messageAction != MessageAction.SendTo && begin + length < content.Length && content[begin + length] == '\n') length++;
+                content = content.Remove(begin, length);
+            }
             if (messageAction == MessageAction.SendTo)
             {
                 ContentEditor.Text = content + signature;

@@ -138,9 +138,11 @@ namespace fenriRen.Views.MessageViews
                                 textFormat = textFormat.Replace("cid:" + id + "\"", "data:image/jpg;base64," + Convert.ToBase64String(attachment.GetData()) + "\" width=\"" + image.Width + "\" height=\"" + image.Height + "\"");
                             }
 
+                            // The sender's HTML may run no script and load nothing from outside;
+                            // the inline images above come as data URIs.
                             WebView.Source = new HtmlWebViewSource
                             {
-                                Html = textFormat
+                                Html = "<meta http-equiv=\"Content-Security-Policy\" content=\"default-src 'none'; img-src data:; style-src 'unsafe-inline'\">" + textFormat
                             };
 
                             WebView.Focus();

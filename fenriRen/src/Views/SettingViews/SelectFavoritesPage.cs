@@ -616,6 +616,12 @@ namespace fenriRen.Views.SettingViews
                     // add button.
                     if (editTileMenu == null && editFavorites == null) //ist nicht von New Favorite
                     {
+                        // The scan tool has no minor categories or modules; it opens its own page.
+                        if (selectedItem.MajorOid == "x0xscannToolx0x")
+                        {
+                            Navigation.PushAsync(new ScannerViews.BarCodeScannerPage());
+                            return;
+                        }
                         var navigationItem = NavigationCategories.GetNavigationCategories.FirstOrDefault(x => x.Oid == selectedItem.MajorOid)?.MinorNavigationCategories.FirstOrDefault(x => x.Oid == selectedItem.MinorOid)?.Items?.FirstOrDefault(x => x.Oid == selectedItem.ItemOid);
                         // Nothing opens if the module can no longer be found in the current
                         // navigation categories.

@@ -64,8 +64,8 @@ namespace fenriRen.Views.CSViews.ListViewCells
             };
             label5.SetBinding(Label.TextProperty, "PostalCodeCity");
 
-            // Only the default font size builds a layout here. For any other stored value, View is
-            // not assigned in this constructor.
+            // The default font size gets the fixed grid below; any other stored size gets the same
+            // four lines in that size, stacked so that each row grows with its text.
             if(selectedFontSize == 0)
             {
                 // Fixed row heights add up to 75 (20 + 17.5 + 17.5 + 20). Larger text is not given
@@ -92,6 +92,12 @@ namespace fenriRen.Views.CSViews.ListViewCells
 
 
                 View = grid;
+            }
+            else
+            {
+                label1.FontSize = label2.FontSize = label3.FontSize = label5.FontSize = selectedFontSize;
+                View = new StackLayout { Margin = new Thickness(10, 0, 10, 0), Children = { label1, label2, label3, label5 } };
+                View.SetBinding(VisualElement.BackgroundColorProperty, "BackgroundColor");
             }
         }
     }
